@@ -1,0 +1,27 @@
+using System;
+using ProtoBuf;
+
+namespace client2game.c2s.p040C_askSellItem
+{
+    [Serializable, ProtoContract(Name = @"data")]
+    public class data : IExtensible
+    {
+        private int _sid;
+        [ProtoMember(1, IsRequired = true, Name = @"sid", DataFormat = DataFormat.TwosComplement)]
+        public int sid
+          {
+            get { return _sid; }
+            set { _sid = value; }
+        }
+        private int _num;
+        [ProtoMember(2, IsRequired = true, Name = @"num", DataFormat = DataFormat.TwosComplement)]
+        public int num
+          {
+            get { return _num; }
+            set { _num = value; }
+        }
+        private IExtension extensionObject;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+        { return Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+    }
+}

@@ -1,0 +1,23 @@
+namespace client2game.c2s.p1726_dismissMember
+{
+    using System;
+    using global::ProtoBuf;
+
+    [global::System.Serializable, ProtoBuf.ProtoContract(Name = @"data")]
+    public class data : global::ProtoBuf.IExtensible
+    {
+        public data() {}
+
+        private int _cid;
+        [global::ProtoBuf.ProtoMemberAttribute(1, IsRequired = true, Name = @"cid", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+        public int cid
+        {
+            get { return _cid; }
+            set { _cid = value; }
+        }
+
+        private global::ProtoBuf.IExtension extensionObject;
+        global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+            => global::ProtoBuf.Extensible.GetExtensionObject(ref this.extensionObject, createIfMissing);
+    }
+}

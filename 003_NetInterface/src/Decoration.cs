@@ -1,0 +1,8 @@
+using UnityEngine;
+
+public class Decoration : SceneObject
+{
+	public Decoration ()
+	{
+	}
+}

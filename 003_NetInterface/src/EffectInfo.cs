@@ -1,0 +1,9 @@
+using UnityEngine;
+
+public class EffectInfo
+{
+	public EffectInfo()
+	{
+		
+	}	
+}

@@ -1,0 +1,35 @@
+using UnityEngine;
+using client2game.c2s;
+
+public class EventUILogic : UILogic
+{
+    protected UIImageButton quit;
+
+    public override void OnInitEvent(Window _win)
+    {
+        quit = _win.GetComponent<UIImageButton>("UIImageButton_Close");
+
+        UIEventListener.Get(quit.gameObject).onClick = OnCloseWindowClick;
+
+        _win.GroupID = 1;
+        base.OnInitEvent(_win);
+    }
+
+    public override void OnOpen(Window _win)
+    {
+        
+        base.OnOpen(_win);
+        _win.GetComponent<TweenScale>().PlayForward();
+    }
+
+    public override void OnClose(Window _win)
+    {
+        base.OnClose(_win);
+    }
+
+    protected void OnCloseWindowClick(GameObject _obj)
+    {
+        OnClose(myWindow);
+        
+    }
+}

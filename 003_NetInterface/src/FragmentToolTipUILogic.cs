@@ -1,0 +1,7 @@
+using UnityEngine;
+using Engine.Utility;
+using Rentarel.Def;
+
+public class FragmentToolTipUILogic : UILogic 
+{
+}

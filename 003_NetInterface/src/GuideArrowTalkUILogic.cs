@@ -1,0 +1,282 @@
+using UnityEngine;
+
+/// <summary>
+/// 新手引导系统
+/// 箭头面板，它会显示提示信息，它会指向自己存在的方向
+/// </summary>
+public class GuideArrowTalkUILogic : UILogic
+{
+	protected static GameObject parent;
+
+	protected static Vector3 pos = Vector3.zero;
+	protected static Vector3 offPos = Vector3.zero;
+
+	protected static TweenTransform arrowDrag;
+	protected static TweenPosition arrowPoint;
+
+	protected static UILabel tipText;
+
+	protected static UIPlaySound partialMask;
+
+	protected UIImageButton skipGuide;
+	protected UIImageButton nextStep;
+
+	// 这个是说话
+	protected UISprite guideNpc;
+	protected UILabel guideDialogue;
+
+	protected static Guide guide;
+
+	public override void OnInitEvent( Window _win )
+	{
+		base.OnInitEvent( _win );
+
+		parent = _win.GetGameObject( "Arrow" );
+		arrowDrag = _win.GetComponent<TweenTransform>( "Arrow/Drag" );
+		arrowPoint = _win.GetComponent<TweenPosition>( "Arrow/Point" );
+		tipText = _win.GetComponent<UILabel>( "Arrow/Tip" );
+
+		partialMask = _win.GetComponent<UIPlaySound>( "Arrow/PartialMask" );
+
+		skipGuide = _win.GetComponent<UIImageButton>( "Skip" );
+		guideNpc = _win.GetComponent<UISprite>( "GuideNpc" );
+		guideDialogue = _win.GetComponent<UILabel>( "GuideNpc/ChatBubble/Label" );
+		nextStep = _win.GetComponent<UIImageButton>( "NextStep" );
+
+		UIEventListener.Get( partialMask.gameObject ).onClick = OnNextStep;
+
+		UIEventListener.Get( skipGuide.gameObject ).onClick = OnSkipGuide;
+		UIEventListener.Get( nextStep.gameObject ).onClick = OnNextStep;
+
+		_win.GroupID = 11;
+	}
+
+	public override void OnOpen( Window _win )
+	{
+		base.OnOpen( _win );
+		guide = GuideFormManager.curGuide;
+
+		tipText.text = string.Empty;
+
+		guideDialogue.text = guide.formContent;
+		guideNpc.gameObject.SetActive( guideDialogue.text != string.Empty );
+
+		SetArrowPos();
+	}
+
+	public override void OnClose( Window _win )
+	{
+		base.OnClose( _win );
+	}
+
+	public override void OnUpdateEvent( Window _win )
+	{
+	}
+
+	public static void SetArrowPos()
+	{
+		guide = GuideFormManager.curGuide;
+
+		if ( guide == null )
+		{
+			return;
+		}
+
+		offPos = new Vector2( guide.offsetPosX, guide.offsetPosY );
+
+		if ( guide.TargetControl != string.Empty )
+		{
+			arrowDrag.gameObject.SetActive( false );
+			arrowPoint.gameObject.SetActive( true );
+
+			if ( guide.TargetControl.Contains( SPLITFLAG.SEMICOLON_FLAG ) )
+			{
+				string[] strList = guide.TargetControl.Split( SPLITFLAG.SEMICOLON_FLAG [ 0 ] );
+				if ( strList.Length > 0 )
+				{
+					int fromIndex = 0;
+					FindUIControlType toType = ( FindUIControlType ) System.Enum.Parse( typeof( FindUIControlType ),
+						strList [ 0 ], true );
+					if ( strList.Length > 1 )
+					{
+						switch ( toType )
+						{
+							case FindUIControlType.Item:
+								fromIndex = System.Convert.ToInt32( strList [ 1 ] );
+								pos = BackpackUIWindow.GetStoragePos( fromIndex );
+								break;
+							case FindUIControlType.RandomItem:
+								string[] splitList = strList [ 1 ].Split( SPLITFLAG.UNDERLINE_FLAG [ 0 ] );
+								System.Collections.Generic.List<int> orderIndex = new System.Collections.Generic.List<int>();
+								for ( int i = 0; i < splitList.Length; i++ )
+								{
+									orderIndex.Add( System.Convert.ToInt32( splitList [ i ] ) );
+								}
+								pos = BackpackUIWindow.GetStoragePos( orderIndex );
+								break;
+							case FindUIControlType.Skill:
+								fromIndex = System.Convert.ToInt32( strList [ 1 ] );
+								pos = SkillUIWindow.GetSkillPos( fromIndex );
+								break;
+							case FindUIControlType.Train:
+								fromIndex = System.Convert.ToInt32( strList [ 1 ] );
+								pos = TrainingUIWindow.GetTrainPos( fromIndex );
+								break;
+							case FindUIControlType.BattleSettlement:
+								fromIndex = System.Convert.ToInt32( strList [ 1 ] );
+								pos = BattleSettlementUILogic.GetBattleSettlementPos( fromIndex );
+								break;
+						}
+					}
+				}
+			}
+			else if ( guide.TargetWindow != string.Empty )
+			{
+				// 先获取窗口的transform
+				Transform winOne = StageManager.myStageManager.uiRoot.transform.FindChild( guide.TargetWindow );
+				Transform winTwo = winOne.FindChild( guide.TargetControl );
+				pos = winOne.InverseTransformPoint( winTwo.transform.position );
+			}
+			else
+			{
+				Transform winOne = StageManager.myStageManager.uiRoot.transform.FindChild( guide.TargetControl );
+				pos = winOne.transform.localPosition;
+			}
+
+			parent.transform.localPosition = new Vector3( pos.x + offPos.x, pos.y + offPos.y, 0 );
+		}
+		else
+		{
+			arrowDrag.gameObject.SetActive( true );
+			arrowPoint.gameObject.SetActive( false );
+
+			if ( guide.TargetControl_From != string.Empty )
+			{
+				if ( guide.TargetControl_From.Contains( SPLITFLAG.SEMICOLON_FLAG ) )
+				{
+					string[] strList = guide.TargetControl_From.Split( SPLITFLAG.SEMICOLON_FLAG [ 0 ] );
+					if ( strList.Length > 0 )
+					{
+						int fromIndex = 0;
+						FindUIControlType toType = ( FindUIControlType ) System.Enum.Parse( typeof( FindUIControlType ),
+							strList [ 0 ], true );
+						if ( strList.Length > 1 )
+						{
+							switch ( toType )
+							{
+								case FindUIControlType.Item:
+									fromIndex = System.Convert.ToInt32( strList [ 1 ] );
+									pos = BackpackUIWindow.GetStoragePos( fromIndex );
+									break;
+								case FindUIControlType.RandomItem:
+									string[] splitList = strList [ 1 ].Split( SPLITFLAG.UNDERLINE_FLAG [ 0 ] );
+									System.Collections.Generic.List<int> orderIndex = new System.Collections.Generic.List<int>();
+									for ( int i = 0; i < splitList.Length; i++ )
+									{
+										orderIndex.Add( System.Convert.ToInt32( splitList [ i ] ) );
+									}
+									pos = BackpackUIWindow.GetStoragePos( orderIndex );
+									break;
+								case FindUIControlType.Skill:
+									fromIndex = System.Convert.ToInt32( strList [ 1 ] );
+									pos = SkillUIWindow.GetSkillPos( fromIndex );
+									break;
+								case FindUIControlType.Train:
+									fromIndex = System.Convert.ToInt32( strList [ 1 ] );
+									pos = TrainingUIWindow.GetTrainPos( fromIndex );
+									break;
+								case FindUIControlType.BattleSettlement:
+									fromIndex = System.Convert.ToInt32( strList [ 1 ] );
+									pos = BattleSettlementUILogic.GetBattleSettlementPos( fromIndex );
+									break;
+							}
+						}
+					}
+
+					arrowDrag.from.position = new Vector3( pos.x + offPos.x, pos.y + offPos.y, 0 );
+				}
+				else
+				{
+					Transform winOne = StageManager.myStageManager.uiRoot.transform.FindChild(
+						guide.TargetControl_From );
+					arrowDrag.from = winOne;
+				}
+			}
+
+			if ( guide.TargetControl_To != string.Empty )
+			{
+				if ( guide.TargetControl_To.Contains( SPLITFLAG.SEMICOLON_FLAG ) )
+				{
+					string[] strList = guide.TargetControl_To.Split( SPLITFLAG.SEMICOLON_FLAG [ 0 ] );
+					if ( strList.Length > 0 )
+					{
+						int fromIndex = 0;
+						FindUIControlType toType = ( FindUIControlType ) System.Enum.Parse( typeof( FindUIControlType ),
+							strList [ 0 ], true );
+						if ( strList.Length > 1 )
+						{
+							switch ( toType )
+							{
+								case FindUIControlType.Item:
+									fromIndex = System.Convert.ToInt32( strList [ 1 ] );
+									pos = BackpackUIWindow.GetStoragePos( fromIndex );
+									break;
+								case FindUIControlType.RandomItem:
+									string[] splitList = strList [ 1 ].Split( SPLITFLAG.UNDERLINE_FLAG [ 0 ] );
+									System.Collections.Generic.List<int> orderIndex = new System.Collections.Generic.List<int>();
+									for ( int i = 0; i < splitList.Length; i++ )
+									{
+										orderIndex.Add( System.Convert.ToInt32( splitList [ i ] ) );
+									}
+									pos = BackpackUIWindow.GetStoragePos( orderIndex );
+									break;
+								case FindUIControlType.Skill:
+									fromIndex = System.Convert.ToInt32( strList [ 1 ] );
+									pos = SkillUIWindow.GetSkillPos( fromIndex );
+									break;
+								case FindUIControlType.Train:
+									fromIndex = System.Convert.ToInt32( strList [ 1 ] );
+									pos = TrainingUIWindow.GetTrainPos( fromIndex );
+									break;
+								case FindUIControlType.BattleSettlement:
+									fromIndex = System.Convert.ToInt32( strList [ 1 ] );
+									pos = BattleSettlementUILogic.GetBattleSettlementPos( fromIndex );
+									break;
+							}
+						}
+					}
+
+					arrowDrag.to.position = pos;
+				}
+				else
+				{
+					Transform winOne = StageManager.myStageManager.uiRoot.transform.FindChild( guide.TargetControl_To );
+					arrowDrag.to = winOne;
+				}
+			}
+		}
+	}
+
+	protected  void OnNextStep( GameObject _obj )
+	{
+		GuideManager.CloseGuide( guide.id );
+	}
+
+	protected static void OnSkipGuide( GameObject _obj )
+	{
+		MessageUtility.ModifyMessage( 10001, OnShowTipSkip );
+		Singleton<WindowManager>.Instance.CloseWindow( "Guide_Arrow_Talk" );
+	}
+
+	protected static void OnShowTipSkip( bool _show )
+	{
+		if ( _show )
+		{
+			GuideManager.SkipGuide();
+		}
+		else
+		{
+			Singleton<WindowManager>.Instance.OpenWindow( "Guide_Arrow_Talk" );
+		}
+	}
+}

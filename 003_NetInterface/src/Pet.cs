@@ -1,0 +1,8 @@
+using UnityEngine;
+
+public class Pet : Ragdoll {
+	public Pet()
+	{
+		this._hasShadow = false;
+	}
+}

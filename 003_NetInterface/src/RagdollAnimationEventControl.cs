@@ -1,0 +1,9 @@
+using UnityEngine;
+
+public class RagdollAnimationEventControl : MonoBehaviour
+{
+	public void OnAnimationEvent(int skillId)
+	{
+
+	}
+}

@@ -1,0 +1,15 @@
+public class RagdollBattleCommand : BattleCommand
+{
+	private Ragdoll _role;
+
+	public RagdollBattleCommand( int startTime, int elapsedTime )
+		: base( startTime, elapsedTime )
+	{
+	}
+
+	public Ragdoll Role
+	{
+		get { return _role; }
+		set { _role = value; }
+	}
+}

@@ -1,0 +1,32 @@
+using UnityEngine;
+/// <summary>
+/// UI控制 士兵重置
+/// </summary>
+public class SoldiersResetUIControl : UIControl {
+    public SoldierUIControl     info = new SoldierUIControl();
+    public UIImageButton        close;          //关闭
+    public UIImageButton        reset;          //重置
+    public UILabel              content;        //内容
+    public ModelPreview         modelPreview;   //模型预览
+    /// <summary>
+    /// 刷新UI窗口控件
+    /// </summary>
+    public void RefreshUIWindowControl(SoldierInfo curSoldierInfo) {
+        if (curSoldierInfo == null) {
+            return;
+        }
+		info.careerIcon.spriteName = curSoldierInfo.careerIcon;
+		info.nationalIcon.spriteName = curSoldierInfo.nationalIcon;
+        modelPreview = Singleton<ModelPreviewManager>.Instance.CreateModelPreview("士兵_" + curSoldierInfo.prefabID);
+        modelPreview.SetModelPreview(curSoldierInfo.prefabID, CharacterType.SOLIDER);
+        info.model.mainTexture      = modelPreview.GetRenderTexture;
+        info.model.width            = 200;
+        info.model.height           = 200;
+        info.lv.text                = "Lv." + curSoldierInfo.lv;
+        info.name.text              = curSoldierInfo.name;
+        info.exp.value              = curSoldierInfo.exp / curSoldierInfo.maxExp;
+        info.expValue.text          = UIUtil.CountToString((int)curSoldierInfo.exp) + "/" + UIUtil.CountToString((int)curSoldierInfo.maxExp);
+        info.exp.transform.FindChild("Foreground").gameObject.SetActive(curSoldierInfo.exp > 0);
+        content.text                = MessageUtility.ModifyMessage(201);
+    }
+}

@@ -1,0 +1,9 @@
+using UnityEngine;
+using Engine.Utility;
+using Rentarel.Def;
+
+
+
+public class SoldiersToolUILogic : UILogic 
+{
+}

@@ -1,0 +1,9 @@
+using UnityEngine;
+
+public class UnitTestMonitor : MonoBehaviour
+{
+    public void Start()
+    {
+        UnitTest.Run<GameTestSuit>();
+    }
+}

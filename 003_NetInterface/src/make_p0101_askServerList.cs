@@ -1,0 +1,29 @@
+using System;
+using System.Net.Sockets;
+using client2center;
+using UnityEngine;
+using ProtoBuf;
+
+public class make_p0101_askServerList {
+    public make_p0101_askServerList() {}
+    
+    public static byte[] Make() {
+        client2center.c2s.p0101_askServerList.data t = new client2center.c2s.p0101_askServerList.data();
+        System.IO.MemoryStream stream = new System.IO.MemoryStream();
+        byte[] headPacket = null;
+        try {
+            // fill the packet header - main id and sub id
+            stream.WriteByte(1);
+            stream.WriteByte(1);
+            
+            // fill the packet body - the protocol serialization context
+            ProtobufSerializer ps = new ProtobufSerializer();
+            ps.Serialize(stream, t);
+            
+            // convert the memory stream to bytes array
+            headPacket = stream.ToArray();
+        }catch(Exception ex) {}
+        
+        return headPacket;
+    }
+}
