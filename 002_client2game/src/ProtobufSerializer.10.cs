@@ -167,7 +167,7 @@ public sealed partial class ProtobufSerializer : TypeModel {
                             // instead of merging into an existing one. StartSubItem limits that
                             // Read to this element's length, so its own header loop ends at the
                             // element boundary.
-                            core.technologyInfo.data item = Read(null, source);
+                            core.technologyInfo.data item = Read((core.technologyInfo.data)null, source);
                             ProtoReader.EndSubItem(token, source);
                             core.technologyInfo.data rst = item;
                             // Elements are appended to the list taken above, so items already in
@@ -404,7 +404,7 @@ public sealed partial class ProtobufSerializer : TypeModel {
                             SubItemToken token = ProtoReader.StartSubItem(source);
                             // A null target makes every element a new object, so two records never
                             // merge into one list entry.
-                            core.dimingInfo.data item = Read(null, source);
+                            core.dimingInfo.data item = Read((core.dimingInfo.data)null, source);
                             ProtoReader.EndSubItem(token, source);
                             core.dimingInfo.data rst = item;
                             legals.Add(rst);
@@ -666,7 +666,7 @@ public sealed partial class ProtobufSerializer : TypeModel {
                             SubItemToken token = ProtoReader.StartSubItem(source);
                             // Null is passed so each record becomes its own arenaTarget object
                             // rather than updating an earlier one.
-                            core.arenaTarget.data item = Read(null, source);
+                            core.arenaTarget.data item = Read((core.arenaTarget.data)null, source);
                             ProtoReader.EndSubItem(token, source);
                             core.arenaTarget.data rst3 = item;
                             legals.Add(rst3);
@@ -735,7 +735,7 @@ public sealed partial class ProtobufSerializer : TypeModel {
                             SubItemToken token = ProtoReader.StartSubItem(source);
                             // Each record is read inside its own sub-item bounds into a new
                             // arenaTarget, then appended after any targets already in the list.
-                            core.arenaTarget.data item = Read(null, source);
+                            core.arenaTarget.data item = Read((core.arenaTarget.data)null, source);
                             ProtoReader.EndSubItem(token, source);
                             core.arenaTarget.data rst3 = item;
                             legals.Add(rst3);

@@ -11,13 +11,13 @@ private static void Write(core.fightReport.fightSiteInfo _this, ProtoWriter writ
 	int num = _this.cid;
 	if(num != 0)
 	{
-		ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+		ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
 		ProtoWriter.WriteInt32(num, writer);
 	}
 	int num2 = _this.npcid;
 	if(num2 != 0)
 	{
-		ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+		ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
 		ProtoWriter.WriteInt32(num2, writer);
 	}
 	string text = _this.name;
@@ -46,44 +46,44 @@ private static void Write(core.fightReport.fightSiteInfo _this, ProtoWriter writ
 		while(enumerator2.MoveNext())
 		{
 			int current2 = enumerator2.Current;
-			ProtoWriter.WriteFieldHeader(5, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(5, WireType.Variant, writer);
 			ProtoWriter.WriteInt32(current2, writer);
 		}
 	}
 	int num3 = _this.lv;
 	if(num3 != 0)
 	{
-		ProtoWriter.WriteFieldHeader(6, WireType.Varint, writer);
+		ProtoWriter.WriteFieldHeader(6, WireType.Variant, writer);
 		ProtoWriter.WriteInt32(num3, writer);
 	}
 	int num4 = _this.str;
 	if(num4 != 0)
 	{
-		ProtoWriter.WriteFieldHeader(7, WireType.Varint, writer);
+		ProtoWriter.WriteFieldHeader(7, WireType.Variant, writer);
 		ProtoWriter.WriteInt32(num4, writer);
 	}
 	int num5 = _this.agi;
 	if(num5 != 0)
 	{
-		ProtoWriter.WriteFieldHeader(8, WireType.Varint, writer);
+		ProtoWriter.WriteFieldHeader(8, WireType.Variant, writer);
 		ProtoWriter.WriteInt32(num5, writer);
 	}
 	int num6 = _this.sta;
 	if(num6 != 0)
 	{
-		ProtoWriter.WriteFieldHeader(9, WireType.Varint, writer);
+		ProtoWriter.WriteFieldHeader(9, WireType.Variant, writer);
 		ProtoWriter.WriteInt32(num6, writer);
 	}
 	int num7 = _this.inte;
 	if(num7 != 0)
 	{
-		ProtoWriter.WriteFieldHeader(10, WireType.Varint, writer);
+		ProtoWriter.WriteFieldHeader(10, WireType.Variant, writer);
 		ProtoWriter.WriteInt32(num7, writer);
 	}
 	int num8 = _this.classID;
 	if(num8 != 0)
 	{
-		ProtoWriter.WriteFieldHeader(11, WireType.Varint, writer);
+		ProtoWriter.WriteFieldHeader(11, WireType.Variant, writer);
 		ProtoWriter.WriteInt32(num8, writer);
 	}
 	List<int> list3 = _this.equipItemID;
@@ -93,7 +93,7 @@ private static void Write(core.fightReport.fightSiteInfo _this, ProtoWriter writ
 		while(enumerator3.MoveNext())
 		{
 			int current3 = enumerator3.Current;
-			ProtoWriter.WriteFieldHeader(12, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(12, WireType.Variant, writer);
 			ProtoWriter.WriteInt32(current3, writer);
 		}
 	}
@@ -159,7 +159,7 @@ private static core.fightReport.fightSiteInfo Read(core.fightReport.fightSiteInf
 														else
 														{
 															SubItemToken token = ProtoReader.StartSubItem(reader);
-															while(ProtoReader.HasSubValue(WireType.Varint, reader))
+															while(ProtoReader.HasSubValue(WireType.Variant, reader))
 																list.Add(reader.ReadInt32());
 															ProtoReader.EndSubItem(token, reader);
 														}
@@ -254,7 +254,7 @@ private static core.fightReport.fightSiteInfo Read(core.fightReport.fightSiteInf
 							else
 							{
 								SubItemToken token2 = ProtoReader.StartSubItem(reader);
-								while(ProtoReader.HasSubValue(WireType.Varint, reader))
+								while(ProtoReader.HasSubValue(WireType.Variant, reader))
 									list2.Add(reader.ReadInt32());
 								ProtoReader.EndSubItem(token2, reader);
 							}
@@ -332,25 +332,25 @@ private static void Write(core.fightReport.fightSoldierAttackInfo _this, ProtoWr
 	int num = _this.gpos;
 	if(num != 0)
 	{
-		ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+		ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
 		ProtoWriter.WriteInt32(num, writer);
 	}
 	int num2 = _this.absorbHP;
 	if(num2 != 0)
 	{
-		ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+		ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
 		ProtoWriter.WriteInt32(num2, writer);
 	}
 	int num3 = _this.reflectHurt;
 	if(num3 != 0)
 	{
-		ProtoWriter.WriteFieldHeader(3, WireType.Varint, writer);
+		ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
 		ProtoWriter.WriteInt32(num3, writer);
 	}
 	int num4 = _this.isDie;
 	if(num4 != 0)
 	{
-		ProtoWriter.WriteFieldHeader(4, WireType.Varint, writer);
+		ProtoWriter.WriteFieldHeader(4, WireType.Variant, writer);
 		ProtoWriter.WriteInt32(num4, writer);
 	}
 	List<core.fightReport.fightAttackEffectInfo> list = _this.effectInfo;
@@ -472,13 +472,13 @@ private static void Write(core.fightReport.fightSoldierBuffInfo _this, ProtoWrit
 	int num = _this.gpos;
 	if(num != 0)
 	{
-		ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+		ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
 		ProtoWriter.WriteInt32(num, writer);
 	}
 	int num2 = _this.stun;
 	if(num2 != 0)
 	{
-		ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+		ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
 		ProtoWriter.WriteInt32(num2, writer);
 	}
 	ProtoWriter.AppendExtensionData(_this, writer);
@@ -537,49 +537,49 @@ private static void Write(core.fightReport.fightSoldierInfo _this, ProtoWriter w
 	int num = _this.sid;
 	if(num != 0)
 	{
-		ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+		ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
 		ProtoWriter.WriteInt32(num, writer);
 	}
 	int num2 = _this.pos;
 	if(num2 != 0)
 	{
-		ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+		ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
 		ProtoWriter.WriteInt32(num2, writer);
 	}
 	int num3 = _this.lv;
 	if(num3 != 0)
 	{
-		ProtoWriter.WriteFieldHeader(3, WireType.Varint, writer);
+		ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
 		ProtoWriter.WriteInt32(num3, writer);
 	}
 	int num4 = _this.gpos;
 	if(num4 != 0)
 	{
-		ProtoWriter.WriteFieldHeader(4, WireType.Varint, writer);
+		ProtoWriter.WriteFieldHeader(4, WireType.Variant, writer);
 		ProtoWriter.WriteInt32(num4, writer);
 	}
 	int num5 = _this.moveDir;
 	if(num5 != 0)
 	{
-		ProtoWriter.WriteFieldHeader(5, WireType.Varint, writer);
+		ProtoWriter.WriteFieldHeader(5, WireType.Variant, writer);
 		ProtoWriter.WriteInt32(num5, writer);
 	}
 	int num6 = _this.speed;
 	if(num6 != 0)
 	{
-		ProtoWriter.WriteFieldHeader(6, WireType.Varint, writer);
+		ProtoWriter.WriteFieldHeader(6, WireType.Variant, writer);
 		ProtoWriter.WriteInt32(num6, writer);
 	}
 	int num7 = _this.hp;
 	if(num7 != 0)
 	{
-		ProtoWriter.WriteFieldHeader(7, WireType.Varint, writer);
+		ProtoWriter.WriteFieldHeader(7, WireType.Variant, writer);
 		ProtoWriter.WriteInt32(num7, writer);
 	}
 	int num8 = _this.posX;
 	if(num8 != 0)
 	{
-		ProtoWriter.WriteFieldHeader(8, WireType.Varint, writer);
+		ProtoWriter.WriteFieldHeader(8, WireType.Variant, writer);
 		ProtoWriter.WriteInt32(num8, writer);
 	}
 	ProtoWriter.AppendExtensionData(_this, writer);
@@ -716,19 +716,19 @@ private static void Write(core.guildBoardInfo.data _this, ProtoWriter writer)
 	int num = _this.msgID;
 	if(num != 0)
 	{
-		ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+		ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
 		ProtoWriter.WriteInt32(num, writer);
 	}
 	int num2 = _this.time;
 	if(num2 != 0)
 	{
-		ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+		ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
 		ProtoWriter.WriteInt32(num2, writer);
 	}
 	int num3 = _this.type;
 	if(num3 != 0)
 	{
-		ProtoWriter.WriteFieldHeader(3, WireType.Varint, writer);
+		ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
 		ProtoWriter.WriteInt32(num3, writer);
 	}
 	string text = _this.name;
@@ -740,7 +740,7 @@ private static void Write(core.guildBoardInfo.data _this, ProtoWriter writer)
 	int num4 = _this.sysValue;
 	if(num4 != 0)
 	{
-		ProtoWriter.WriteFieldHeader(5, WireType.Varint, writer);
+		ProtoWriter.WriteFieldHeader(5, WireType.Variant, writer);
 		ProtoWriter.WriteInt32(num4, writer);
 	}
 	string text2 = _this.content;

@@ -7,7 +7,7 @@ public sealed partial class ProtobufSerializer : global::ProtoBuf.Meta.TypeModel
 
         int guildID__ = obj.guildID;
         if(guildID__ != default(int)) {
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
             global::ProtoBuf.ProtoWriter.WriteInt32(guildID__, writer);
         }
         string guildName__ = obj.guildName;
@@ -22,17 +22,17 @@ public sealed partial class ProtobufSerializer : global::ProtoBuf.Meta.TypeModel
         }
         int joinType__ = obj.joinType;
         if (joinType__ != default(int)) {
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Varint, writer);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Variant, writer);
             global::ProtoBuf.ProtoWriter.WriteInt32(joinType__, writer);
         }
         int joinLv__ = obj.joinLv;
         if (joinLv__ != default(int)) {
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Varint, writer);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Variant, writer);
             global::ProtoBuf.ProtoWriter.WriteInt32(joinLv__, writer);
         }
         int masterID__ = obj.masterID;
         if (masterID__ != default(int)) {
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(6, global::ProtoBuf.WireType.Varint, writer);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(6, global::ProtoBuf.WireType.Variant, writer);
             global::ProtoBuf.ProtoWriter.WriteInt32(masterID__, writer);
         }
         string masterName__ = obj.masterName;
@@ -42,22 +42,22 @@ public sealed partial class ProtobufSerializer : global::ProtoBuf.Meta.TypeModel
         }
         int donate__ = obj.donate;
         if (donate__ != default(int)) {
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(8, global::ProtoBuf.WireType.Varint, writer);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(8, global::ProtoBuf.WireType.Variant, writer);
             global::ProtoBuf.ProtoWriter.WriteInt32(donate__, writer);
         }
         int lv__ = obj.lv;
         if (lv__ != default(int)) {
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(9, global::ProtoBuf.WireType.Varint, writer);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(9, global::ProtoBuf.WireType.Variant, writer);
             global::ProtoBuf.ProtoWriter.WriteInt32(lv__, writer);
         }
         int memberCount__ = obj.memberCount;
         if (memberCount__ != default(int)) {
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(10, global::ProtoBuf.WireType.Varint, writer);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(10, global::ProtoBuf.WireType.Variant, writer);
             global::ProtoBuf.ProtoWriter.WriteInt32(memberCount__, writer);
         }
         int joinState__ = obj.joinState;
         if (joinState__ != default(int)) {
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(11, global::ProtoBuf.WireType.Varint, writer);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(11, global::ProtoBuf.WireType.Variant, writer);
             global::ProtoBuf.ProtoWriter.WriteInt32(joinState__, writer);
         }
         global::ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
@@ -181,17 +181,17 @@ public sealed partial class ProtobufSerializer : global::ProtoBuf.Meta.TypeModel
 
         int cid__ = obj.cid;
         if (cid__ != default(int)) {
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
             global::ProtoBuf.ProtoWriter.WriteInt32(cid__, writer);
         }
         int time__ = obj.time;
         if (time__ != default(int)) {
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, writer);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, writer);
             global::ProtoBuf.ProtoWriter.WriteInt32(time__, writer);
         }
         int lv__ = obj.lv;
         if (lv__ != default(int)) {
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Varint, writer);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, writer);
             global::ProtoBuf.ProtoWriter.WriteInt32(lv__, writer);
         }
         string name__ = obj.name;
@@ -262,7 +262,7 @@ public sealed partial class ProtobufSerializer : global::ProtoBuf.Meta.TypeModel
 
         int cid__ = obj.cid;
         if (cid__ != default(int)) {
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
             global::ProtoBuf.ProtoWriter.WriteInt32(cid__, writer);
         }
         string name__ = obj.name;
@@ -272,12 +272,12 @@ public sealed partial class ProtobufSerializer : global::ProtoBuf.Meta.TypeModel
         }
         int lv__ = obj.lv;
         if (lv__ != default(int)) {
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Varint, writer);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, writer);
             global::ProtoBuf.ProtoWriter.WriteInt32(lv__, writer);
         }
         int donate__ = obj.donate;
         if (donate__ != default(int)) {
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Varint, writer);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Variant, writer);
             global::ProtoBuf.ProtoWriter.WriteInt32(donate__, writer);
         }
         global::ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
@@ -343,17 +343,17 @@ public sealed partial class ProtobufSerializer : global::ProtoBuf.Meta.TypeModel
 
         int sid__ = obj.sid;
         if (sid__ != default(int)) {
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
             global::ProtoBuf.ProtoWriter.WriteInt32(sid__, writer);
         }
         int typeID__ = obj.typeID;
         if (typeID__ != default(int)) {
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, writer);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, writer);
             global::ProtoBuf.ProtoWriter.WriteInt32(typeID__, writer);
         }
         int count__ = obj.count;
         if (count__ != default(int)) {
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Varint, writer);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, writer);
             global::ProtoBuf.ProtoWriter.WriteInt32(count__, writer);
         }
         global::ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
@@ -410,12 +410,12 @@ public sealed partial class ProtobufSerializer : global::ProtoBuf.Meta.TypeModel
 
         int cid__ = obj.cid;
         if (cid__ != default(int)) {
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
             global::ProtoBuf.ProtoWriter.WriteInt32(cid__, writer);
         }
         int lv__ = obj.lv;
         if (lv__ != default(int)) {
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, writer);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, writer);
             global::ProtoBuf.ProtoWriter.WriteInt32(lv__, writer);
         }
         string name__ = obj.name;
@@ -425,51 +425,51 @@ public sealed partial class ProtobufSerializer : global::ProtoBuf.Meta.TypeModel
         }
         int classID__ = obj.classID;
         if (classID__ != default(int)) {
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Varint, writer);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Variant, writer);
             global::ProtoBuf.ProtoWriter.WriteInt32(classID__, writer);
         }
         int arenaIntegral__ = obj.arenaIntegral;
         if (arenaIntegral__ != default(int)) {
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Varint, writer);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Variant, writer);
             global::ProtoBuf.ProtoWriter.WriteInt32(arenaIntegral__, writer);
         }
         scg::List<int> soldierInitID__ = obj.soldierInitID;
         if (soldierInitID__ != null) {
             foreach(int i in soldierInitID__) {
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(6, global::ProtoBuf.WireType.Varint, writer);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(6, global::ProtoBuf.WireType.Variant, writer);
                 global::ProtoBuf.ProtoWriter.WriteInt32(i, writer);
             }
         }
         scg::List<int> soldierCurID__ = obj.soldierCurID;
         if (soldierCurID__ != null) {
             foreach(int i in soldierCurID__) {
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(7, global::ProtoBuf.WireType.Varint, writer);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(7, global::ProtoBuf.WireType.Variant, writer);
                 global::ProtoBuf.ProtoWriter.WriteInt32(i, writer);
             }
         }
         int str__ = obj.str;
         if (str__ != default(int)) {
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(8, global::ProtoBuf.WireType.Varint, writer);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(8, global::ProtoBuf.WireType.Variant, writer);
             global::ProtoBuf.ProtoWriter.WriteInt32(str__, writer);
         }
         int agi__ = obj.agi;
         if (agi__ != default(int)) {
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(9, global::ProtoBuf.WireType.Varint, writer);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(9, global::ProtoBuf.WireType.Variant, writer);
             global::ProtoBuf.ProtoWriter.WriteInt32(agi__, writer);
         }
         int sta__ = obj.sta;
         if (sta__ != default(int)) {
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(10, global::ProtoBuf.WireType.Varint, writer);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(10, global::ProtoBuf.WireType.Variant, writer);
             global::ProtoBuf.ProtoWriter.WriteInt32(sta__, writer);
         }
         int inte__ = obj.inte;
         if (inte__ != default(int)) {
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(11, global::ProtoBuf.WireType.Varint, writer);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(11, global::ProtoBuf.WireType.Variant, writer);
             global::ProtoBuf.ProtoWriter.WriteInt32(inte__, writer);
         }
         int arenaSort__ = obj.arenaSort;
         if (arenaSort__ != default(int)) {
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(12, global::ProtoBuf.WireType.Varint, writer);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(12, global::ProtoBuf.WireType.Variant, writer);
             global::ProtoBuf.ProtoWriter.WriteInt32(arenaSort__, writer);
         }
         global::ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
@@ -538,7 +538,7 @@ public sealed partial class ProtobufSerializer : global::ProtoBuf.Meta.TypeModel
                     }
                     else {
                         global::ProtoBuf.SubItemToken stoken = global::ProtoBuf.ProtoReader.StartSubItem(reader);
-                        while (global::ProtoBuf.ProtoReader.HasSubValue((global::ProtoBuf.WireType.Varint), reader)) {
+                        while (global::ProtoBuf.ProtoReader.HasSubValue((global::ProtoBuf.WireType.Variant), reader)) {
                             field_.Add(reader.ReadInt32()); }
                         
                         global::ProtoBuf.ProtoReader.EndSubItem(stoken, reader);
@@ -564,7 +564,7 @@ public sealed partial class ProtobufSerializer : global::ProtoBuf.Meta.TypeModel
                     }
                     else {
                         global::ProtoBuf.SubItemToken stoken = global::ProtoBuf.ProtoReader.StartSubItem(reader);
-                        while (global::ProtoBuf.ProtoReader.HasSubValue((global::ProtoBuf.WireType.Varint), reader)) {
+                        while (global::ProtoBuf.ProtoReader.HasSubValue((global::ProtoBuf.WireType.Variant), reader)) {
                             field_.Add(reader.ReadInt32()); }
                         
                         global::ProtoBuf.ProtoReader.EndSubItem(stoken, reader);
@@ -635,17 +635,17 @@ public sealed partial class ProtobufSerializer : global::ProtoBuf.Meta.TypeModel
 
         int sid__ = obj.sid;
         if (sid__ != default(int)) {
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
             global::ProtoBuf.ProtoWriter.WriteInt32(sid__, writer);
         }
         int questID__ = obj.questID;
         if (questID__ != default(int)) {
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, writer);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, writer);
             global::ProtoBuf.ProtoWriter.WriteInt32(questID__, writer);
         }
         int targetValue__ = obj.targetValue;
         if (targetValue__ != default(int)) {
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Varint, writer);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, writer);
             global::ProtoBuf.ProtoWriter.WriteInt32(targetValue__, writer);
         }
         global::ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);

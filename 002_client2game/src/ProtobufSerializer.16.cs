@@ -12,7 +12,7 @@ public sealed partial class ProtobufSerializer : TypeModel
 
         if (fieldValue != 0)
         {
-            ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
             ProtoWriter.WriteInt32(fieldValue, dest);
         }
 
@@ -20,7 +20,7 @@ public sealed partial class ProtobufSerializer : TypeModel
 
         if (fieldValue != 0)
         {
-            ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
             ProtoWriter.WriteInt32(fieldValue, dest);
         }
 
@@ -28,7 +28,7 @@ public sealed partial class ProtobufSerializer : TypeModel
 
         if (fieldValue != 0)
         {
-            ProtoWriter.WriteFieldHeader(3, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
             ProtoWriter.WriteInt32(fieldValue, dest);
         }
 
@@ -36,7 +36,7 @@ public sealed partial class ProtobufSerializer : TypeModel
 
         if (fieldValue != 0)
         {
-            ProtoWriter.WriteFieldHeader(4, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(4, WireType.Variant, dest);
             ProtoWriter.WriteInt32(fieldValue, dest);
         }
 
@@ -44,7 +44,7 @@ public sealed partial class ProtobufSerializer : TypeModel
 
         if (fieldValue != 0)
         {
-            ProtoWriter.WriteFieldHeader(5, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(5, WireType.Variant, dest);
             ProtoWriter.WriteInt32(fieldValue, dest);
         }
 
@@ -52,7 +52,7 @@ public sealed partial class ProtobufSerializer : TypeModel
 
         if (fieldValue != 0)
         {
-            ProtoWriter.WriteFieldHeader(6, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(6, WireType.Variant, dest);
             ProtoWriter.WriteInt32(fieldValue, dest);
         }
 
@@ -60,7 +60,7 @@ public sealed partial class ProtobufSerializer : TypeModel
 
         if (fieldValue != 0)
         {
-            ProtoWriter.WriteFieldHeader(7, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(7, WireType.Variant, dest);
             ProtoWriter.WriteInt32(fieldValue, dest);
         }
 
@@ -68,7 +68,7 @@ public sealed partial class ProtobufSerializer : TypeModel
 
         if (fieldValue != 0)
         {
-            ProtoWriter.WriteFieldHeader(8, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(8, WireType.Variant, dest);
             ProtoWriter.WriteInt32(fieldValue, dest);
         }
 
@@ -76,7 +76,7 @@ public sealed partial class ProtobufSerializer : TypeModel
 
         if (fieldValue != 0)
         {
-            ProtoWriter.WriteFieldHeader(9, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(9, WireType.Variant, dest);
             ProtoWriter.WriteInt32(fieldValue, dest);
         }
 
@@ -84,7 +84,7 @@ public sealed partial class ProtobufSerializer : TypeModel
 
         if (fieldValue != 0)
         {
-            ProtoWriter.WriteFieldHeader(10, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(10, WireType.Variant, dest);
             ProtoWriter.WriteInt32(fieldValue, dest);
         }
 
@@ -92,7 +92,7 @@ public sealed partial class ProtobufSerializer : TypeModel
 
         if (fieldValue != 0)
         {
-            ProtoWriter.WriteFieldHeader(11, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(11, WireType.Variant, dest);
             ProtoWriter.WriteInt32(fieldValue, dest);
         }
 
@@ -100,7 +100,7 @@ public sealed partial class ProtobufSerializer : TypeModel
 
         if (fieldValue != 0)
         {
-            ProtoWriter.WriteFieldHeader(12, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(12, WireType.Variant, dest);
             ProtoWriter.WriteInt32(fieldValue, dest);
         }
 
@@ -250,7 +250,7 @@ public sealed partial class ProtobufSerializer : TypeModel
 
         if (fieldValue != 0)
         {
-            ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
             ProtoWriter.WriteInt32(fieldValue, dest);
         }
 
@@ -266,7 +266,7 @@ public sealed partial class ProtobufSerializer : TypeModel
 
         if (fieldValue != 0)
         {
-            ProtoWriter.WriteFieldHeader(3, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
             ProtoWriter.WriteInt32(fieldValue, dest);
         }
 
@@ -274,7 +274,7 @@ public sealed partial class ProtobufSerializer : TypeModel
 
         if (fieldValue != 0)
         {
-            ProtoWriter.WriteFieldHeader(4, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(4, WireType.Variant, dest);
             ProtoWriter.WriteInt32(fieldValue, dest);
         }
 
@@ -282,7 +282,7 @@ public sealed partial class ProtobufSerializer : TypeModel
 
         if (fieldValue != 0)
         {
-            ProtoWriter.WriteFieldHeader(5, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(5, WireType.Variant, dest);
             ProtoWriter.WriteInt32(fieldValue, dest);
         }
 
@@ -290,7 +290,7 @@ public sealed partial class ProtobufSerializer : TypeModel
 
         if (fieldValue != 0)
         {
-            ProtoWriter.WriteFieldHeader(6, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(6, WireType.Variant, dest);
             ProtoWriter.WriteInt32(fieldValue, dest);
         }
 
@@ -298,7 +298,7 @@ public sealed partial class ProtobufSerializer : TypeModel
 
         if (num != 0L)
         {
-            ProtoWriter.WriteFieldHeader(7, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(7, WireType.Variant, dest);
             ProtoWriter.WriteInt64(num, dest);
         }
 
@@ -404,7 +404,7 @@ public sealed partial class ProtobufSerializer : TypeModel
 
         if (fieldValue != 0)
         {
-            ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
             ProtoWriter.WriteInt32(fieldValue, dest);
         }
 
@@ -420,7 +420,7 @@ public sealed partial class ProtobufSerializer : TypeModel
 
         if (fieldValue != 0)
         {
-            ProtoWriter.WriteFieldHeader(3, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
             ProtoWriter.WriteInt32(fieldValue, dest);
         }
 
@@ -526,7 +526,7 @@ public sealed partial class ProtobufSerializer : TypeModel
 
         if (fieldValue != 0)
         {
-            ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
             ProtoWriter.WriteInt32(fieldValue, dest);
         }
 
@@ -534,7 +534,7 @@ public sealed partial class ProtobufSerializer : TypeModel
 
         if (fieldValue != 0)
         {
-            ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
             ProtoWriter.WriteInt32(fieldValue, dest);
         }
 
@@ -542,7 +542,7 @@ public sealed partial class ProtobufSerializer : TypeModel
 
         if (fieldValue != 0)
         {
-            ProtoWriter.WriteFieldHeader(3, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
             ProtoWriter.WriteInt32(fieldValue, dest);
         }
 
@@ -558,7 +558,7 @@ public sealed partial class ProtobufSerializer : TypeModel
 
         if (fieldValue != 0)
         {
-            ProtoWriter.WriteFieldHeader(7, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(7, WireType.Variant, dest);
             ProtoWriter.WriteInt32(fieldValue, dest);
         }
 
@@ -566,7 +566,7 @@ public sealed partial class ProtobufSerializer : TypeModel
 
         if (fieldValue != 0)
         {
-            ProtoWriter.WriteFieldHeader(8, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(8, WireType.Variant, dest);
             ProtoWriter.WriteInt32(fieldValue, dest);
         }
 
@@ -574,7 +574,7 @@ public sealed partial class ProtobufSerializer : TypeModel
 
         if (fieldValue != 0)
         {
-            ProtoWriter.WriteFieldHeader(9, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(9, WireType.Variant, dest);
             ProtoWriter.WriteInt32(fieldValue, dest);
         }
 
@@ -582,7 +582,7 @@ public sealed partial class ProtobufSerializer : TypeModel
 
         if (fieldValue != 0)
         {
-            ProtoWriter.WriteFieldHeader(10, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(10, WireType.Variant, dest);
             ProtoWriter.WriteInt32(fieldValue, dest);
         }
 
@@ -590,7 +590,7 @@ public sealed partial class ProtobufSerializer : TypeModel
 
         if (fieldValue != 0)
         {
-            ProtoWriter.WriteFieldHeader(11, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(11, WireType.Variant, dest);
             ProtoWriter.WriteInt32(fieldValue, dest);
         }
 
@@ -732,7 +732,7 @@ public sealed partial class ProtobufSerializer : TypeModel
 
         if (fieldValue != 0)
         {
-            ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
             ProtoWriter.WriteInt32(fieldValue, dest);
         }
 
@@ -740,7 +740,7 @@ public sealed partial class ProtobufSerializer : TypeModel
 
         if (fieldValue != 0)
         {
-            ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
             ProtoWriter.WriteInt32(fieldValue, dest);
         }
 
@@ -800,7 +800,7 @@ public sealed partial class ProtobufSerializer : TypeModel
 
         if (fieldValue != 0)
         {
-            ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
             ProtoWriter.WriteInt32(fieldValue, dest);
         }
 
@@ -808,7 +808,7 @@ public sealed partial class ProtobufSerializer : TypeModel
 
         if (fieldValue != 0)
         {
-            ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
             ProtoWriter.WriteInt32(fieldValue, dest);
         }
 
@@ -816,7 +816,7 @@ public sealed partial class ProtobufSerializer : TypeModel
 
         if (fieldValue != 0)
         {
-            ProtoWriter.WriteFieldHeader(3, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
             ProtoWriter.WriteInt32(fieldValue, dest);
         }
 
@@ -824,7 +824,7 @@ public sealed partial class ProtobufSerializer : TypeModel
 
         if (fieldValue != 0)
         {
-            ProtoWriter.WriteFieldHeader(4, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(4, WireType.Variant, dest);
             ProtoWriter.WriteInt32(fieldValue, dest);
         }
 
@@ -832,7 +832,7 @@ public sealed partial class ProtobufSerializer : TypeModel
 
         if (fieldValue != 0)
         {
-            ProtoWriter.WriteFieldHeader(5, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(5, WireType.Variant, dest);
             ProtoWriter.WriteInt32(fieldValue, dest);
         }
 
@@ -840,7 +840,7 @@ public sealed partial class ProtobufSerializer : TypeModel
 
         if (fieldValue != 0)
         {
-            ProtoWriter.WriteFieldHeader(6, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(6, WireType.Variant, dest);
             ProtoWriter.WriteInt32(fieldValue, dest);
         }
 
@@ -848,7 +848,7 @@ public sealed partial class ProtobufSerializer : TypeModel
 
         if (fieldValue != 0)
         {
-            ProtoWriter.WriteFieldHeader(7, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(7, WireType.Variant, dest);
             ProtoWriter.WriteInt32(fieldValue, dest);
         }
 
@@ -856,7 +856,7 @@ public sealed partial class ProtobufSerializer : TypeModel
 
         if (fieldValue != 0)
         {
-            ProtoWriter.WriteFieldHeader(8, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(8, WireType.Variant, dest);
             ProtoWriter.WriteInt32(fieldValue, dest);
         }
 
@@ -864,7 +864,7 @@ public sealed partial class ProtobufSerializer : TypeModel
 
         if (fieldValue != 0)
         {
-            ProtoWriter.WriteFieldHeader(9, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(9, WireType.Variant, dest);
             ProtoWriter.WriteInt32(fieldValue, dest);
         }
 

@@ -3,7 +3,7 @@ using ProtoBuf.Meta;
 
 public sealed partial class ProtobufSerializer : TypeModel 
 {
-	protected internal override void Serialize(int @value, object obj, ProtoWriter dest)
+	protected override void Serialize(int @value, object obj, ProtoWriter dest)
  	{
 		switch (@value)
 		{

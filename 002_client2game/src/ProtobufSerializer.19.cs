@@ -3,7 +3,7 @@ using ProtoBuf.Meta;
 
 public sealed partial class ProtobufSerializer : TypeModel
 {
-  protected internal override object Deserialize(int key, object value, ProtoReader source) {
+  protected override object Deserialize(int key, object value, ProtoReader source) {
     switch (key) {
     // Deserializers for `client2center` namespace.
       case 0: return Read((client2center.c2s.p0101_askServerList.data)value, source);

@@ -25,7 +25,7 @@ public sealed partial class ProtobufSerializer : TypeModel {
 		int sid=obj.sid;
 		// Written with no default check, so sid = 0 still costs two bytes (08 00). A negative sid
 		// is sign-extended to a 10-byte varint, as protobuf requires for int32.
-		ProtoWriter.WriteFieldHeader(1,WireType.Varint,writer);
+		ProtoWriter.WriteFieldHeader(1,WireType.Variant,writer);
 		ProtoWriter.WriteInt32(sid,writer);
 		// Kept fields come after the known ones, so a read-then-write round trip keeps them but
 		// moves them behind field 1.
@@ -89,7 +89,7 @@ public sealed partial class ProtobufSerializer : TypeModel {
 		if (obj.GetType() != typeof(client2game.c2s.p040A_askEquipItem.data))
 		ThrowUnexpectedSubtype(typeof(client2game.c2s.p040A_askEquipItem.data), obj.GetType());
 		int sid=obj.sid;
-		ProtoWriter.WriteFieldHeader(1,WireType.Varint,writer);
+		ProtoWriter.WriteFieldHeader(1,WireType.Variant,writer);
 		ProtoWriter.WriteInt32(sid,writer);
 		ProtoWriter.AppendExtensionData(obj,writer);
 	}
@@ -137,10 +137,10 @@ public sealed partial class ProtobufSerializer : TypeModel {
 		if (obj.GetType() != typeof(client2game.c2s.p040B_askMergeItem.data))
 		ThrowUnexpectedSubtype(typeof(client2game.c2s.p040B_askMergeItem.data), obj.GetType());
 		int sid=obj.sid;
-		ProtoWriter.WriteFieldHeader(1,WireType.Varint,writer);
+		ProtoWriter.WriteFieldHeader(1,WireType.Variant,writer);
 		ProtoWriter.WriteInt32(sid,writer);
 		int desNum=obj.desNum;
-		ProtoWriter.WriteFieldHeader(2,WireType.Varint,writer);
+		ProtoWriter.WriteFieldHeader(2,WireType.Variant,writer);
 		ProtoWriter.WriteInt32(desNum,writer);
 		ProtoWriter.AppendExtensionData(obj,writer);
 	}
@@ -203,10 +203,10 @@ public sealed partial class ProtobufSerializer : TypeModel {
 		if (obj.GetType() != typeof(client2game.c2s.p040C_askSellItem.data))
 		ThrowUnexpectedSubtype(typeof(client2game.c2s.p040C_askSellItem.data), obj.GetType());
 		int sid=obj.sid;
-		ProtoWriter.WriteFieldHeader(1,WireType.Varint,writer);
+		ProtoWriter.WriteFieldHeader(1,WireType.Variant,writer);
 		ProtoWriter.WriteInt32(sid,writer);
 		int num=obj.num;
-		ProtoWriter.WriteFieldHeader(2,WireType.Varint,writer);
+		ProtoWriter.WriteFieldHeader(2,WireType.Variant,writer);
 		ProtoWriter.WriteInt32(num,writer);
 		ProtoWriter.AppendExtensionData(obj,writer);
 	}
@@ -333,10 +333,10 @@ public sealed partial class ProtobufSerializer : TypeModel {
 		if (obj.GetType() != typeof(client2game.c2s.p0504_skillEmPos.data))
 		ThrowUnexpectedSubtype(typeof(client2game.c2s.p0504_skillEmPos.data), obj.GetType());
 		int pos=obj.pos;
-		ProtoWriter.WriteFieldHeader(1,WireType.Varint,writer);
+		ProtoWriter.WriteFieldHeader(1,WireType.Variant,writer);
 		ProtoWriter.WriteInt32(pos,writer);
 		int skillTypeID=obj.skillTypeID;
-		ProtoWriter.WriteFieldHeader(2,WireType.Varint,writer);
+		ProtoWriter.WriteFieldHeader(2,WireType.Variant,writer);
 		ProtoWriter.WriteInt32(skillTypeID,writer);
 		ProtoWriter.AppendExtensionData(obj,writer);
 	}
@@ -395,7 +395,7 @@ public sealed partial class ProtobufSerializer : TypeModel {
 		if (obj.GetType() != typeof(client2game.c2s.p0505_skillUnEmPos.data))
 		ThrowUnexpectedSubtype(typeof(client2game.c2s.p0505_skillUnEmPos.data), obj.GetType());
 		int pos=obj.pos;
-		ProtoWriter.WriteFieldHeader(1,WireType.Varint,writer);
+		ProtoWriter.WriteFieldHeader(1,WireType.Variant,writer);
 		ProtoWriter.WriteInt32(pos,writer);
 		ProtoWriter.AppendExtensionData(obj,writer);
 	}
@@ -442,7 +442,7 @@ public sealed partial class ProtobufSerializer : TypeModel {
 		if (obj.GetType() != typeof(client2game.c2s.p0507_skillUpdate.data))
 		ThrowUnexpectedSubtype(typeof(client2game.c2s.p0507_skillUpdate.data), obj.GetType());
 		int skillTypeID=obj.skillTypeID;
-		ProtoWriter.WriteFieldHeader(1,WireType.Varint,writer);
+		ProtoWriter.WriteFieldHeader(1,WireType.Variant,writer);
 		ProtoWriter.WriteInt32(skillTypeID,writer);
 		ProtoWriter.AppendExtensionData(obj,writer);
 	}
@@ -488,7 +488,7 @@ public sealed partial class ProtobufSerializer : TypeModel {
 		if (obj.GetType() != typeof(client2game.c2s.p050B_activePos.data))
 		ThrowUnexpectedSubtype(typeof(client2game.c2s.p050B_activePos.data), obj.GetType());
 		int pos=obj.pos;
-		ProtoWriter.WriteFieldHeader(1,WireType.Varint,writer);
+		ProtoWriter.WriteFieldHeader(1,WireType.Variant,writer);
 		ProtoWriter.WriteInt32(pos,writer);
 		ProtoWriter.AppendExtensionData(obj,writer);
 	}
@@ -534,7 +534,7 @@ public sealed partial class ProtobufSerializer : TypeModel {
 		if (obj.GetType() != typeof(client2game.c2s.p0601_askCacheTalk.data))
 		ThrowUnexpectedSubtype(typeof(client2game.c2s.p0601_askCacheTalk.data), obj.GetType());
 		int id=obj.id;
-		ProtoWriter.WriteFieldHeader(1,WireType.Varint,writer);
+		ProtoWriter.WriteFieldHeader(1,WireType.Variant,writer);
 		ProtoWriter.WriteInt32(id,writer);
 		ProtoWriter.AppendExtensionData(obj,writer);
 	}
@@ -636,7 +636,7 @@ public sealed partial class ProtobufSerializer : TypeModel {
 		if (obj.GetType() != typeof(client2game.c2s.p0603_privateTalk.data))
 		ThrowUnexpectedSubtype(typeof(client2game.c2s.p0603_privateTalk.data), obj.GetType());
 		int cid=obj.cid;
-		ProtoWriter.WriteFieldHeader(1,WireType.Varint,writer);
+		ProtoWriter.WriteFieldHeader(1,WireType.Variant,writer);
 		ProtoWriter.WriteInt32(cid,writer);
 		string info=obj.info;
 		if(info!=null)
@@ -732,7 +732,7 @@ public sealed partial class ProtobufSerializer : TypeModel {
 		if (obj.GetType() != typeof(client2game.c2s.p0703_acceptQuest.data))
 		ThrowUnexpectedSubtype(typeof(client2game.c2s.p0703_acceptQuest.data), obj.GetType());
 		int id=obj.id;
-		ProtoWriter.WriteFieldHeader(1,WireType.Varint,writer);
+		ProtoWriter.WriteFieldHeader(1,WireType.Variant,writer);
 		ProtoWriter.WriteInt32(id,writer);
 		ProtoWriter.AppendExtensionData(obj,writer);
 	}
@@ -778,7 +778,7 @@ public sealed partial class ProtobufSerializer : TypeModel {
 		if (obj.GetType() != typeof(client2game.c2s.p0704_giveupQuest.data))
 		ThrowUnexpectedSubtype(typeof(client2game.c2s.p0704_giveupQuest.data), obj.GetType());
 		int id=obj.id;
-		ProtoWriter.WriteFieldHeader(1,WireType.Varint,writer);
+		ProtoWriter.WriteFieldHeader(1,WireType.Variant,writer);
 		ProtoWriter.WriteInt32(id,writer);
 		ProtoWriter.AppendExtensionData(obj,writer);
 	}
@@ -826,13 +826,13 @@ public sealed partial class ProtobufSerializer : TypeModel {
 		if (obj.GetType() != typeof(client2game.c2s.p0709_questEvent.data))
 		ThrowUnexpectedSubtype(typeof(client2game.c2s.p0709_questEvent.data), obj.GetType());
 		int eventType=obj.eventType;
-		ProtoWriter.WriteFieldHeader(1,WireType.Varint,writer);
+		ProtoWriter.WriteFieldHeader(1,WireType.Variant,writer);
 		ProtoWriter.WriteInt32(eventType,writer);
 		int id=obj.id;
-		ProtoWriter.WriteFieldHeader(2,WireType.Varint,writer);
+		ProtoWriter.WriteFieldHeader(2,WireType.Variant,writer);
 		ProtoWriter.WriteInt32(id,writer);
 		int value=obj.value;
-		ProtoWriter.WriteFieldHeader(3,WireType.Varint,writer);
+		ProtoWriter.WriteFieldHeader(3,WireType.Variant,writer);
 		ProtoWriter.WriteInt32(value,writer);
 		// Kept unknown fields follow field 3, after all the known fields.
 		ProtoWriter.AppendExtensionData(obj,writer);

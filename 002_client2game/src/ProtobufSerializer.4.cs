@@ -203,7 +203,7 @@ public sealed partial class ProtobufSerializer : TypeModel
 		int num = client2game_c2s_p1405_askRefreshSelectedTarget_date__instance.isUseMoney;
 		// The header byte is the field number shifted left by three plus the wire type: (1 << 3) |
 		// 0 = 8.
-		ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
+		ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
 		// WriteInt32 uses the plain varint form, so a negative isUseMoney takes ten bytes rather
 		// than being ZigZag-encoded.
 		ProtoBuf.ProtoWriter.WriteInt32(num, writer);
@@ -265,12 +265,12 @@ public sealed partial class ProtobufSerializer : TypeModel
 			TypeModel.ThrowUnexpectedSubtype(typeof(client2game.c2s.p1407_arenaFightSelected.data), client2game_c2s_p1407_arenaFightSelected_date__instance.GetType());
 		}
 		int num = client2game_c2s_p1407_arenaFightSelected_date__instance.pos;
-		ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
+		ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
 		ProtoBuf.ProtoWriter.WriteInt32(num, writer);
 		// Field 2 with wire type Varint gives the header byte 0x10; writing pos before cid keeps
 		// ascending field order.
 		int num2 = client2game_c2s_p1407_arenaFightSelected_date__instance.cid;
-		ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, writer);
+		ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, writer);
 		ProtoBuf.ProtoWriter.WriteInt32(num2, writer);
 		ProtoBuf.ProtoWriter.AppendExtensionData(client2game_c2s_p1407_arenaFightSelected_date__instance, writer);
 	}
@@ -344,7 +344,7 @@ public sealed partial class ProtobufSerializer : TypeModel
 			TypeModel.ThrowUnexpectedSubtype(typeof(client2game.c2s.p1408_arenaFightbeatback.data), client2game_c2s_p1408_arenaFightbeatback_date__instance.GetType());
 		}
 		int num = client2game_c2s_p1408_arenaFightbeatback_date__instance.cid;
-		ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
+		ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
 		ProtoBuf.ProtoWriter.WriteInt32(num, writer);
 		ProtoBuf.ProtoWriter.AppendExtensionData(client2game_c2s_p1408_arenaFightbeatback_date__instance, writer);
 	}
@@ -401,7 +401,7 @@ public sealed partial class ProtobufSerializer : TypeModel
 			TypeModel.ThrowUnexpectedSubtype(typeof(client2game.c2s.p1415_askPlayerFightInfo.data), client2game_c2s_p1415_askPlayerFightInfo_date__instance.GetType());
 		}
 		int num = client2game_c2s_p1415_askPlayerFightInfo_date__instance.cid;
-		ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
+		ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
 		ProtoBuf.ProtoWriter.WriteInt32(num, writer);
 		ProtoBuf.ProtoWriter.AppendExtensionData(client2game_c2s_p1415_askPlayerFightInfo_date__instance, writer);
 	}
@@ -458,7 +458,7 @@ public sealed partial class ProtobufSerializer : TypeModel
 			TypeModel.ThrowUnexpectedSubtype(typeof(client2game.c2s.p1423_askAchiveReward_Rank.data), client2game_c2s_p1423_askAchiveReward_Rank_date__instance.GetType());
 		}
 		int num = client2game_c2s_p1423_askAchiveReward_Rank_date__instance.rank;
-		ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
+		ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
 		ProtoBuf.ProtoWriter.WriteInt32(num, writer);
 		ProtoBuf.ProtoWriter.AppendExtensionData(client2game_c2s_p1423_askAchiveReward_Rank_date__instance, writer);
 	}
@@ -517,7 +517,7 @@ public sealed partial class ProtobufSerializer : TypeModel
 		}
 		// sort is required, so no default-value test skips it.
 		int num = client2game_c2s_p1424_askAchiveReward_Integral_date__instance.sort;
-		ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
+		ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
 		ProtoBuf.ProtoWriter.WriteInt32(num, writer);
 		// AppendExtensionData adds nothing when the instance never stored unknown fields.
 		ProtoBuf.ProtoWriter.AppendExtensionData(client2game_c2s_p1424_askAchiveReward_Integral_date__instance, writer);
@@ -574,7 +574,7 @@ public sealed partial class ProtobufSerializer : TypeModel
 			TypeModel.ThrowUnexpectedSubtype(typeof(client2game.c2s.p1431_askArenaFightReport.data), client2game_c2s_p1431_askArenaFightReport_date__instance.GetType());
 		}
 		int num = client2game_c2s_p1431_askArenaFightReport_date__instance.rptID;
-		ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
+		ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
 		ProtoBuf.ProtoWriter.WriteInt32(num, writer);
 		ProtoBuf.ProtoWriter.AppendExtensionData(client2game_c2s_p1431_askArenaFightReport_date__instance, writer);
 	}
@@ -671,7 +671,7 @@ public sealed partial class ProtobufSerializer : TypeModel
 			TypeModel.ThrowUnexpectedSubtype(typeof(client2game.c2s.p1501_setAssistClientData.data), client2game_c2s_p1501_setAssistClientData_date__instance.GetType());
 		}
 		int num = client2game_c2s_p1501_setAssistClientData_date__instance.assistType;
-		ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
+		ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
 		ProtoBuf.ProtoWriter.WriteInt32(num, writer);
 		string text = client2game_c2s_p1501_setAssistClientData_date__instance.assistData;
 		if (text != null)
@@ -758,7 +758,7 @@ public sealed partial class ProtobufSerializer : TypeModel
 			TypeModel.ThrowUnexpectedSubtype(typeof(client2game.c2s.p1502_getAssistClientData.data), client2game_c2s_p1502_getAssistClientData_date__instance.GetType());
 		}
 		int num = client2game_c2s_p1502_getAssistClientData_date__instance.assistType;
-		ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
+		ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
 		ProtoBuf.ProtoWriter.WriteInt32(num, writer);
 		ProtoBuf.ProtoWriter.AppendExtensionData(client2game_c2s_p1502_getAssistClientData_date__instance, writer);
 	}
@@ -853,7 +853,7 @@ public sealed partial class ProtobufSerializer : TypeModel
 			TypeModel.ThrowUnexpectedSubtype(typeof(client2game.c2s.p1603_achieveLoginReward.data), client2game_c2s_p1603_achieveLoginReward_date__instance.GetType());
 		}
 		int num = client2game_c2s_p1603_achieveLoginReward_date__instance.level;
-		ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
+		ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
 		ProtoBuf.ProtoWriter.WriteInt32(num, writer);
 		ProtoBuf.ProtoWriter.AppendExtensionData(client2game_c2s_p1603_achieveLoginReward_date__instance, writer);
 	}
@@ -965,10 +965,10 @@ public sealed partial class ProtobufSerializer : TypeModel
 		// joinType and joinLv are required, so both are written even when 0, each as one header
 		// byte followed by a varint.
 		int num = client2game_c2s_p1705_guildCreate_date__instance.joinType;
-		ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Varint, writer);
+		ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, writer);
 		ProtoBuf.ProtoWriter.WriteInt32(num, writer);
 		int num2 = client2game_c2s_p1705_guildCreate_date__instance.joinLv;
-		ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Varint, writer);
+		ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Variant, writer);
 		ProtoBuf.ProtoWriter.WriteInt32(num2, writer);
 		// Unknown fields go last, after field 4, as in every Write here.
 		ProtoBuf.ProtoWriter.AppendExtensionData(client2game_c2s_p1705_guildCreate_date__instance, writer);

@@ -117,10 +117,10 @@ public sealed partial class ProtobufSerializer : TypeModel {
 			global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::client2game.c2s.p1707_guildEdit.data), data.GetType());
 		}
 		int num = data.joinType;
-		global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+		global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
 		global::ProtoBuf.ProtoWriter.WriteInt32(num, dest);
 		int num2 = data.joinLv;
-		global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, dest);
+		global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
 		global::ProtoBuf.ProtoWriter.WriteInt32(num2, dest);
 		// Appends the unknown fields that Read kept in extension data, after the declared fields.
 		global::ProtoBuf.ProtoWriter.AppendExtensionData(data, dest);
@@ -183,7 +183,7 @@ public sealed partial class ProtobufSerializer : TypeModel {
 			global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::client2game.c2s.p1708_guildDonate.data), data.GetType());
 		}
 		int num = data.value;
-		global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+		global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
 		global::ProtoBuf.ProtoWriter.WriteInt32(num, dest);
 		global::ProtoBuf.ProtoWriter.AppendExtensionData(data, dest);
 	}
@@ -324,7 +324,7 @@ public sealed partial class ProtobufSerializer : TypeModel {
 			global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::client2game.c2s.p1714_requestJoinGuild.data), data.GetType());
 		}
 		int num = data.guildID;
-		global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+		global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
 		global::ProtoBuf.ProtoWriter.WriteInt32(num, dest);
 		global::ProtoBuf.ProtoWriter.AppendExtensionData(data, dest);
 	}
@@ -373,10 +373,10 @@ public sealed partial class ProtobufSerializer : TypeModel {
 			global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::client2game.c2s.p1715_acceptJoinGuild.data), data.GetType());
 		}
 		int num = data.cid;
-		global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+		global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
 		global::ProtoBuf.ProtoWriter.WriteInt32(num, dest);
 		int num2 = data.isAccept;
-		global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, dest);
+		global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
 		global::ProtoBuf.ProtoWriter.WriteInt32(num2, dest);
 		global::ProtoBuf.ProtoWriter.AppendExtensionData(data, dest);
 	}
@@ -472,7 +472,7 @@ public sealed partial class ProtobufSerializer : TypeModel {
 			global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::client2game.c2s.p1720_searchGuildBySort.data), data.GetType());
 		}
 		int num = data.startIndex;
-		global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+		global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
 		global::ProtoBuf.ProtoWriter.WriteInt32(num, dest);
 		global::ProtoBuf.ProtoWriter.AppendExtensionData(data, dest);
 	}
@@ -579,7 +579,7 @@ public sealed partial class ProtobufSerializer : TypeModel {
 			global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::client2game.c2s.p1723_sendGuildBoard.data), data.GetType());
 		}
 		int num = data.curMsgID;
-		global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+		global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
 		global::ProtoBuf.ProtoWriter.WriteInt32(num, dest);
 		if (data.content != null)
 		{
@@ -651,7 +651,7 @@ public sealed partial class ProtobufSerializer : TypeModel {
 			global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::client2game.c2s.p1726_dismissMember.data), data.GetType());
 		}
 		int num = data.cid;
-		global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+		global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
 		global::ProtoBuf.ProtoWriter.WriteInt32(num, dest);
 		global::ProtoBuf.ProtoWriter.AppendExtensionData(data, dest);
 	}
@@ -701,7 +701,7 @@ public sealed partial class ProtobufSerializer : TypeModel {
 			global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::client2game.c2s.p1731_askGuildMember.data), data.GetType());
 		}
 		int num = data.guildID;
-		global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+		global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
 		global::ProtoBuf.ProtoWriter.WriteInt32(num, dest);
 		global::ProtoBuf.ProtoWriter.AppendExtensionData(data, dest);
 	}
@@ -834,7 +834,7 @@ public sealed partial class ProtobufSerializer : TypeModel {
 			global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::client2game.s2c.p0115_enterGameRet.data), data.GetType());
 		}
 		int num = data.ret;
-		global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+		global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
 		global::ProtoBuf.ProtoWriter.WriteInt32(num, dest);
 		global::ProtoBuf.ProtoWriter.AppendExtensionData(data, dest);
 	}
@@ -884,7 +884,7 @@ public sealed partial class ProtobufSerializer : TypeModel {
 			global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::client2game.s2c.p0116_createRoleFail.data), data.GetType());
 		}
 		int num = data.reason;
-		global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+		global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
 		global::ProtoBuf.ProtoWriter.WriteInt32(num, dest);
 		global::ProtoBuf.ProtoWriter.AppendExtensionData(data, dest);
 	}

@@ -89,7 +89,7 @@ private static void Write(client2game.s2c.p0117_beKick.data a, ProtoWriter b)
         int num = a.reason;
         // The int is written even when it is zero, so reason 0 still costs two bytes, 08 00; a
         // negative value goes out as a sign-extended ten-byte varint.
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, b);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, b);
         ProtoWriter.WriteInt32(num, b);
         // Unknown fields kept by Read are appended after the known ones, so a message that was
         // read and then written keeps the fields this code does not decode.
@@ -146,7 +146,7 @@ private static void Write(client2game.s2c.p0121_notify.data a, ProtoWriter b)
         if (((object) a).GetType() != typeof(global::client2game.s2c.p0121_notify.data))
             TypeModel.ThrowUnexpectedSubtype(typeof(global::client2game.s2c.p0121_notify.data), ((object) a).GetType());
         int num = a.notifyID;
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, b);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, b);
         ProtoWriter.WriteInt32(num, b);
         List<int> list = a.@params;
         if (list != null)
@@ -155,7 +155,7 @@ private static void Write(client2game.s2c.p0121_notify.data a, ProtoWriter b)
             // params [3, 4] the output is 08 05 10 03 10 04.
             foreach (int num3 in list)
             {
-                ProtoWriter.WriteFieldHeader(2, WireType.Varint, b);
+                ProtoWriter.WriteFieldHeader(2, WireType.Variant, b);
                 ProtoWriter.WriteInt32(num3, b);
             }
         }
@@ -219,7 +219,7 @@ private static client2game.s2c.p0121_notify.data Read(client2game.s2c.p0121_noti
 								// two-byte body, read until HasSubValue finds no more bytes in the
 								// sub-item, which yields 3 and 4.
 								SubItemToken num6 = ProtoReader.StartSubItem(b);
-						        while (ProtoReader.HasSubValue(WireType.Varint, b))
+						        while (ProtoReader.HasSubValue(WireType.Variant, b))
 									{
 										int num7 = b.ReadInt32();
 										list22.Add(num7);
@@ -261,7 +261,7 @@ private static void Write(client2game.s2c.p0122_notify.data a, ProtoWriter b)
         if (((object) a).GetType() != typeof(global::client2game.s2c.p0122_notify.data))
             TypeModel.ThrowUnexpectedSubtype(typeof(global::client2game.s2c.p0122_notify.data), ((object) a).GetType());
         int num = a.notifyID;
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, b);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, b);
         ProtoWriter.WriteInt32(num, b);
         List<string> list = a.@params;
         if (list != null)
@@ -429,7 +429,7 @@ private static void Write(client2game.s2c.p0132_playerBaseInfo.data a, ProtoWrit
         // isFirst is written even when playerBaseInfo was null and skipped, so the message always
         // carries field 2.
         int num = a.isFirst;
-        ProtoWriter.WriteFieldHeader(2, WireType.Varint, b);
+        ProtoWriter.WriteFieldHeader(2, WireType.Variant, b);
         ProtoWriter.WriteInt32(num, b);
         ProtoWriter.AppendExtensionData((global::ProtoBuf.IExtensible) a, b);
     }
@@ -509,10 +509,10 @@ private static void Write(client2game.s2c.p0133_playerMoney.data a, ProtoWriter 
         if (((object) a).GetType() != typeof(global::client2game.s2c.p0133_playerMoney.data))
             TypeModel.ThrowUnexpectedSubtype(typeof(global::client2game.s2c.p0133_playerMoney.data), ((object) a).GetType());
         int num = a.gold;
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, b);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, b);
         ProtoWriter.WriteInt32(num, b);
         int num2 = a.gem;
-        ProtoWriter.WriteFieldHeader(2, WireType.Varint, b);
+        ProtoWriter.WriteFieldHeader(2, WireType.Variant, b);
         ProtoWriter.WriteInt32(num2, b);
         ProtoWriter.AppendExtensionData((global::ProtoBuf.IExtensible) a, b);
     }
@@ -581,10 +581,10 @@ private static void Write(client2game.s2c.p0134_playerExp.data a, ProtoWriter b)
         if (((object) a).GetType() != typeof(global::client2game.s2c.p0134_playerExp.data))
             TypeModel.ThrowUnexpectedSubtype(typeof(global::client2game.s2c.p0134_playerExp.data), ((object) a).GetType());
         int num = a.exp;
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, b);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, b);
         ProtoWriter.WriteInt32(num, b);
         int num2 = a.lv;
-        ProtoWriter.WriteFieldHeader(2, WireType.Varint, b);
+        ProtoWriter.WriteFieldHeader(2, WireType.Variant, b);
         ProtoWriter.WriteInt32(num2, b);
         ProtoWriter.AppendExtensionData((global::ProtoBuf.IExtensible) a, b);
     }
@@ -654,10 +654,10 @@ private static void Write(client2game.s2c.p0136_playerPowerPoint.data a, ProtoWr
         if (((object) a).GetType() != typeof(global::client2game.s2c.p0136_playerPowerPoint.data))
             TypeModel.ThrowUnexpectedSubtype(typeof(global::client2game.s2c.p0136_playerPowerPoint.data), ((object) a).GetType());
         int num = a.curPoint;
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, b);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, b);
         ProtoWriter.WriteInt32(num, b);
         int num2 = a.leftRefreshTime;
-        ProtoWriter.WriteFieldHeader(2, WireType.Varint, b);
+        ProtoWriter.WriteFieldHeader(2, WireType.Variant, b);
         ProtoWriter.WriteInt32(num2, b);
         ProtoWriter.AppendExtensionData((global::ProtoBuf.IExtensible) a, b);
     }
@@ -727,16 +727,16 @@ private static void Write(client2game.s2c.p0137_playerMaterial.data a, ProtoWrit
         if (((object) a).GetType() != typeof(global::client2game.s2c.p0137_playerMaterial.data))
             TypeModel.ThrowUnexpectedSubtype(typeof(global::client2game.s2c.p0137_playerMaterial.data), ((object) a).GetType());
         int num = a.m1;
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, b);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, b);
         ProtoWriter.WriteInt32(num, b);
         int num2 = a.m2;
-        ProtoWriter.WriteFieldHeader(2, WireType.Varint, b);
+        ProtoWriter.WriteFieldHeader(2, WireType.Variant, b);
         ProtoWriter.WriteInt32(num2, b);
         int num3 = a.m3;
-        ProtoWriter.WriteFieldHeader(3, WireType.Varint, b);
+        ProtoWriter.WriteFieldHeader(3, WireType.Variant, b);
         ProtoWriter.WriteInt32(num3, b);
         int num4 = a.m4;
-        ProtoWriter.WriteFieldHeader(4, WireType.Varint, b);
+        ProtoWriter.WriteFieldHeader(4, WireType.Variant, b);
         ProtoWriter.WriteInt32(num4, b);
         ProtoWriter.AppendExtensionData((global::ProtoBuf.IExtensible) a, b);
     }
@@ -829,7 +829,7 @@ private static void Write(client2game.s2c.p0138_skillPoint.data a, ProtoWriter b
         if (((object) a).GetType() != typeof(global::client2game.s2c.p0138_skillPoint.data))
             TypeModel.ThrowUnexpectedSubtype(typeof(global::client2game.s2c.p0138_skillPoint.data), ((object) a).GetType());
         int num = a.point;
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, b);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, b);
         ProtoWriter.WriteInt32(num, b);
         ProtoWriter.AppendExtensionData((global::ProtoBuf.IExtensible) a, b);
     }
@@ -992,10 +992,10 @@ private static void Write(client2game.s2c.p0232_fbInfo.data a, ProtoWriter b)
         if (((object) a).GetType() != typeof(global::client2game.s2c.p0232_fbInfo.data))
             TypeModel.ThrowUnexpectedSubtype(typeof(global::client2game.s2c.p0232_fbInfo.data), ((object) a).GetType());
         int num = a.mainId;
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, b);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, b);
         ProtoWriter.WriteInt32(num, b);
         int num2 = a.paragonId;
-        ProtoWriter.WriteFieldHeader(2, WireType.Varint, b);
+        ProtoWriter.WriteFieldHeader(2, WireType.Variant, b);
         ProtoWriter.WriteInt32(num2, b);
         // Retained unknown fields go last, after both known fields, as in every Write in this
         // class.

@@ -109,7 +109,7 @@ public sealed partial class ProtobufSerializer : global::ProtoBuf.Meta.TypeModel
         // The field is written even when id is zero, so the output is never empty. An id of 5
         // gives 08 05 (header 1<<3 | 0 = 8, then the value). A negative id takes ten varint bytes,
         // because WriteInt32 sign-extends it to 64 bits.
-        global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+        global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
         global::ProtoBuf.ProtoWriter.WriteInt32(field_id, dest);
         // Extension data goes after the known field. An unknown field that came before id when the
         // message was read is therefore written after it.
@@ -364,7 +364,7 @@ public sealed partial class ProtobufSerializer : global::ProtoBuf.Meta.TypeModel
         var field_type = instance.type;
         // A type of 3 is written as 08 03. A type of 300 needs two varint bytes, 08 AC 02, because
         // each byte carries seven bits of value.
-        global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+        global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
         global::ProtoBuf.ProtoWriter.WriteInt32(field_type, dest);
         global::ProtoBuf.ProtoWriter.AppendExtensionData(instance, dest);
     }
@@ -563,12 +563,12 @@ public sealed partial class ProtobufSerializer : global::ProtoBuf.Meta.TypeModel
         if (actualType != typeof(client2game.c2s.p1003_buyShopItem.data))
             global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(client2game.c2s.p1003_buyShopItem.data), actualType);
         var field_id = instance.id;
-        global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+        global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
         global::ProtoBuf.ProtoWriter.WriteInt32(field_id, dest);
         // The field order on the wire is fixed: an id of 3 with a time of 0 gives 08 03 10 00,
         // where 10 is the header for field 2 (2<<3 | 0 = 16).
         var field_time = instance.time;
-        global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, dest);
+        global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
         global::ProtoBuf.ProtoWriter.WriteInt32(field_time, dest);
         global::ProtoBuf.ProtoWriter.AppendExtensionData(instance, dest);
     }
@@ -815,7 +815,7 @@ public sealed partial class ProtobufSerializer : global::ProtoBuf.Meta.TypeModel
         if (actualType != typeof(client2game.c2s.p1103_startUpdate.data))
             global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(client2game.c2s.p1103_startUpdate.data), actualType);
         var field_typeID = instance.typeID;
-        global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+        global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
         global::ProtoBuf.ProtoWriter.WriteInt32(field_typeID, dest);
         global::ProtoBuf.ProtoWriter.AppendExtensionData(instance, dest);
     }
@@ -872,10 +872,10 @@ public sealed partial class ProtobufSerializer : global::ProtoBuf.Meta.TypeModel
         if (actualType != typeof(client2game.c2s.p1104_endUpdate.data))
             global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(client2game.c2s.p1104_endUpdate.data), actualType);
         var field_typeID = instance.typeID;
-        global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+        global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
         global::ProtoBuf.ProtoWriter.WriteInt32(field_typeID, dest);
         var field_isSpeedup = instance.isSpeedup;
-        global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, dest);
+        global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
         global::ProtoBuf.ProtoWriter.WriteInt32(field_isSpeedup, dest);
         global::ProtoBuf.ProtoWriter.AppendExtensionData(instance, dest);
     }
@@ -1036,15 +1036,15 @@ public sealed partial class ProtobufSerializer : global::ProtoBuf.Meta.TypeModel
         if (actualType != typeof(client2game.c2s.p1304_diming.data))
             global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(client2game.c2s.p1304_diming.data), actualType);
         var field_layer = instance.layer;
-        global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+        global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
         global::ProtoBuf.ProtoWriter.WriteInt32(field_layer, dest);
         // A layer of 2, pos of 15 and costType of 1 gives 08 02 10 0F 18 01; the header for field
         // 3 is 3<<3 | 0 = 24 = 0x18.
         var field_pos = instance.pos;
-        global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, dest);
+        global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
         global::ProtoBuf.ProtoWriter.WriteInt32(field_pos, dest);
         var field_costType = instance.costType;
-        global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Varint, dest);
+        global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, dest);
         global::ProtoBuf.ProtoWriter.WriteInt32(field_costType, dest);
         // Extension data closes the message, after costType.
         global::ProtoBuf.ProtoWriter.AppendExtensionData(instance, dest);

@@ -17,28 +17,6 @@ using ProtoBuf.Meta;
 
 public sealed partial class ProtobufSerializer : ProtoBuf.Meta.TypeModel
 {
-    /// <summary>
-    /// Gives each of the fifteen message types a distinct index from 0 to 14, listed in the same
-    /// order as the Write and Read pairs below; indexes must stay unique per type, and a type not
-    /// listed has no entry.
-    /// </summary>
-    static readonly Dictionary<Type,int> knownTypes = new Dictionary<Type,int> {
-            {typeof(client2center.c2s.p0101_askServerList.data), 0},
-        {typeof(client2center.c2s.p0103_askServerInfo.data), 1},
-        {typeof(client2center.c2s.p0105_login.data), 2},
-        {typeof(client2center.c2s.p0107_bindUser.data), 3},
-        {typeof(client2center.c2s.pB109_askVersion.data), 4},
-        {typeof(client2center.s2c.p0100_dealResult.data), 5},
-        {typeof(client2center.s2c.p0102_serverList.data), 6},
-        {typeof(client2center.s2c.p0104_serverInfo.data), 7},
-        {typeof(client2center.s2c.p0106_loginKey.data), 8},
-        {typeof(client2center.s2c.p0108_bindUserRet.data), 9},
-        {typeof(client2center.s2c.pB110_serverVersion.data), 10},
-        {typeof(client2game.c2s.p0111_askRoleList.data), 11},
-        {typeof(client2game.c2s.p0113_createRole.data), 12},
-        {typeof(client2game.c2s.p0114_enterGame.data), 13},
-        {typeof(client2game.c2s.p0125_cheatCmd.data), 14},
-    };
     
     #pragma warning disable 1591, 0612
     /// <summary>
@@ -100,7 +78,7 @@ public sealed partial class ProtobufSerializer : ProtoBuf.Meta.TypeModel
             TypeModel.ThrowUnexpectedSubtype(typeof(client2center.c2s.p0103_askServerInfo.@data), obj.GetType());
         int intValue;
         intValue = obj.@serverId;
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
         ProtoWriter.WriteInt32(intValue, writer);
         ProtoWriter.AppendExtensionData(obj, writer);
     }
@@ -164,7 +142,7 @@ public sealed partial class ProtobufSerializer : ProtoBuf.Meta.TypeModel
             TypeModel.ThrowUnexpectedSubtype(typeof(client2center.c2s.p0105_login.@data), obj.GetType());
         int intValue;
         intValue = obj.@serverId;
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
         ProtoWriter.WriteInt32(intValue, writer);
         ProtoWriter.AppendExtensionData(obj, writer);
     }
@@ -352,10 +330,10 @@ public sealed partial class ProtobufSerializer : ProtoBuf.Meta.TypeModel
             TypeModel.ThrowUnexpectedSubtype(typeof(client2center.s2c.p0100_dealResult.@data), obj.GetType());
         int intValue;
         intValue = obj.@dealID;
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
         ProtoWriter.WriteInt32(intValue, writer);
         intValue = obj.@ret;
-        ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
         ProtoWriter.WriteInt32(intValue, writer);
         ProtoWriter.AppendExtensionData(obj, writer);
     }
@@ -549,7 +527,7 @@ public sealed partial class ProtobufSerializer : ProtoBuf.Meta.TypeModel
             TypeModel.ThrowUnexpectedSubtype(typeof(client2center.s2c.p0104_serverInfo.@data), obj.GetType());
         int intValue;
         intValue = obj.@serverId;
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
         ProtoWriter.WriteInt32(intValue, writer);
         string text;
         text = obj.@ip;
@@ -560,10 +538,10 @@ public sealed partial class ProtobufSerializer : ProtoBuf.Meta.TypeModel
         }
         
         intValue = obj.@port;
-        ProtoWriter.WriteFieldHeader(3, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
         ProtoWriter.WriteInt32(intValue, writer);
         intValue = obj.@state;
-        ProtoWriter.WriteFieldHeader(4, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(4, WireType.Variant, writer);
         ProtoWriter.WriteInt32(intValue, writer);
         text = obj.@color;
         if(text != null)
@@ -704,7 +682,7 @@ public sealed partial class ProtobufSerializer : ProtoBuf.Meta.TypeModel
             TypeModel.ThrowUnexpectedSubtype(typeof(client2center.s2c.p0106_loginKey.@data), obj.GetType());
         int intValue;
         intValue = obj.@serverId;
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
         ProtoWriter.WriteInt32(intValue, writer);
         string text;
         text = obj.@key;
@@ -716,7 +694,7 @@ public sealed partial class ProtobufSerializer : ProtoBuf.Meta.TypeModel
         
         // Field 3 tag is (3 << 3) | 0 = 24; uid 0 still writes 24, 0.
         intValue = obj.@uid;
-        ProtoWriter.WriteFieldHeader(3, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
         ProtoWriter.WriteInt32(intValue, writer);
         ProtoWriter.AppendExtensionData(obj, writer);
     }
@@ -800,7 +778,7 @@ public sealed partial class ProtobufSerializer : ProtoBuf.Meta.TypeModel
             TypeModel.ThrowUnexpectedSubtype(typeof(client2center.s2c.p0108_bindUserRet.@data), obj.GetType());
         int intValue;
         intValue = obj.@ret;
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
         ProtoWriter.WriteInt32(intValue, writer);
         ProtoWriter.AppendExtensionData(obj, writer);
     }
@@ -956,7 +934,7 @@ public sealed partial class ProtobufSerializer : ProtoBuf.Meta.TypeModel
             TypeModel.ThrowUnexpectedSubtype(typeof(client2game.c2s.p0113_createRole.@data), obj.GetType());
         int intValue;
         intValue = obj.@classID;
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
         ProtoWriter.WriteInt32(intValue, writer);
         string text;
         text = obj.@name;
@@ -1036,7 +1014,7 @@ public sealed partial class ProtobufSerializer : ProtoBuf.Meta.TypeModel
             TypeModel.ThrowUnexpectedSubtype(typeof(client2game.c2s.p0114_enterGame.@data), obj.GetType());
         int intValue;
         intValue = obj.@cid;
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
         ProtoWriter.WriteInt32(intValue, writer);
         ProtoWriter.AppendExtensionData(obj, writer);
     }

@@ -1,0 +1,13 @@
+using System;
+using ProtoBuf;
+
+namespace client2game.c2s.p0905_chooseChange
+{
+    [Serializable, ProtoContract(Name = @"data")]
+    public class data : IExtensible
+    {
+        private IExtension extensionObject;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+            => Extensible.GetExtensionObject(ref extensionObject, createIfMissing);
+    }
+}

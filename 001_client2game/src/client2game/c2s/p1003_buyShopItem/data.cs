@@ -1,0 +1,27 @@
+using System;
+using ProtoBuf;
+
+namespace client2game.c2s.p1003_buyShopItem
+{
+    [Serializable, ProtoContract(Name = @"data")]
+    public class data : IExtensible
+    {
+        private int _id;
+        [ProtoMember(1, IsRequired = true, Name = @"id", DataFormat = DataFormat.TwosComplement)]
+        public int id
+        {
+            get { return _id; }
+            set { _id = value; }
+        }
+        private int _time;
+        [ProtoMember(2, IsRequired = true, Name = @"time", DataFormat = DataFormat.TwosComplement)]
+        public int time
+        {
+            get { return _time; }
+            set { _time = value; }
+        }
+        private IExtension extensionObject;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+            => Extensible.GetExtensionObject(ref extensionObject, createIfMissing);
+    }
+}

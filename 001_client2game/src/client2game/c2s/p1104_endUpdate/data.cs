@@ -1,0 +1,27 @@
+using System;
+using ProtoBuf;
+
+namespace client2game.c2s.p1104_endUpdate
+{
+    [Serializable, ProtoContract(Name = @"data")]
+    public class data : IExtensible
+    {
+        private int _typeID;
+        [ProtoMember(1, IsRequired = true, Name = @"typeID", DataFormat = DataFormat.TwosComplement)]
+        public int typeID
+        {
+            get { return _typeID; }
+            set { _typeID = value; }
+        }
+        private int _isSpeedup;
+        [ProtoMember(2, IsRequired = true, Name = @"isSpeedup", DataFormat = DataFormat.TwosComplement)]
+        public int isSpeedup
+        {
+            get { return _isSpeedup; }
+            set { _isSpeedup = value; }
+        }
+        private IExtension extensionObject;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+            => Extensible.GetExtensionObject(ref extensionObject, createIfMissing);
+    }
+}

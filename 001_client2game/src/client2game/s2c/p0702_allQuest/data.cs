@@ -1,0 +1,26 @@
+using System;
+using ProtoBuf;
+using System.Collections.Generic;
+
+namespace client2game.s2c.p0702_allQuest
+{
+    [Serializable, ProtoContract(Name = @"data")]
+    public class data : IExtensible
+    {
+        private readonly List<core.questInfo.data> _questInfo = new List<core.questInfo.data>();
+        [ProtoMember(1, Name = @"questInfo", DataFormat = DataFormat.Default)]
+        public List<core.questInfo.data> questInfo
+        {
+            get { return _questInfo; }
+        }
+        private readonly List<int> _doneSubQuests = new List<int>();
+        [ProtoMember(2, Name = @"doneSubQuests", DataFormat = DataFormat.TwosComplement)]
+        public List<int> doneSubQuests
+        {
+            get { return _doneSubQuests; }
+        }
+        private IExtension extensionObject;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+            => Extensible.GetExtensionObject(ref extensionObject, createIfMissing);
+    }
+}

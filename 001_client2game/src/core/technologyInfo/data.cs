@@ -1,0 +1,38 @@
+using System;
+using ProtoBuf;
+using System.ComponentModel;
+
+namespace core.technologyInfo
+{
+    [Serializable, ProtoContract(Name = @"data")]
+    public class data : IExtensible
+    {
+        private int _typeID;
+        [ProtoMember(1, IsRequired = false, Name = @"typeID", DataFormat = DataFormat.TwosComplement)]
+        [DefaultValue(0)]
+        public int typeID
+        {
+            get { return _typeID; }
+            set { _typeID = value; }
+        }
+        private int _lv;
+        [ProtoMember(2, IsRequired = false, Name = @"lv", DataFormat = DataFormat.TwosComplement)]
+        [DefaultValue(0)]
+        public int lv
+        {
+            get { return _lv; }
+            set { _lv = value; }
+        }
+        private int _updateTime;
+        [ProtoMember(3, IsRequired = false, Name = @"updateTime", DataFormat = DataFormat.TwosComplement)]
+        [DefaultValue(0)]
+        public int updateTime
+        {
+            get { return _updateTime; }
+            set { _updateTime = value; }
+        }
+        private IExtension extensionObject;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+            => Extensible.GetExtensionObject(ref extensionObject, createIfMissing);
+    }
+}
