@@ -1,4 +1,9 @@
 using client2game.s2c;
+using p0402_ItemsList = client2game.s2c.p0402_ItemsList;
+using p0404_equipItemList = client2game.s2c.p0404_equipItemList;
+using p0405_itemRefresh = client2game.s2c.p0405_itemRefresh;
+using p0406_addItem = client2game.s2c.p0406_addItem;
+using p0407_delItemList = client2game.s2c.p0407_delItemList;
 using NetInterface.client2game;
 using System.Collections.Generic;
 using UnityEngine;

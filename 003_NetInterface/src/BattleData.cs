@@ -1,6 +1,7 @@
 using UnityEngine;
 using System.Collections.Generic;
 using client2game.s2c;
+using p0211_fightReportInfo = client2game.s2c.p0211_fightReportInfo;
 
 public class BattleData : GameData {
     

@@ -4,6 +4,9 @@ using Module.Log;
 using NetInterface;
 using client2game.c2s;
 using client2game.s2c;
+using p0125_cheatCmd = client2game.c2s.p0125_cheatCmd;
+using p0126_cheatCmdRet = client2game.s2c.p0126_cheatCmdRet;
+using p0611_talkList = client2game.s2c.p0611_talkList;
 
 /// <summary>    
 /// 聊天窗口 Chat Window

@@ -6,6 +6,14 @@ using UnityEngine;
 
 using client2game;
 using client2game.s2c;
+using p1402_arenaRankInfo = client2game.s2c.p1402_arenaRankInfo;
+using p1404_arenaSelectedTarget = client2game.s2c.p1404_arenaSelectedTarget;
+using p1406_arenaBeatbackTarget = client2game.s2c.p1406_arenaBeatbackTarget;
+using p1416_playerInfo = client2game.s2c.p1416_playerInfo;
+using p1421_arenaReward_Rank = client2game.s2c.p1421_arenaReward_Rank;
+using p1422_arenaReward_Integral = client2game.s2c.p1422_arenaReward_Integral;
+using p1433_arenaSort = client2game.s2c.p1433_arenaSort;
+using p1434_notFindFightReport = client2game.s2c.p1434_notFindFightReport;
 using proto;
 
 

@@ -6,6 +6,7 @@ using Holoville.HOTween;
 using NetInterface;
 using client2game.c2s;
 using client2game.s2c;
+using p0236_fbGrade = client2game.s2c.p0236_fbGrade;
 
 public class RaidDungeonsScore
 {

@@ -4,6 +4,13 @@ using UnityEngine;
 using client2game;
 using client2game.s2c;
 using client2game.c2s;
+using p0501_askSkillList = client2game.c2s.p0501_askSkillList;
+using p0502_skillList = client2game.s2c.p0502_skillList;
+using p0503_askSkillEquip = client2game.c2s.p0503_askSkillEquip;
+using p0506_skillEquip = client2game.s2c.p0506_skillEquip;
+using p0508_skillRefresh = client2game.s2c.p0508_skillRefresh;
+using p0509_skillAdd = client2game.s2c.p0509_skillAdd;
+using p050A_skillDel = client2game.s2c.p050A_skillDel;
 using game2client;
 
 public class SkillUILogic : SkillUIWindow

@@ -4,6 +4,13 @@ using UnityEngine;
 using client2game;
 using client2game.s2c;
 using client2game.c2s;
+using p0302_soldiers = client2game.s2c.p0302_soldiers;
+using p0303_soldier = client2game.s2c.p0303_soldier;
+using p0306_soldierActive = client2game.s2c.p0306_soldierActive;
+using p0308_soldierEmbattle = client2game.s2c.p0308_soldierEmbattle;
+using p030A_soldierUpdate = client2game.s2c.p030A_soldierUpdate;
+using p030C_soldierDoUpdate = client2game.s2c.p030C_soldierDoUpdate;
+using p030E_soldierInit = client2game.s2c.p030E_soldierInit;
 using game2client;
 
 public class SoldierUILogic : SoldierUIWindow

@@ -3,6 +3,9 @@ using System.Collections.Generic;
 using UnityEngine;
 using client2game.c2s;
 using client2game.s2c;
+using p1302_dimingInfo = client2game.s2c.p1302_dimingInfo;
+using p1305_rewardPos = client2game.s2c.p1305_rewardPos;
+using p1306_layerActivePos = client2game.s2c.p1306_layerActivePos;
 
 public class TreasureUILogic : UILogic
 {
