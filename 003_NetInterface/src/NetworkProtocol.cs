@@ -6,6 +6,10 @@ using UnityEngine;
 
 public class NetworkProtocol
 {
+	public class ModuleType
+	{
+		public const int LoginType = 1;
+	}
 	public static void SendPacket<T>(int mainId, int subId, T data) where T : IExtensible, new()
 	{
 		if ((mainId == 1) &&

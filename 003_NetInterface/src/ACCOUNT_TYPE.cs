@@ -1,0 +1,5 @@
+public enum ACCOUNT_TYPE
+{
+    ACCOUNT_OPEN_FOR_GATE5X = 0,
+    ACCOUNT_OPEN_FOR_WEB,
+}

@@ -1,0 +1,6 @@
+public enum AttackSpecialEffect
+{
+    Normal = 0,
+    Miss,
+    Punch,
+}

@@ -1,0 +1,7 @@
+public enum BallteScoreType
+{
+    SoldiersDie = 0,
+    SoldiersStrength,
+    HeroInfo,
+    HeroSkill,
+}

@@ -1,0 +1,7 @@
+public enum BattleCommandState
+{
+    None = 0,
+    Entered,
+    Executed,
+    Exited,
+}

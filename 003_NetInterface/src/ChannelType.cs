@@ -1,0 +1,6 @@
+public enum ChannelType
+{
+    World = 0,
+    System,
+    Private,
+}

@@ -1,0 +1,6 @@
+public enum CharacterType
+{
+    NONE = 0,
+    HERO,
+    SOLIDER,
+}

@@ -1,0 +1,7 @@
+public enum CityStatus
+{
+    Disable = 0,
+    UnLock,
+    Active,
+    Finished,
+}

@@ -1,0 +1,8 @@
+public enum DungeonType
+{
+    None = 0,
+    Main,
+    Hard,
+    CastleAttack,
+    Treasure,
+}

@@ -1,0 +1,4 @@
+public enum EM_PROTOCOL_SORT
+{
+    CL_CENTER = 1,
+}

@@ -1,0 +1,8 @@
+public enum EffectType
+{
+    None = 0,
+    Summon,
+    MISSILE,
+    BUFF,
+    Follow,
+}

@@ -1,0 +1,6 @@
+// fightResultInfo.resultType, as BattleResultsType reads it
+public enum FightResult
+{
+    LeftWin = 0,
+    RightWin = 1,
+}

@@ -1,0 +1,8 @@
+public enum FindUIControlType
+{
+    Item = 0,
+    RandomItem,
+    Skill,
+    Train,
+    BattleSettlement,
+}

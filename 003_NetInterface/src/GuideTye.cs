@@ -1,0 +1,5 @@
+public enum GuideTye
+{
+    Unfinished = 0,
+    Finish,
+}

@@ -1,0 +1,8 @@
+public enum MessageTextShowType
+{
+    Hint = 0,
+    SystemBox,
+    CheckBox,
+    UIText,
+    ChatWindow,
+}

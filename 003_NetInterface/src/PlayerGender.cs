@@ -1,0 +1,6 @@
+public enum PlayerGender
+{
+    NONE = 0,
+    MEN,
+    WOMEN,
+}

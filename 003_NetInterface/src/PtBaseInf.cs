@@ -1,0 +1,7 @@
+namespace ArpgGame.NetWork
+{
+    public enum PtBaseInf
+    {
+        pt_deltech = 7,
+    }
+}

@@ -1,0 +1,9 @@
+namespace ArpgGame.NetWork
+{
+    public enum PtTech
+    {
+        PT_updatetechinf = 2,
+        PT_techrefreshdata = 5,
+        PT_techadddata = 6,
+    }
+}

@@ -1,0 +1,8 @@
+namespace ArpgGame.NetWork
+{
+    public enum PublicProto
+    {
+        PT_Tech = 17,
+        PT_BaseInf = 17,
+    }
+}

@@ -1,0 +1,10 @@
+public enum QuestTargetType
+{
+    None = 0,
+    Collect,
+    Dialog,
+    KillMob,
+    LevelDefeat,
+    ReachLv,
+    Special,
+}

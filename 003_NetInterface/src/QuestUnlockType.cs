@@ -1,0 +1,6 @@
+public enum QuestUnlockType
+{
+    HeroLevel = 0,
+    LevelDefeated,
+    LevelUnlock,
+}

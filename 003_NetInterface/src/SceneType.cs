@@ -1,0 +1,8 @@
+public enum SceneType
+{
+    LoginScene = 0,
+    BattleScene,
+    RagdollShowScene,
+    MainScene,
+    BattleTestScene,
+}

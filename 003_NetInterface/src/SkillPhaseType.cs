@@ -1,0 +1,6 @@
+public enum SkillPhaseType
+{
+    Start = 0,
+    Fly,
+    Hit,
+}

@@ -1,0 +1,7 @@
+public enum SoldierStateType
+{
+    Recruit = 0,
+    Scalable,
+    HasBattle,
+    NoBattle,
+}

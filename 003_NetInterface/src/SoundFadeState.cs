@@ -1,0 +1,6 @@
+public enum SoundFadeState
+{
+    NONE = 0,
+    FADE_IN,
+    FADE_OUT,
+}

@@ -1,0 +1,5 @@
+public enum StateMachineStatus
+{
+    Stopped = 0,
+    Running,
+}

@@ -1,0 +1,4 @@
+public enum StringNumberStateType
+{
+    FadeIn = 0,
+}

@@ -1,0 +1,6 @@
+public enum StringNumberType
+{
+    Red = 0,
+    Green,
+    Yellow,
+}

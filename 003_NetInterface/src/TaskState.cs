@@ -1,0 +1,6 @@
+public enum TaskState
+{
+    Uninitialised = 0,
+    Initialised,
+    Completed,
+}

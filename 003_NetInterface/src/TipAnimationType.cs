@@ -1,0 +1,4 @@
+public enum TipAnimationType
+{
+    NONE = 0,
+}

@@ -1,0 +1,7 @@
+public enum TipBoxType
+{
+    SYSTEMPROMPT = 0,
+    SECONDARYCONFIRMATION,
+    SYSTEM_CONFIRMATION,
+    WAITING,
+}

@@ -1,0 +1,9 @@
+public enum TrigerType
+{
+    None = 0,
+    FirstLogin,
+    RecruitSoldier,
+    AcceptTask,
+    TriggerTtems,
+    SkillUpdateAble,
+}

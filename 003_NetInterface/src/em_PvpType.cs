@@ -1,0 +1,4 @@
+public enum em_PvpType
+{
+    Arena = 20,
+}
