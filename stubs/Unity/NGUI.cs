@@ -35,6 +35,12 @@ public class UISprite : UIBasicSprite
 {
     public string spriteName;
     public UIAtlas atlas;
+
+    // removes this sprite component at once
+    public void DestroyImmediate()
+    {
+        Object.DestroyImmediate(this);
+    }
 }
 
 public class UITexture : UIBasicSprite

@@ -311,6 +311,17 @@ namespace UnityEngine
                     return c;
                 }
             }
+            if (blank)
+            {
+                foreach (Assembly a in AppDomain.CurrentDomain.GetAssemblies())
+                {
+                    Type t = a.GetType(type, false);
+                    if (t != null && typeof(Component).IsAssignableFrom(t))
+                    {
+                        return GetComponent(t);
+                    }
+                }
+            }
             return null;
         }
 
