@@ -21,92 +21,9 @@ namespace UnityEngine
             return co;
         }
 
-        public Coroutine StartCoroutine(string methodName)
-        {
-            return StartCoroutine(methodName, null);
-        }
-
-        public Coroutine StartCoroutine(string methodName, object value)
-        {
-            IEnumerator routine = SceneState.Invoke(this, methodName, value) as IEnumerator;
-            if (routine == null)
-            {
-                return null;
-            }
-            Coroutine co = StartCoroutine(routine);
-            co.methodName = methodName;
-            return co;
-        }
-
-        public void StopCoroutine(string methodName)
-        {
-            foreach (Coroutine co in SceneState.routines)
-            {
-                if (co.owner == this && co.methodName == methodName)
-                {
-                    co.done = true;
-                }
-            }
-        }
-
-        public void StopCoroutine(IEnumerator routine)
-        {
-            foreach (Coroutine co in SceneState.routines)
-            {
-                if (co.owner == this && co.stack.Contains(routine))
-                {
-                    co.done = true;
-                }
-            }
-        }
-
-        public void StopCoroutine(Coroutine routine)
-        {
-            if (routine != null)
-            {
-                routine.done = true;
-            }
-        }
-
-        public void StopAllCoroutines()
-        {
-            foreach (Coroutine co in SceneState.routines)
-            {
-                if (co.owner == this)
-                {
-                    co.done = true;
-                }
-            }
-        }
-
         public void Invoke(string methodName, float time)
         {
-            SceneState.invokes.Add(new SceneState.Pending { owner = this, method = methodName, at = Time.time + time, repeat = -1f });
-        }
-
-        public void InvokeRepeating(string methodName, float time, float repeatRate)
-        {
-            SceneState.invokes.Add(new SceneState.Pending { owner = this, method = methodName, at = Time.time + time, repeat = repeatRate });
-        }
-
-        public void CancelInvoke()
-        {
-            SceneState.invokes.RemoveAll(p => p.owner == this);
-        }
-
-        public void CancelInvoke(string methodName)
-        {
-            SceneState.invokes.RemoveAll(p => p.owner == this && p.method == methodName);
-        }
-
-        public bool IsInvoking(string methodName)
-        {
-            return SceneState.invokes.Exists(p => p.owner == this && p.method == methodName);
-        }
-
-        public static void print(object message)
-        {
-            Debug.Log(message);
+            SceneState.invokes.Add(new SceneState.Pending { owner = this, method = methodName, at = Time.time + time });
         }
     }
 
@@ -131,7 +48,6 @@ namespace UnityEngine
     public sealed class Coroutine : YieldInstruction
     {
         internal MonoBehaviour owner;
-        internal string methodName;
         internal readonly Stack<IEnumerator> stack = new Stack<IEnumerator>();
         internal float resumeAt;
         internal bool atEndOfFrame;
@@ -175,7 +91,6 @@ namespace UnityEngine
             internal MonoBehaviour owner;
             internal string method;
             internal float at;
-            internal float repeat;
         }
 
         internal static readonly List<GameObject> objects = new List<GameObject>();
@@ -296,25 +211,6 @@ namespace UnityEngine
             return true;
         }
 
-        internal static object Invoke(MonoBehaviour mb, string name, object arg)
-        {
-            MethodInfo m = Find(mb.GetType(), name, arg != null) ?? Find(mb.GetType(), name, arg == null);
-            if (m == null)
-            {
-                Debug.LogError("Method " + name + " not found on " + mb.GetType().Name);
-                return null;
-            }
-            try
-            {
-                return m.Invoke(mb, m.GetParameters().Length == 0 ? null : new object[] { arg });
-            }
-            catch (TargetInvocationException e)
-            {
-                Debug.LogException(e.InnerException);
-                return null;
-            }
-        }
-
         private static bool Run(MonoBehaviour mb, MethodInfo m, object[] args)
         {
             try
@@ -428,14 +324,7 @@ namespace UnityEngine
                 {
                     continue;
                 }
-                if (p.repeat < 0f)
-                {
-                    invokes.Remove(p);
-                }
-                else
-                {
-                    p.at += Math.Max(p.repeat, 0.0001f);
-                }
+                invokes.Remove(p);
                 if (!p.owner.destroyed && p.owner.gameObject.activeInHierarchy)
                 {
                     Call(p.owner, p.method, null, false);
@@ -468,7 +357,6 @@ namespace UnityEngine
         {
             GameObject go = new GameObject(src.name, src.blank, false);
             go.tag = src.tag;
-            go.layer = src.layer;
             go.SetActive(src.activeSelf);
             map[src] = go;
             map[src.transform] = go.transform;

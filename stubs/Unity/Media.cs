@@ -1,5 +1,4 @@
 // Stands in for UnityEngine's cameras, audio, animation, textures, colliders, physics and immediate GUI: inert, keeping what is set.
-using System.Collections;
 using System.Collections.Generic;
 
 namespace UnityEngine
@@ -37,7 +36,7 @@ namespace UnityEngine
 
         public Ray ScreenPointToRay(Vector3 position)
         {
-            return new Ray(new Vector3(position.x, position.y, 0f), Vector3.forward);
+            return new Ray();
         }
 
         public Vector3 ScreenToWorldPoint(Vector3 position)
@@ -48,7 +47,6 @@ namespace UnityEngine
 
     public class AudioClip : Object
     {
-        public float length;
     }
 
     public class AudioSource : Behaviour
@@ -58,16 +56,7 @@ namespace UnityEngine
         public bool mute;
         public float volume = 1f;
 
-        public bool isPlaying
-        {
-            get { return false; }
-        }
-
         public void Play()
-        {
-        }
-
-        public void Stop()
         {
         }
 
@@ -78,11 +67,8 @@ namespace UnityEngine
 
     public enum WrapMode
     {
-        Default = 0,
         Once = 1,
-        Loop = 2,
-        PingPong = 4,
-        ClampForever = 8
+        Loop = 2
     }
 
     public class AnimationClip : Object
@@ -92,11 +78,9 @@ namespace UnityEngine
 
     public class AnimationState
     {
-        public string name;
         public AnimationClip clip = new AnimationClip();
-        public float speed = 1f;
-        public float time;
         public WrapMode wrapMode;
+        public float speed = 1f;
 
         public float length
         {
@@ -104,10 +88,9 @@ namespace UnityEngine
         }
     }
 
-    public class Animation : Behaviour, IEnumerable
+    public class Animation : Behaviour
     {
         private readonly Dictionary<string, AnimationState> states = new Dictionary<string, AnimationState>();
-        public WrapMode wrapMode;
 
         public AnimationState this[string name]
         {
@@ -117,8 +100,6 @@ namespace UnityEngine
                 if (!states.TryGetValue(name, out s))
                 {
                     s = new AnimationState();
-                    s.name = name;
-                    s.clip.name = name;
                     states[name] = s;
                 }
                 return s;
@@ -135,45 +116,24 @@ namespace UnityEngine
             return false;
         }
 
-        public bool Play()
-        {
-            return true;
-        }
-
         public bool Play(string animation)
         {
             return true;
         }
 
-        public void Stop()
-        {
-        }
-
         public void Stop(string name)
         {
-        }
-
-        public IEnumerator GetEnumerator()
-        {
-            return new List<AnimationState>(states.Values).GetEnumerator();
         }
     }
 
     public class Texture : Object
     {
-        public int width;
-        public int height;
     }
 
     public class RenderTexture : Texture
     {
-        public int depth;
-
         public RenderTexture(int width, int height, int depth)
         {
-            this.width = width;
-            this.height = height;
-            this.depth = depth;
         }
     }
 
@@ -185,7 +145,6 @@ namespace UnityEngine
     public class BoxCollider : Collider
     {
         public Vector3 center;
-        public Vector3 size = Vector3.one;
     }
 
     public sealed class Physics

@@ -62,7 +62,7 @@ public class UIPanel : UIRect
     public override float alpha
     {
         get { return panelAlpha; }
-        set { panelAlpha = Mathf.Clamp01(value); }
+        set { panelAlpha = value; }
     }
 }
 
@@ -74,14 +74,10 @@ public class UIWidgetContainer : MonoBehaviour
 {
 }
 
-// lays out the active children in rows of cellWidth by cellHeight, by name when sorted
+// lays out the active children in a row, cellWidth apart, in their order
 public class UIGrid : UIWidgetContainer
 {
-    public int maxPerLine;
     public float cellWidth = 200f;
-    public float cellHeight = 200f;
-    public bool sorted;
-    public bool hideInactive = true;
     public bool repositionNow;
 
     private void Update()
@@ -95,27 +91,13 @@ public class UIGrid : UIWidgetContainer
 
     public void Reposition()
     {
-        List<Transform> list = new List<Transform>();
-        foreach (Transform child in transform)
-        {
-            if (!hideInactive || child.gameObject.activeSelf)
-            {
-                list.Add(child);
-            }
-        }
-        if (sorted)
-        {
-            list.Sort((a, b) => string.CompareOrdinal(a.name, b.name));
-        }
         int x = 0;
-        int y = 0;
-        foreach (Transform t in list)
+        for (int i = 0; i < transform.childCount; i++)
         {
-            t.localPosition = new Vector3(cellWidth * x, -cellHeight * y, t.localPosition.z);
-            if (++x >= maxPerLine && maxPerLine > 0)
+            Transform t = transform.GetChild(i);
+            if (t.gameObject.activeSelf)
             {
-                x = 0;
-                ++y;
+                t.localPosition = new Vector3(cellWidth * x++, 0f, t.localPosition.z);
             }
         }
     }
@@ -127,51 +109,21 @@ public class UIButtonColor : UIWidgetContainer
 
 public class UIButton : UIButtonColor
 {
-    public static UIButton current;
-    public List<EventDelegate> onClick = new List<EventDelegate>();
-    public bool isEnabled = true;
-
-    private void OnClick()
-    {
-        if (isEnabled)
-        {
-            current = this;
-            EventDelegate.Execute(onClick);
-            current = null;
-        }
-    }
 }
 
 public class UIImageButton : MonoBehaviour
 {
-    public UISprite target;
     public string normalSprite;
     public string hoverSprite;
     public string pressedSprite;
-    public string disabledSprite;
-    private bool buttonEnabled = true;
-
-    public bool isEnabled
-    {
-        get { return buttonEnabled; }
-        set
-        {
-            buttonEnabled = value;
-            if (target != null)
-            {
-                target.spriteName = value ? normalSprite : disabledSprite;
-            }
-        }
-    }
+    public bool isEnabled = true;
 }
 
 public class UIToggle : UIWidgetContainer
 {
-    public static UIToggle current;
     public int group;
     public bool startsActive;
     public bool optionCanBeNone;
-    public List<EventDelegate> onChange = new List<EventDelegate>();
     private bool state;
 
     public bool value
@@ -194,9 +146,6 @@ public class UIToggle : UIWidgetContainer
                 }
             }
             state = value;
-            current = this;
-            EventDelegate.Execute(onChange);
-            current = null;
         }
     }
 
@@ -216,7 +165,7 @@ public class UIProgressBar : UIWidgetContainer
     public float value
     {
         get { return progress; }
-        set { progress = Mathf.Clamp01(value); }
+        set { progress = value; }
     }
 }
 
@@ -305,7 +254,6 @@ public class UIDragScrollView : MonoBehaviour
 
 public class UIPlaySound : MonoBehaviour
 {
-    public AudioClip audioClip;
     public float volume = 1f;
 }
 

@@ -81,24 +81,7 @@ namespace UnityEngine
             return o;
         }
 
-        public static Object Instantiate(Object original, Vector3 position, Quaternion rotation)
-        {
-            Object o = Instantiate(original);
-            Transform t = o is GameObject go ? go.transform : (o as Component)?.transform;
-            if (t != null)
-            {
-                t.position = position;
-                t.rotation = rotation;
-            }
-            return o;
-        }
-
         public static void Destroy(Object obj)
-        {
-            SceneState.DestroyLater(obj);
-        }
-
-        public static void Destroy(Object obj, float t)
         {
             SceneState.DestroyLater(obj);
         }
@@ -106,10 +89,6 @@ namespace UnityEngine
         public static void DestroyImmediate(Object obj)
         {
             SceneState.DestroyNow(obj);
-        }
-
-        public static void DontDestroyOnLoad(Object target)
-        {
         }
     }
 
@@ -133,28 +112,12 @@ namespace UnityEngine
             set { if (owner != null) owner.name = value; }
         }
 
-        public string tag
-        {
-            get { return owner.tag; }
-            set { owner.tag = value; }
-        }
-
-        public Camera camera { get { return GetComponent<Camera>(); } }
         public AudioSource audio { get { return GetComponent<AudioSource>(); } }
-        public Animation animation { get { return GetComponent<Animation>(); } }
-        public Collider collider { get { return GetComponent<Collider>(); } }
 
         public T GetComponent<T>() { return owner.GetComponent<T>(); }
-        public Component GetComponent(Type type) { return owner.GetComponent(type); }
-        public Component GetComponent(string type) { return owner.GetComponent(type); }
         public T[] GetComponents<T>() { return owner.GetComponents<T>(); }
         public T GetComponentInChildren<T>() { return owner.GetComponentInChildren<T>(); }
-        public T[] GetComponentsInChildren<T>() { return owner.GetComponentsInChildren<T>(); }
         public T[] GetComponentsInChildren<T>(bool includeInactive) { return owner.GetComponentsInChildren<T>(includeInactive); }
-
-        public void SendMessage(string methodName) { owner.SendMessage(methodName); }
-        public void SendMessage(string methodName, object value) { owner.SendMessage(methodName, value); }
-        public void SendMessage(string methodName, object value, SendMessageOptions options) { owner.SendMessage(methodName, value, options); }
 
         // the blank placeholder's component starts as a prefab's would
         internal virtual void OnMadeBlank()
@@ -182,7 +145,6 @@ namespace UnityEngine
         private Transform trans;
 
         public string tag { get; set; } = "Untagged";
-        public int layer { get; set; }
 
         public GameObject() : this("New Game Object")
         {
@@ -209,16 +171,13 @@ namespace UnityEngine
         public GameObject gameObject { get { return this; } }
         public Transform transform { get { return trans; } }
         public bool activeSelf { get { return active; } }
+        public Camera camera { get { return GetComponent<Camera>(); } }
 
-        public bool activeInHierarchy
+        internal bool activeInHierarchy
         {
             get { return active && (trans.parent == null || trans.parent.gameObject.activeInHierarchy); }
         }
 
-        public Camera camera { get { return GetComponent<Camera>(); } }
-        public AudioSource audio { get { return GetComponent<AudioSource>(); } }
-        public Animation animation { get { return GetComponent<Animation>(); } }
-        public Collider collider { get { return GetComponent<Collider>(); } }
 
         public void SetActive(bool value)
         {
@@ -417,15 +376,11 @@ namespace UnityEngine
         public Transform parent
         {
             get { return parentTransform; }
-            set { SetParent(value, true); }
+            set { Reparent(value); }
         }
 
-        public void SetParent(Transform p)
-        {
-            SetParent(p, true);
-        }
-
-        public void SetParent(Transform p, bool worldPositionStays)
+        // keeps the world position, rotation and scale, as the engine does
+        private void Reparent(Transform p)
         {
             Vector3 pos = position;
             Quaternion rot = rotation;
@@ -439,13 +394,10 @@ namespace UnityEngine
             {
                 p.children.Add(this);
             }
-            if (worldPositionStays)
-            {
-                position = pos;
-                rotation = rot;
-                Vector3 ps = p == null ? Vector3.one : p.lossyScale;
-                localScale = new Vector3(Div(scale.x, ps.x), Div(scale.y, ps.y), Div(scale.z, ps.z));
-            }
+            position = pos;
+            rotation = rot;
+            Vector3 ps = p == null ? Vector3.one : p.lossyScale;
+            localScale = new Vector3(Div(scale.x, ps.x), Div(scale.y, ps.y), Div(scale.z, ps.z));
             if (gameObject.activeInHierarchy)
             {
                 SceneState.Wake(gameObject);
@@ -455,11 +407,6 @@ namespace UnityEngine
         private static float Div(float a, float b)
         {
             return b == 0f ? 0f : a / b;
-        }
-
-        public Transform root
-        {
-            get { return parentTransform == null ? this : parentTransform.root; }
         }
 
         public int childCount
@@ -507,20 +454,12 @@ namespace UnityEngine
             return Find(name);
         }
 
-        public void DetachChildren()
-        {
-            foreach (Transform child in children.ToArray())
-            {
-                child.parent = null;
-            }
-        }
-
         public IEnumerator GetEnumerator()
         {
             return children.ToArray().GetEnumerator();
         }
 
-        public Vector3 lossyScale
+        internal Vector3 lossyScale
         {
             get
             {
@@ -528,14 +467,16 @@ namespace UnityEngine
                 {
                     return localScale;
                 }
-                return Vector3.Scale(parentTransform.lossyScale, localScale);
+                Vector3 p = parentTransform.lossyScale;
+                Vector3 s = localScale;
+                return new Vector3(p.x * s.x, p.y * s.y, p.z * s.z);
             }
         }
 
-        public Quaternion rotation
+        internal Quaternion rotation
         {
-            get { return parentTransform == null ? localRotation : parentTransform.rotation * localRotation; }
-            set { localRotation = parentTransform == null ? value : Quaternion.Inverse(parentTransform.rotation) * value; }
+            get { return parentTransform == null ? localRotation : Quaternion.Mul(parentTransform.rotation, localRotation); }
+            set { localRotation = parentTransform == null ? value : Quaternion.Mul(Quaternion.Inverse(parentTransform.rotation), value); }
         }
 
         public Vector3 position
@@ -556,14 +497,15 @@ namespace UnityEngine
             set { localRotation = Quaternion.Euler(value); }
         }
 
-        public Vector3 TransformPoint(Vector3 point)
+        internal Vector3 TransformPoint(Vector3 point)
         {
-            return position + rotation * Vector3.Scale(lossyScale, point);
+            Vector3 s = lossyScale;
+            return position + Quaternion.Rotate(rotation, new Vector3(s.x * point.x, s.y * point.y, s.z * point.z));
         }
 
         public Vector3 InverseTransformPoint(Vector3 point)
         {
-            Vector3 p = Quaternion.Inverse(rotation) * (point - position);
+            Vector3 p = Quaternion.Rotate(Quaternion.Inverse(rotation), point - position);
             Vector3 s = lossyScale;
             return new Vector3(Div(p.x, s.x), Div(p.y, s.y), Div(p.z, s.z));
         }

@@ -19,9 +19,8 @@ namespace UnityEngine
 
         public static float time { get { return scaled; } }
         public static float deltaTime { get { return delta; } }
-        public static float unscaledDeltaTime { get { return unscaledDelta; } }
-        public static float realtimeSinceStartup { get { return (float)clock.Elapsed.TotalSeconds; } }
-        public static int frameCount { get { return frames; } }
+        internal static float unscaledDeltaTime { get { return unscaledDelta; } }
+        internal static int frameCount { get { return frames; } }
 
         public static float timeScale
         {
@@ -43,21 +42,16 @@ namespace UnityEngine
     public enum LogType
     {
         Error = 0,
-        Assert = 1,
         Warning = 2,
-        Log = 3,
-        Exception = 4
+        Log = 3
     }
 
     public sealed class Debug
     {
         public static void Log(object message) { Write("Log", message); }
-        public static void Log(object message, Object context) { Write("Log", message); }
         public static void LogWarning(object message) { Write("Warning", message); }
-        public static void LogWarning(object message, Object context) { Write("Warning", message); }
         public static void LogError(object message) { Write("Error", message); }
-        public static void LogError(object message, Object context) { Write("Error", message); }
-        public static void LogException(Exception exception) { Write("Exception", exception); }
+        internal static void LogException(Exception exception) { Write("Exception", exception); }
 
         public static void ClearDeveloperConsole()
         {
@@ -71,11 +65,9 @@ namespace UnityEngine
 
     public enum RuntimePlatform
     {
-        OSXEditor = 0,
         OSXPlayer = 1,
         WindowsPlayer = 2,
         WindowsEditor = 7,
-        IPhonePlayer = 8,
         Android = 11,
         LinuxPlayer = 13
     }
@@ -259,19 +251,13 @@ namespace UnityEngine
         }
 
         public string text { get { return new UTF8Encoding(false).GetString(data).TrimStart('\uFEFF'); } }
-        public byte[] bytes { get { return data; } }
     }
 
     public class ScriptableObject : Object
     {
         public static T CreateInstance<T>() where T : ScriptableObject
         {
-            return (T)CreateInstance(typeof(T));
-        }
-
-        public static ScriptableObject CreateInstance(Type type)
-        {
-            return (ScriptableObject)Activator.CreateInstance(type, true);
+            return (T)Activator.CreateInstance(typeof(T), true);
         }
     }
 
@@ -373,10 +359,9 @@ namespace UnityEngine
         public Vector2 position;
         public Vector2 deltaPosition;
         public TouchPhase phase;
-        public int tapCount;
     }
 
-    // keys and touches come from the host: PressKey/ReleaseKey and AddTouch take effect in the next frame
+    // keys and touches come from the host: PressKey and AddTouch take effect in the next frame
     public sealed class Input
     {
         private static readonly object gate = new object();
@@ -398,22 +383,7 @@ namespace UnityEngine
             }
         }
 
-        public static void HoldKey(KeyCode key)
-        {
-            lock (gate)
-            {
-                queuedDown.Add(key);
-            }
-        }
-
-        public static void ReleaseKey(KeyCode key)
-        {
-            lock (gate)
-            {
-                queuedUp.Add(key);
-            }
-        }
-
+        // a touch seen during the next frame only
         public static void AddTouch(Touch touch)
         {
             lock (gate)
@@ -453,7 +423,6 @@ namespace UnityEngine
         public static bool GetKey(KeyCode key) { return held.Contains(key); }
 
         public static int touchCount { get { return current.Length; } }
-        public static Touch[] touches { get { return (Touch[])current.Clone(); } }
 
         public static Touch GetTouch(int index)
         {

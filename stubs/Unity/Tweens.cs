@@ -7,27 +7,13 @@ public class EventDelegate
     public delegate void Callback();
 
     private readonly Callback callback;
-    public bool oneShot;
 
-    public EventDelegate(Callback call)
+    private EventDelegate(Callback call)
     {
         callback = call;
     }
 
-    public void Execute()
-    {
-        if (callback != null)
-        {
-            callback();
-        }
-    }
-
     public static EventDelegate Add(List<EventDelegate> list, Callback callback)
-    {
-        return Add(list, callback, false);
-    }
-
-    public static EventDelegate Add(List<EventDelegate> list, Callback callback, bool oneShot)
     {
         foreach (EventDelegate d in list)
         {
@@ -37,7 +23,6 @@ public class EventDelegate
             }
         }
         EventDelegate del = new EventDelegate(callback);
-        del.oneShot = oneShot;
         list.Add(del);
         return del;
     }
@@ -47,46 +32,22 @@ public class EventDelegate
         return list.RemoveAll(d => d.callback == callback) > 0;
     }
 
-    public static void Execute(List<EventDelegate> list)
+    internal static void Execute(List<EventDelegate> list)
     {
         foreach (EventDelegate d in list.ToArray())
         {
-            if (d.oneShot)
-            {
-                list.Remove(d);
-            }
-            d.Execute();
+            d.callback();
         }
     }
 }
 
+// plays once from 0 to 1 over duration seconds of the frame clock, unscaled by Time.timeScale as NGUI's default
 public abstract class UITweener : MonoBehaviour
 {
-    public enum Style
-    {
-        Once,
-        Loop,
-        PingPong
-    }
-
-    public static UITweener current;
-
-    public Style style = Style.Once;
-    public float delay;
     public float duration = 1f;
-    public bool ignoreTimeScale = true;
     public List<EventDelegate> onFinished = new List<EventDelegate>();
 
     private float factor;
-    private float direction = 1f;
-    private bool begun;
-    private float startTime;
-
-    public float tweenFactor
-    {
-        get { return factor; }
-        set { factor = Mathf.Clamp01(value); }
-    }
 
     internal override void OnMadeBlank()
     {
@@ -95,84 +56,32 @@ public abstract class UITweener : MonoBehaviour
 
     protected void Update()
     {
-        float delta = ignoreTimeScale ? Time.unscaledDeltaTime : Time.deltaTime;
-        float time = ignoreTimeScale ? Time.realtimeSinceStartup : Time.time;
-        if (!begun)
+        factor += duration > 0f ? Time.unscaledDeltaTime / duration : 1f;
+        if (factor >= 1f)
         {
-            begun = true;
-            startTime = time + delay;
-        }
-        if (time < startTime)
-        {
-            return;
-        }
-        factor += (duration > 0f ? 1f / duration : 1000f) * direction * delta;
-        if (style == Style.Loop)
-        {
-            if (factor > 1f)
-            {
-                factor -= Mathf.Floor(factor);
-            }
-        }
-        else if (style == Style.PingPong)
-        {
-            if (factor > 1f)
-            {
-                factor = 1f - (factor - Mathf.Floor(factor));
-                direction = -direction;
-            }
-            else if (factor < 0f)
-            {
-                factor = -factor;
-                factor -= Mathf.Floor(factor);
-                direction = -direction;
-            }
-        }
-        if (style == Style.Once && (duration == 0f || factor > 1f || factor < 0f))
-        {
-            factor = Mathf.Clamp01(factor);
-            Sample(factor, true);
+            factor = 1f;
+            OnUpdate(factor);
             enabled = false;
-            UITweener before = current;
-            current = this;
             EventDelegate.Execute(onFinished);
-            current = before;
         }
         else
         {
-            Sample(factor, false);
+            OnUpdate(factor);
         }
     }
 
-    public void Sample(float factor, bool isFinished)
-    {
-        OnUpdate(Mathf.Clamp01(factor), isFinished);
-    }
-
-    protected abstract void OnUpdate(float factor, bool isFinished);
+    protected abstract void OnUpdate(float factor);
 
     public void PlayForward()
     {
-        Play(true);
-    }
-
-    public void PlayReverse()
-    {
-        Play(false);
-    }
-
-    public void Play(bool forward)
-    {
-        direction = forward ? 1f : -1f;
         enabled = true;
         Update();
     }
 
     public void ResetToBeginning()
     {
-        begun = false;
-        factor = direction < 0f ? 1f : 0f;
-        Sample(factor, false);
+        factor = 0f;
+        OnUpdate(factor);
     }
 }
 
@@ -181,7 +90,7 @@ public class TweenPosition : UITweener
     public Vector3 from;
     public Vector3 to;
 
-    protected override void OnUpdate(float factor, bool isFinished)
+    protected override void OnUpdate(float factor)
     {
         transform.localPosition = from * (1f - factor) + to * factor;
     }
@@ -192,7 +101,7 @@ public class TweenScale : UITweener
     public Vector3 from = Vector3.one;
     public Vector3 to = Vector3.one;
 
-    protected override void OnUpdate(float factor, bool isFinished)
+    protected override void OnUpdate(float factor)
     {
         transform.localScale = from * (1f - factor) + to * factor;
     }
@@ -203,7 +112,7 @@ public class TweenRotation : UITweener
     public Vector3 from;
     public Vector3 to;
 
-    protected override void OnUpdate(float factor, bool isFinished)
+    protected override void OnUpdate(float factor)
     {
         transform.localRotation = Quaternion.Euler(from * (1f - factor) + to * factor);
     }
@@ -214,7 +123,7 @@ public class TweenAlpha : UITweener
     public float from = 1f;
     public float to = 1f;
 
-    protected override void OnUpdate(float factor, bool isFinished)
+    protected override void OnUpdate(float factor)
     {
         UIRect rect = GetComponent<UIRect>();
         if (rect != null)
@@ -230,7 +139,7 @@ public class TweenTransform : UITweener
     public Transform from;
     public Transform to;
 
-    protected override void OnUpdate(float factor, bool isFinished)
+    protected override void OnUpdate(float factor)
     {
         if (from == null || to == null)
         {
