@@ -191,32 +191,31 @@ namespace UnityEngine
             return found;
         }
 
-        // calls a message method by name; true when the behaviour has one
+        // calls a message method by name, with the argument when it takes one; true when the behaviour has one
         internal static bool Call(MonoBehaviour mb, string name, object arg, bool allowArg)
         {
-            MethodInfo m = Find(mb.GetType(), name, false);
-            object[] args = null;
-            if (m == null || (arg != null && allowArg && Find(mb.GetType(), name, true) != null))
+            MethodInfo plain = Find(mb.GetType(), name, false);
+            MethodInfo withArg = allowArg ? Find(mb.GetType(), name, true) : null;
+            if (withArg != null && (arg != null || plain == null))
             {
-                MethodInfo withArg = allowArg ? Find(mb.GetType(), name, true) : null;
-                if (withArg == null)
-                {
-                    return m != null && Run(mb, m, null);
-                }
-                m = withArg;
-                Type p = m.GetParameters()[0].ParameterType;
-                args = new object[] { arg == null && p.IsValueType ? Activator.CreateInstance(p) : arg };
+                Type p = withArg.GetParameters()[0].ParameterType;
+                Run(mb, withArg, new object[] { arg == null && p.IsValueType ? Activator.CreateInstance(p) : arg });
+                return true;
             }
-            Run(mb, m, args);
+            if (plain == null)
+            {
+                return false;
+            }
+            Run(mb, plain, null);
             return true;
         }
 
-        private static bool Run(MonoBehaviour mb, MethodInfo m, object[] args)
+        // an exception in a script is logged and the frame goes on; an IEnumerator message runs as a coroutine
+        private static void Run(MonoBehaviour mb, MethodInfo m, object[] args)
         {
             try
             {
-                object result = m.Invoke(mb, args);
-                if (result is IEnumerator routine && m.ReturnType == typeof(IEnumerator))
+                if (m.Invoke(mb, args) is IEnumerator routine)
                 {
                     mb.StartCoroutine(routine);
                 }
@@ -225,7 +224,6 @@ namespace UnityEngine
             {
                 Debug.LogException(e.InnerException);
             }
-            return true;
         }
 
         internal static void Step(Coroutine co)
