@@ -1,0 +1,153 @@
+// Plays Unity's part: builds the scene objects the client looks up by name, runs frames, and turns
+// command lines (the stand-in for the screen and the touch panel) into NGUI events.
+using System;
+using System.IO;
+using System.Linq;
+using UnityEngine;
+
+public static class Host
+{
+    public static void Start(string resourcesRoot)
+    {
+        Resources.Root = resourcesRoot;
+
+        GameObject uiRoot = new GameObject("UIRoot");
+        GameObject camera = new GameObject("Camera");
+        camera.transform.parent = uiRoot.transform;
+        camera.tag = "MainCamera";
+        camera.AddComponent<Camera>();
+        camera.AddComponent<UICamera>();
+        camera.AddComponent<ex2DRenderer>();
+        camera.AddComponent<AndroidPluginProxy>();
+        for (int i = 0; i < 5; i++)
+            camera.AddComponent<AudioSource>();
+        new GameObject("ChatWindow").transform.parent = uiRoot.transform;
+        new GameObject("DragManager").transform.parent = uiRoot.transform;
+        new GameObject("Game");
+
+        GameObject sceneRoot = new GameObject("SceneRoot");
+        sceneRoot.AddComponent<DebugConsole>();
+        sceneRoot.AddComponent<Main>();
+        sceneRoot.AddComponent<StageManager>();
+    }
+
+    public static bool Frame()
+    {
+        return EngineLoop.RunFrame();
+    }
+
+    // Runs one command; answers false on quit.
+    public static bool Execute(string line, TextWriter output)
+    {
+        string[] words = line.Trim().Split(new[] { ' ' }, 3, StringSplitOptions.RemoveEmptyEntries);
+        if (words.Length == 0)
+            return true;
+        switch (words[0])
+        {
+            case "click":
+                GameObject target = Find(words[1], output);
+                if (target == null)
+                    break;
+                UIImageButton button = target.GetComponent<UIImageButton>();
+                if (button != null && !button.isEnabled)
+                {
+                    output.WriteLine("disabled: " + words[1]);
+                    break;
+                }
+                UICamera.hoveredObject = target;
+                target.SendMessage("OnClick", null, SendMessageOptions.DontRequireReceiver);
+                break;
+            case "type":
+                GameObject field = Find(words[1], output);
+                if (field != null)
+                    field.GetComponent<UIInput>().value = words.Length > 2 ? words[2] : "";
+                break;
+            case "drag":
+                GameObject from = Find(words[1], output), to = Find(words[2], output);
+                if (from == null || to == null)
+                    break;
+                UICamera.hoveredObject = from;
+                from.SendMessage("OnPress", true, SendMessageOptions.DontRequireReceiver);
+                from.SendMessage("OnDrag", Vector2.zero, SendMessageOptions.DontRequireReceiver);
+                UICamera.hoveredObject = to;
+                from.SendMessage("OnPress", false, SendMessageOptions.DontRequireReceiver);
+                to.SendMessage("OnDrop", from, SendMessageOptions.DontRequireReceiver);
+                break;
+            case "key":
+                Input.PressKey((KeyCode)Enum.Parse(typeof(KeyCode), words[1], true));
+                break;
+            case "attach":
+                GameObject owner = Find(words[1], output);
+                Type type = typeof(StageManager).Assembly.GetTypes().FirstOrDefault(t => t.Name == words[2]);
+                if (owner != null && type != null)
+                    owner.AddComponent(type);
+                else if (type == null)
+                    output.WriteLine("no class " + words[2]);
+                break;
+            case "screen":
+                Screen(output);
+                break;
+            case "wait":
+                int frames = int.Parse(words[1]);
+                for (int i = 0; i < frames; i++)
+                {
+                    if (!Frame())
+                        return false;
+                    System.Threading.Thread.Sleep(33);
+                }
+                break;
+            case "quit":
+                Application.Quit();
+                Frame();
+                return false;
+            default:
+                output.WriteLine("unknown command: " + words[0]);
+                break;
+        }
+        return true;
+    }
+
+    static GameObject Find(string path, TextWriter output)
+    {
+        GameObject go = GameObject.Find(path);
+        if (go == null)
+            output.WriteLine("not found: " + path);
+        return go;
+    }
+
+    // Each open window under UIRoot with its labels, sprites, inputs, toggles and buttons.
+    static void Screen(TextWriter output)
+    {
+        Transform root = GameObject.Find("UIRoot").transform;
+        for (int i = 0; i < root.childCount; i++)
+        {
+            Transform window = root.GetChild(i);
+            if (!window.gameObject.activeSelf || window.name == "Camera")
+                continue;
+            output.WriteLine("[" + window.name + "]");
+            Widgets(window, "UIRoot/" + window.name, output);
+        }
+        output.Flush();
+    }
+
+    static void Widgets(Transform node, string path, TextWriter output)
+    {
+        GameObject go = node.gameObject;
+        UILabel label = go.GetComponent<UILabel>();
+        if (label != null) output.WriteLine(path + " label: " + label.text);
+        UISprite sprite = go.GetComponent<UISprite>();
+        if (sprite != null) output.WriteLine(path + " sprite: " + sprite.spriteName);
+        UIInput input = go.GetComponent<UIInput>();
+        if (input != null) output.WriteLine(path + " input: " + input.value);
+        UIToggle toggle = go.GetComponent<UIToggle>();
+        if (toggle != null) output.WriteLine(path + " toggle: " + toggle.value);
+        UIImageButton button = go.GetComponent<UIImageButton>();
+        if (button != null) output.WriteLine(path + " button: " + (button.isEnabled ? "enabled" : "disabled"));
+        for (int i = 0; i < node.childCount; i++)
+        {
+            Transform child = node.GetChild(i);
+            if (child.gameObject.activeSelf)
+                Widgets(child, path + "/" + child.name, output);
+        }
+    }
+}
