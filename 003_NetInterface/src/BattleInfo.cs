@@ -10,7 +10,7 @@ public class BattleInfo
 	public Dictionary<int, SortedDictionary<int, BehaviorInfo>> behaviors = new Dictionary<int, SortedDictionary<int, BehaviorInfo>>();
 	
 	//战斗结果
-	public BattleResultType result;
+	public BattleResultsType result;
 	
 	public BattleInfo()
 	{

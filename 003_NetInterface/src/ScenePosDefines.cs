@@ -1,0 +1,6 @@
+/// <summary>
+/// 场景中位置的标记
+/// </summary>
+public enum ScenePosDefines
+{
+}
