@@ -1,7 +1,6 @@
 using UnityEngine;
 using client2game.c2s;
 using client2game.s2c;
-using WeldaNix.ClientClass;
 
 //炼金
 public class AlchemyUILogic : UILogic

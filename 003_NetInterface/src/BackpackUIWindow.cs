@@ -1,5 +1,6 @@
 using UnityEngine;
 using System.Collections.Generic;
+using NetInterface.client2game;
 public class BackpackUIWindow : UILogic
 {
     protected int maxPage;

@@ -1,5 +1,4 @@
 using UnityEngine;
-using Rentarel.Def;
 
 /// <summary>
 /// 背包工具类

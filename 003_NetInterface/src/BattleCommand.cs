@@ -8,6 +8,10 @@ public class BattleCommand
 	private int _endTime;
 	private bool _isDestroyed;
 
+	public BattleCommand(int startTime) : this(startTime, 0)
+	{
+	}
+
 	public BattleCommand(int startTime, int elapsedTime)
 	{
 		_startTime = startTime;

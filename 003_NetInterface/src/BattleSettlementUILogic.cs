@@ -1,5 +1,4 @@
 using UnityEngine;
-using WindowUtils;
 
 //战斗胜利界面
 

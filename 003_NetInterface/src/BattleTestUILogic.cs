@@ -1,5 +1,4 @@
 using UnityEngine;
-using WindowUtils;
 
 /// <summary>
 /// 用来测试战斗场景, 可以不用开始的地方进入战斗场景进行测试

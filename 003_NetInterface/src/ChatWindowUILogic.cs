@@ -1,6 +1,5 @@
 using UnityEngine;
 using System.Collections.Generic;
-using Module.Log;
 using NetInterface;
 using client2game.c2s;
 using client2game.s2c;

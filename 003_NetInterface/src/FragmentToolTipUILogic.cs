@@ -1,6 +1,4 @@
 using UnityEngine;
-using Engine.Utility;
-using Rentarel.Def;
 
 public class FragmentToolTipUILogic : UILogic 
 {

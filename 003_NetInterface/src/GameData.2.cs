@@ -1,6 +1,8 @@
 using System.Collections.Generic;
 using UnityEngine;
 using core;
+using shopItemInfo = core.shopItemInfo;
+using questInfo = core.questInfo;
 
 public class DailyRefreshData : GameData
 {

@@ -1,6 +1,7 @@
 using System;
 using UnityEngine;
 using core;
+using questInfo = core.questInfo;
 
 public class LevelDefeatTask : Task
 {

@@ -1,5 +1,6 @@
 using UnityEngine;
 using client2center.s2c;
+using p0108_bindUserRet = client2center.s2c.p0108_bindUserRet;
 
 public class LoginAccountUILogic : UILogic
 {
@@ -58,7 +59,7 @@ public class LoginAccountUILogic : UILogic
 
 	public void OnButtonOkClick( GameObject go )
 	{
-		bool isMivito = GameObject.Find( "SceneRoot" ).GetComponent<StageManager>().IsMivitoUser;
+		bool isMivito = GameObject.Find( "SceneRoot" ).GetComponent<StageManager>().IsMechanistUser;
 		Debug.Log( isMivito );
 
 		if ( isMivito )

@@ -79,7 +79,7 @@ public class LoginMgr
     {
         if (servers == null)
         {
-            CenterClient.getInstance().Send(client2center.c2s.make_p0101_askServerList.Make(), false);
+            CenterClient.getInstance().Send(make_p0101_askServerList.Make(), false);
         }
     }
 
@@ -87,7 +87,7 @@ public class LoginMgr
     {
         if (needAutoLogin2Game)
         {
-            CenterClient.getInstance().Send(client2center.c2s.make_p0103_askServerInfo.Make(GameData.globalData.windowData.loginData.curServerInfo.id));
+            CenterClient.getInstance().Send(make_p0103_askServerInfo.Make(GameData.globalData.windowData.loginData.curServerInfo.id));
         }
     }
 

@@ -42,7 +42,7 @@ public class LoginUtility
 	public static bool IsMechanistUser()
 	{
 		LoginData data = GameData.globalData.windowData.loginData;
-		if(data.platformType == LoginDef.MechanistLoginType)
+		if(data.platformType == LoginDef.MivitoLoginType)
 		{
 			return true;
 		}

@@ -1,8 +1,7 @@
 using System.Collections.Generic;
 
 using UnityEngine;
-using client2game.c2s.p0232_fbInfo;
-using client2game.c2s.p0202_queryCountryList;
+using client2game.s2c.p0232_fbInfo;
 public class CountryInfo
 {
 	public int countryId;

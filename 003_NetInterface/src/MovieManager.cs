@@ -99,7 +99,7 @@ public class MovieManager : Singleton<MovieManager>
         get { return movieList.Count > 0; }
     }
 
-    public bool PlayMovie(string movieName,MovieBehavior.MovieEndDelegate d)
+    public bool PlayMovie(string movieName,MovieBehavior.MovieEndDelegate d = null)
     {
         StopMovie();
         UnityEngine.Object movie = Resources.Load(movieName);

@@ -129,7 +129,7 @@ public class PlatformLoginUILogic : UILogic
         // 保存设置
         loginData.centerServerIP = serverIpInput.value;
         loginData.centerServerPort = int.Parse(serverPortInput.value);
-        loginData.platformType = LoginDef.MechanistLoginType;
+        loginData.platformType = LoginDef.MivitoLoginType;
         loginData.platformUserName = string.Empty;
         loginData.userName = userNameInput.value;
         loginData.password = passwordInput.value;

@@ -1,13 +1,4 @@
-using NetWork;
 
-using client2center.comdata2.login;
-using client2game.extype.cmdData;
-using client2game.extype.basedata;
-using client2game.extype.convert;
-using client2game.comdata2.skill;
-using client2game.comdata2.soldier;
-using client2game.comdata2.include;
-using client2game.comdata2.shop;
 
 public class ProtocolBuf
 {

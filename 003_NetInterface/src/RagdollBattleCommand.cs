@@ -2,6 +2,10 @@ public class RagdollBattleCommand : BattleCommand
 {
 	private Ragdoll _role;
 
+	public RagdollBattleCommand( int startTime ) : base( startTime )
+	{
+	}
+
 	public RagdollBattleCommand( int startTime, int elapsedTime )
 		: base( startTime, elapsedTime )
 	{

@@ -1,7 +1,5 @@
-using Module.Log;
 using UnityEngine;
 using System.Collections.Generic;
-using DataTable;
 using Holoville.HOTween;
 using NetInterface;
 using client2game.c2s;

@@ -2,7 +2,6 @@ using UnityEngine;
 using System;
 using System.Collections.Generic;
 using core;
-using XTable;
 
 public class ShopUILogic :UILogic 
 {

@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using TorvaVo;
 using UnityEngine;
 using client2game;
 using client2game.s2c;
@@ -11,7 +10,6 @@ using p0506_skillEquip = client2game.s2c.p0506_skillEquip;
 using p0508_skillRefresh = client2game.s2c.p0508_skillRefresh;
 using p0509_skillAdd = client2game.s2c.p0509_skillAdd;
 using p050A_skillDel = client2game.s2c.p050A_skillDel;
-using game2client;
 
 public class SkillUILogic : SkillUIWindow
 {

@@ -1,9 +1,7 @@
-using TorvaVo;
 using UnityEngine;
 using client2game;
 using client2game.s2c;
 using client2game.c2s;
-using game2client;
 public class SkillUIWindow : UILogic
 {
     #region Field

@@ -1,5 +1,4 @@
 using UnityEngine;
-using Rentarel.Def;
 
 public class SkillUtility
 {

@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using TorvaVo;
 using UnityEngine;
 using client2game;
 using client2game.s2c;
@@ -11,7 +10,6 @@ using p0308_soldierEmbattle = client2game.s2c.p0308_soldierEmbattle;
 using p030A_soldierUpdate = client2game.s2c.p030A_soldierUpdate;
 using p030C_soldierDoUpdate = client2game.s2c.p030C_soldierDoUpdate;
 using p030E_soldierInit = client2game.s2c.p030E_soldierInit;
-using game2client;
 
 public class SoldierUILogic : SoldierUIWindow
 {

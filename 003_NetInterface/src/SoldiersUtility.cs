@@ -372,7 +372,7 @@ public class SoldiersUtility
                     jobInfo.costGold.text = UIUtil.ChangeTheColorText((int)Sodier.NextGold);
                 }
                 gold.transform.localPosition = new Vector3(gold.transform.localPosition.x, 55.0f, gold.transform.localPosition.z);
-                jobInfo.costTime.text = TimeUtil.SecondsToTime_One((long)Sodier.NextCD, false);
+                jobInfo.costTime.text = TimeUtil.SecondsToTime_One((int)Sodier.NextCD, false);
             }
             UIToggle toggle = CommonUtility.FindInChild<UIToggle>(jobInfo.parent, "ScrollView/Info");
             UserInfo userInfo = CommonUtility.AddComponent<UserInfo>(toggle.gameObject);

@@ -77,9 +77,9 @@ public class StartUILogic : UILogic
 			Singleton<PluginInterface>.Instance.AddCallback("GetToken",new PluginInterface.PluginCallback(OnGetTokenAndLoginAsGoogleUser));
 			AndroidPlugin.plugin.getToken(loginData.platformUserName);
 		}
-		else if ( LoginUtility.IsMivitoUser() == true )	// 3. MIVITO账号登陆
+		else if ( LoginUtility.IsMechanistUser() == true )	// 3. MIVITO账号登陆
 		{
-			LoginUtility.LoginAsMivitoUser();
+			LoginUtility.LoginAsMechanistUser();
 		}
 		else
 		{

@@ -169,11 +169,11 @@ public class TaskNewUILogic : UILogic {
             SortedDictionary<int, Task> daily_task_list = tsDaily.GetTaskDict();
 
             if (daily_task_list != null) {
-                foreach (var task in daily_task_list.Values) {
-                    if (task.IsArchiveCondition()) {
-                        _canCompleteTaskList.Add(task);
+                foreach (var dailyTask in daily_task_list.Values) {
+                    if (dailyTask.IsArchiveCondition()) {
+                        _canCompleteTaskList.Add(dailyTask);
                     } else {
-                        _canFightTaskList.Add(task);
+                        _canFightTaskList.Add(dailyTask);
                     }
                 }
             }

@@ -1,6 +1,4 @@
-using Rentarel.Def;
 using UnityEngine;
-using Engine.Utility;
 using System;
 
 public class TipBoxManager : Singleton<TipBoxManager>

@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using UnityEngine;
-using DataCenter;
 //训练场逻辑CS
 public class TrainingUIWindow : UILogic
 {

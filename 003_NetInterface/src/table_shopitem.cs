@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using ClientEnums;
 using UnityEngine;
 public class table_shopitem : ScriptableObject
 {

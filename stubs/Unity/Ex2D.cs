@@ -63,6 +63,7 @@ public class exSprite : MonoBehaviour
     public float width;
     public float height;
     public float depth;
+    public Color color = Color.white;
 }
 
 public class exSpriteAnimation : MonoBehaviour
@@ -75,4 +76,5 @@ public class exSpriteAnimation : MonoBehaviour
 public class ex3DSpriteFont : MonoBehaviour
 {
     public Color color = Color.white;
+    public string text;
 }

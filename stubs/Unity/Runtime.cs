@@ -18,6 +18,7 @@ namespace UnityEngine
         private static float scale = 1f;
 
         public static float time { get { return scaled; } }
+        public static float realtimeSinceStartup { get { return (float)clock.Elapsed.TotalSeconds; } }
         public static float deltaTime { get { return delta; } }
         internal static float unscaledDeltaTime { get { return unscaledDelta; } }
         internal static int frameCount { get { return frames; } }
@@ -70,6 +71,13 @@ namespace UnityEngine
         WindowsEditor = 7,
         Android = 11,
         LinuxPlayer = 13
+    }
+
+    // the desktop player's window
+    public sealed class Screen
+    {
+        public static int width { get { return 1280; } }
+        public static int height { get { return 800; } }
     }
 
     public sealed class Application
