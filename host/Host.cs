@@ -48,7 +48,7 @@ public static class Host
                 GameObject target = Find(words[1], output);
                 if (target == null)
                     break;
-                UIImageButton button = target.GetComponent<UIImageButton>();
+                UIImageButton button = Widget<UIImageButton>(target);
                 if (button != null && !button.isEnabled)
                 {
                     output.WriteLine("disabled: " + words[1]);
@@ -98,7 +98,6 @@ public static class Host
                 break;
             case "quit":
                 Application.Quit();
-                Frame();
                 return false;
             default:
                 output.WriteLine("unknown command: " + words[0]);
@@ -130,18 +129,25 @@ public static class Host
         output.Flush();
     }
 
+    // the widget the object holds, without handing out a blank one
+    static T Widget<T>(GameObject go) where T : class
+    {
+        T[] all = go.GetComponents<T>();
+        return all.Length > 0 ? all[0] : null;
+    }
+
     static void Widgets(Transform node, string path, TextWriter output)
     {
         GameObject go = node.gameObject;
-        UILabel label = go.GetComponent<UILabel>();
-        if (label != null) output.WriteLine(path + " label: " + label.text);
-        UISprite sprite = go.GetComponent<UISprite>();
-        if (sprite != null) output.WriteLine(path + " sprite: " + sprite.spriteName);
-        UIInput input = go.GetComponent<UIInput>();
+        UILabel label = Widget<UILabel>(go);
+        if (label != null && !string.IsNullOrEmpty(label.text)) output.WriteLine(path + " label: " + label.text);
+        UISprite sprite = Widget<UISprite>(go);
+        if (sprite != null && !string.IsNullOrEmpty(sprite.spriteName)) output.WriteLine(path + " sprite: " + sprite.spriteName);
+        UIInput input = Widget<UIInput>(go);
         if (input != null) output.WriteLine(path + " input: " + input.value);
-        UIToggle toggle = go.GetComponent<UIToggle>();
+        UIToggle toggle = Widget<UIToggle>(go);
         if (toggle != null) output.WriteLine(path + " toggle: " + toggle.value);
-        UIImageButton button = go.GetComponent<UIImageButton>();
+        UIImageButton button = Widget<UIImageButton>(go);
         if (button != null) output.WriteLine(path + " button: " + (button.isEnabled ? "enabled" : "disabled"));
         for (int i = 0; i < node.childCount; i++)
         {

@@ -66,7 +66,7 @@ public class LoginMgr
 
     public void login2Center(string user, string psw)
     {
-        CenterClient.getInstance().login(IP, PORT, (int)ACCOUNT_TYPE.ACCOUNT_OPEN_FOR_GATE5X, user, psw);
+        CenterClient.getInstance().login(LoginManager.Instance.CenterServerIp, LoginManager.Instance.CenterServerPort, (int)ACCOUNT_TYPE.ACCOUNT_OPEN_FOR_GATE5X, user, psw);
     }
 
     public void login2Game(string ip, int port, string user, string psw)
