@@ -21,9 +21,8 @@ public static class Host
         camera.AddComponent<AndroidPluginProxy>();
         for (int i = 0; i < 5; i++)
             camera.AddComponent<AudioSource>();
-        new GameObject("ChatWindow").transform.parent = uiRoot.transform;
         new GameObject("DragManager").transform.parent = uiRoot.transform;
-        new GameObject("Game");
+        new GameObject("Game").AddComponent<WebProxy>();
 
         GameObject sceneRoot = new GameObject("SceneRoot");
         sceneRoot.AddComponent<DebugConsole>();

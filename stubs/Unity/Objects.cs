@@ -440,6 +440,11 @@ namespace UnityEngine
                         return null;
                     }
                     GameObject go = new GameObject(part, true, t.gameObject.asset);
+                    // a prefab's pop-up panel ("..._Window") waits closed until the code opens it
+                    if (part.EndsWith("_Window"))
+                    {
+                        go.SetActive(false);
+                    }
                     go.transform.parentTransform = t;
                     t.children.Add(go.transform);
                     next = go.transform;
