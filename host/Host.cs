@@ -120,7 +120,7 @@ public static class Host
         for (int i = 0; i < root.childCount; i++)
         {
             Transform window = root.GetChild(i);
-            if (!window.gameObject.activeSelf || window.name == "Camera")
+            if (!window.gameObject.activeSelf || !Singleton<WindowManager>.Instance.IsActiveWindow(window.name))
                 continue;
             output.WriteLine("[" + window.name + "]");
             Widgets(window, "UIRoot/" + window.name, output);
