@@ -18,6 +18,7 @@ public static class Program
             if (names[i] == "CenterServerIP") ip = row[i];
             if (names[i] == "CenterServerPort") port = int.Parse(row[i]);
         }
+        Server.Resources = resources;
         var server = new Server(ip, port);
         server.Start();
         Thread.Sleep(Timeout.Infinite);
