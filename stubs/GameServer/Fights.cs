@@ -81,20 +81,21 @@ public partial class Server
 
         var clash = flip(1500);
         foreach (var x in a.Concat(d)) clash.moveInfos.Add(new fr.fightMoveInfo { gpos = x.gpos, curPosX = x.posX + (x.gpos % 2 == 1 ? 1 : -1) * x.speed * 3 / 2 });
-        for (int i = 0; i < a.Count && d.Count > 0; i++) clash.attackInfos.Add(Attack(a[i], d[i % d.Count], hurt(d[i % d.Count], 20), false));
-        for (int i = 0; i < d.Count && a.Count > 0; i++) clash.attackInfos.Add(Attack(d[i], a[i % a.Count], hurt(a[i % a.Count], 15), false));
+        for (int i = 0; i < a.Count && d.Count > 0; i++) clash.attackInfos.Add(Attack(a[i], d[i % d.Count], hurt(d[i % d.Count], 20)));
+        for (int i = 0; i < d.Count && a.Count > 0; i++) clash.attackInfos.Add(Attack(d[i], a[i % a.Count], hurt(a[i % a.Count], 15)));
         close(clash);
 
         var cast = flip(2500);
         cast.atkHeroInfo = HeroAttack(atk, d, x => hurt(x, 25));
         cast.defHeroInfo = HeroAttack(def, a, x => hurt(x, 10));
-        if (d.Count > 0) cast.buffInfos.Add(new fr.fightSoldierBuffInfo { gpos = d[0].gpos, stun = 1000 });
+        if (d.Count > 0) cast.buffInfos.Add(new fr.fightSoldierBuffInfo { gpos = d[0].gpos, stun = 1 });
         close(cast);
 
         var end = flip(3500);
+        if (d.Count > 0) end.buffInfos.Add(new fr.fightSoldierBuffInfo { gpos = d[0].gpos, stun = 2 });
         var winners = win ? a : d;
         var losers = win ? d : a;
-        for (int i = 0; i < winners.Count && losers.Count > 0; i++)
+        for (int i = 0; i < winners.Count && i < losers.Count; i++)
         {
             var attack = new fr.fightSoldierAttackInfo { gpos = winners[i].gpos };
             for (int j = i; j < losers.Count; j += winners.Count)
@@ -136,10 +137,10 @@ public partial class Server
         return site;
     }
 
-    static fr.fightSoldierAttackInfo Attack(fr.fightSoldierInfo from, fr.fightSoldierInfo to, int hurt, bool die)
+    static fr.fightSoldierAttackInfo Attack(fr.fightSoldierInfo from, fr.fightSoldierInfo to, int hurt)
     {
         var attack = new fr.fightSoldierAttackInfo { gpos = from.gpos };
-        attack.effectInfo.Add(new fr.fightAttackEffectInfo { gpos = to.gpos, hurt = hurt, isDie = die ? 1 : 0 });
+        attack.effectInfo.Add(new fr.fightAttackEffectInfo { gpos = to.gpos, hurt = hurt });
         return attack;
     }
 
@@ -170,7 +171,8 @@ public partial class Server
             var role = s.Role;
             Row fb = Row("dungeon", "LevelID", ask.fbID);
             bool open = fb != null && role.Lv >= fb.I("UnlockLevel") && (fb.I("PriorLevelID") == 0 || fb.I("PriorLevelID") <= role.MainId);
-            if (!open || role.PowerPoint < fb.I("FoodNeeded")) { Deal(s, 2, 1, false); return; }
+            if (!open) { Notify(s, 703); return; }
+            if (role.PowerPoint < fb.I("FoodNeeded")) { Notify(s, 250); return; }
             var report = BuildReport(1, RoleSide(role), NpcSide(fb.I("InitialEnemyInfoID")));
             role.LastFight = ask.fbID;
             role.DoubleTimes = 0;

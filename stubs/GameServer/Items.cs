@@ -92,7 +92,8 @@ public partial class Server
             var ask = Decode<c2s.p040A_askEquipItem.data>(body);
             var item = s.Role.Item(ask.sid);
             Row row = item != null ? Row("item", "ID", item.typeID) : null;
-            if (row == null || row.I("Item_type") != 0 || s.Role.Lv < row.I("Required_level")) { Deal(s, 4, 10, false); return; }
+            if (row == null || row.I("Item_type") != 0) { Notify(s, 403); Deal(s, 4, 10, false); return; }
+            if (s.Role.Lv < row.I("Required_level")) { Notify(s, 400); Deal(s, 4, 10, false); return; }
             s.Role.Equipped.RemoveAll(sid => s.Role.Item(sid) != null && Row("item", "ID", s.Role.Item(sid).typeID).I("Body_type") == row.I("Body_type"));
             s.Role.Equipped.Add(item.sid);
             SendEquipped(s);
@@ -121,6 +122,7 @@ public partial class Server
             Row row = item != null ? Row("item", "ID", item.typeID) : null;
             int times = Math.Max(1, ask.desNum);
             int need = row != null ? row.I("Fragment_number") * times : 0;
+            if (row != null && item.count < need) Notify(s, 401);
             if (row == null || row.I("Item_type") != 1 || need <= 0 || item.count < need || !Pay(s, row.I("Output_gold") * times, row.I("Output_gems") * times)) { Deal(s, 4, 11, false); return; }
             TakeItem(s, item, need);
             AddItem(s, row.I("Output1"), times);

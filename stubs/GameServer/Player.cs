@@ -62,9 +62,18 @@ public partial class Server
         s.Send(8, 4, new s2c.p0804_dailyValue.data { index = index, value = s.Role.Daily[index - 1] });
     }
 
+    // a system message (systemmsg table) to the client
+    public static void Notify(Session s, int id, params int[] values)
+    {
+        var notify = new s2c.p0121_notify.data { notifyID = id };
+        notify.@params.AddRange(values);
+        s.Send(1, 33, notify);
+    }
+
     public static bool Pay(Session s, int gold, int gem)
     {
-        if (s.Role.Gold < gold || s.Role.Gem < gem) return false;
+        if (s.Role.Gold < gold) { Notify(s, 4); return false; }
+        if (s.Role.Gem < gem) { Notify(s, 5); return false; }
         s.Role.Gold -= gold;
         s.Role.Gem -= gem;
         SendMoney(s);

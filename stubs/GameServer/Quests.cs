@@ -89,7 +89,8 @@ public partial class Server
             Row quest = Row("quest", "QuestID", ask.id);
             bool daily = quest != null && quest.S("QuestType") == "Daily";
             if (quest == null || role.Quests.Any(q => q.questID == ask.id) || (!daily && role.DoneQuests.Contains(ask.id))
-                || (daily && (!role.DailyQuests.Contains(ask.id) || role.Daily[3] >= DailyMax))) { Deal(s, 7, 3, false); return; }
+                || (daily && !role.DailyQuests.Contains(ask.id))) { Deal(s, 7, 3, false); return; }
+            if (daily && role.Daily[3] >= DailyMax) { Notify(s, 701, DailyMax); Deal(s, 7, 3, false); return; }
             AddQuest(s, quest);
             if (!daily) return;
             role.Daily[3]++;

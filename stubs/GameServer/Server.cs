@@ -74,7 +74,7 @@ public partial class Server
         foreach (var listener in listeners) listener.Stop();
         lock (sessions)
         {
-            foreach (var session in sessions) session.Close();
+            foreach (var session in sessions.ToArray()) session.Close();
             sessions.Clear();
         }
     }

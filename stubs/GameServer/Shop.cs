@@ -46,7 +46,8 @@ public partial class Server
             var role = s.Role;
             Row cost = Row("exchangecost", "PurchaseTimes", role.Daily[1] + 1);
             Row bonus = Row("exchangeherobonus", "HeroLevel", role.Lv);
-            if (cost == null || !Pay(s, 0, cost.I("GemCost") * cost.I("Discount") / 100)) { Deal(s, 18, 1, false); return; }
+            if (cost == null) { Notify(s, 52); return; }
+            if (!Pay(s, 0, cost.I("GemCost") * cost.I("Discount") / 100)) return;
             role.Gold += (int)(cost.I("GoldGain") * (1 + cost.I("Bonus") / 10000f)) + (bonus != null ? bonus.I("GoldBonus") : 0);
             role.Daily[1]++;
             SendMoney(s);

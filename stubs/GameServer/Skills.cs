@@ -76,7 +76,9 @@ public partial class Server
             s.Role.Skills.TryGetValue(ask.skillTypeID, out lv);
             Row next = Row("skill", "Id", ask.skillTypeID + lv + 1);
             Row unlock = Rows("hero").FirstOrDefault(r => r.Ids("SkillID").Contains(ask.skillTypeID + 1));
-            if (next == null || (unlock != null && unlock.I("Level") > s.Role.Lv) || s.Role.SkillPoint < next.I("UpdateCost_sc") || !Pay(s, next.I("UpdateCost"), 0)) { Deal(s, 5, 7, false); return; }
+            if (next != null && unlock != null && unlock.I("Level") > s.Role.Lv) { Notify(s, 700, unlock.I("Level")); Deal(s, 5, 7, false); return; }
+            if (next != null && s.Role.SkillPoint < next.I("UpdateCost_sc")) { Notify(s, 306); Deal(s, 5, 7, false); return; }
+            if (next == null || !Pay(s, next.I("UpdateCost"), 0)) { Deal(s, 5, 7, false); return; }
             s.Role.SkillPoint -= next.I("UpdateCost_sc");
             SendSkillPoint(s);
             s.Role.Skills[ask.skillTypeID] = lv + 1;
@@ -111,8 +113,9 @@ public partial class Server
             long[] preTech;
             bool preDone = pre == 0 || (s.Role.Tech.TryGetValue(pre - pre % 100, out preTech) && preTech[0] >= pre % 100);
             var m = s.Role.Materials;
-            if (next == null || tech[1] != 0 || s.Role.Lv < next.I("RequiredLv") || !preDone
-                || Enumerable.Range(0, 4).Any(i => m[i] < next.I("CostMetrial" + (i + 1))) || !Pay(s, next.I("UpdateGold"), 0)) { Deal(s, 17, 3, false); return; }
+            if (next == null || tech[1] != 0 || s.Role.Lv < next.I("RequiredLv") || !preDone) { Deal(s, 17, 3, false); return; }
+            if (Enumerable.Range(0, 4).Any(i => m[i] < next.I("CostMetrial" + (i + 1)))) { Notify(s, 551); Deal(s, 17, 3, false); return; }
+            if (!Pay(s, next.I("UpdateGold"), 0)) { Deal(s, 17, 3, false); return; }
             for (int i = 0; i < 4; i++) m[i] -= next.I("CostMetrial" + (i + 1));
             SendMaterials(s);
             tech[1] = Now() + next.I("UpdateTime");

@@ -87,7 +87,8 @@ public partial class Server
         {
             var ask = Decode<c2s.p0307_soldierEmbattle.data>(body);
             var soldier = s.Role.Soldier(ask.sid);
-            if (soldier == null || soldier.isActive != 1 || ask.pos < 0 || ask.pos > Leadership(s.Role)) { Deal(s, 3, 7, false); return; }
+            if (soldier == null || soldier.isActive != 1 || ask.pos < 0) { Deal(s, 3, 7, false); return; }
+            if (ask.pos > Leadership(s.Role)) { Notify(s, 209); Deal(s, 3, 7, false); return; }
             var other = s.Role.Soldiers.FirstOrDefault(x => ask.pos > 0 && x.pos == ask.pos && x != soldier);
             if (other != null) other.pos = soldier.pos;
             soldier.pos = ask.pos;
