@@ -15,7 +15,8 @@ public partial class Role
 
 public partial class Server
 {
-    const int ArenaNpc = 9999, ArenaWin = 20, RefreshGem = 10;
+    // a paid refresh costs 50 gems and 10 more for each one before it today, as the Pvp window shows
+    const int ArenaNpc = 9999, ArenaWin = 20, RefreshGem = 50, RefreshGemStep = 10;
 
     IEnumerable<Role> AllRoles() { return accounts.Values.SelectMany(a => a.Roles); }
 
@@ -77,7 +78,7 @@ public partial class Server
         OnGame(20, 5, (s, body) =>
         {
             var ask = Decode<c2s.p1405_askRefreshSelectedTarget.data>(body);
-            if (ask.isUseMoney != 0 && !Pay(s, 0, RefreshGem)) { Deal(s, 20, 5, false); return; }
+            if (ask.isUseMoney != 0 && !Pay(s, 0, RefreshGem + RefreshGemStep * s.Role.Daily[2])) { Deal(s, 20, 5, false); return; }
             if (ask.isUseMoney != 0)
             {
                 s.Role.Daily[2]++;

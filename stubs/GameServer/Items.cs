@@ -148,6 +148,9 @@ public partial class Server
         OnGame(9, 3, (s, body) =>
         {
             var ask = Decode<c2s.p0903_refreshAlchemy.data>(body);
+            // reagents 10001..10004 cost as the Alchemy window shows them
+            int lv = s.Role.Lv;
+            if (!Pay(s, ask.type == 10001 ? lv * lv * 5 + 500 : 0, ask.type == 10002 ? 5 : ask.type == 10003 ? 20 : ask.type == 10004 ? 90 : 0)) { Deal(s, 9, 3, false); return; }
             int strength = Math.Max(1, Math.Min(4, ask.type - 10000)), max = s.Role.Lv * 4;
             var f = new int[4];
             for (int i = 0; i < 4; i++)

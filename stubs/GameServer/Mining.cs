@@ -42,6 +42,9 @@ public partial class Server
             var layer = s.Role.Mining.FirstOrDefault(l => l.layer == ask.layer);
             Row row = layer != null ? Row("mining", "ID", layer.layerID) : null;
             if (row == null || ask.pos < 1 || ask.pos > layer.pos.Count || layer.pos[ask.pos - 1] != 0) { Deal(s, 19, 4, false); return; }
+            // shovel 2 costs gold, 1000 + 20 * digs^2 in hundreds; shovel 1 costs 10 gems a layer, as the Mining window shows
+            int digs = s.Role.Mining.Sum(l => l.pos.Count(p => p != 0));
+            if (!Pay(s, ask.costType == 2 ? (1000 + 20 * digs * digs) / 100 * 100 : 0, ask.costType == 1 ? 10 * layer.layer : 0)) { Deal(s, 19, 4, false); return; }
             int[] rewards = row.Ids("RewardIDs"), chances = row.Ids("Chances");
             int roll = Rand.Next(Math.Max(1, chances.Sum())), pick = 0;
             while (pick < rewards.Length - 1 && pick < chances.Length && (roll -= chances[pick]) >= 0) pick++;

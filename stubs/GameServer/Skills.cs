@@ -130,7 +130,7 @@ public partial class Server
             long[] tech;
             if (!s.Role.Tech.TryGetValue(key, out tech) || tech[1] == 0) { Deal(s, 17, 4, false); return; }
             long left = Math.Max(0, tech[1] - Now());
-            if (left == 0 || (ask.isSpeedup != 0 && Pay(s, 0, (int)Math.Max(1, left / 60))))
+            if (left == 0 || (ask.isSpeedup != 0 && Pay(s, 0, (int)Math.Max(1, (left + 59) / 60))))
             {
                 tech[0]++;
                 tech[1] = 0;

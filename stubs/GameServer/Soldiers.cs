@@ -110,7 +110,7 @@ public partial class Server
             var soldier = s.Role.Soldier(ask.sid);
             if (soldier == null || soldier.nextID == 0) { Deal(s, 3, 11, false); return; }
             int left = Fresh(s.Role, soldier).leftSec;
-            if (left > 0 && (ask.speedUp == 0 || !Pay(s, 0, Math.Max(1, left / 60))))
+            if (left > 0 && (ask.speedUp == 0 || !Pay(s, 0, Math.Max(1, (left + 59) / 60))))
             {
                 s.Send(3, 10, new s2c.p030A_soldierUpdate.data { sid = soldier.sid, nextID = soldier.nextID, leftSec = left });
                 return;
