@@ -47,6 +47,15 @@ public static class Host
                 GameObject target = Find(words[1], output);
                 if (target == null)
                     break;
+                if (Widget<exSprite>(target) != null)
+                {
+                    // a sprite of the 2D scene: a touch whose ray hits it, seen for one frame
+                    Physics.touched = target.GetComponent<Collider>();
+                    Input.AddTouch(new Touch { phase = TouchPhase.Began });
+                    Frame();
+                    Physics.touched = null;
+                    break;
+                }
                 UIImageButton button = Widget<UIImageButton>(target);
                 if (button != null && !button.isEnabled)
                 {

@@ -74,6 +74,7 @@ public class CreateUIManager
     /// </summary>
     public static List<GameObject> CreateBattleSkill(UIGrid uiGrid, List<int> skillIDList)
     {
+        CommonUtility.DestroyAllChildControls<UISprite>(uiGrid.gameObject);
         List<GameObject> list = new List<GameObject>();
         for (int i = 0; i < skillIDList.Count; i++)
         {
