@@ -127,6 +127,10 @@ public class LoadManager : Singleton<LoadManager>
         Singleton<WindowManager>.Instance.CreateWindow<GuideArrowDragUILogic>("Data/GUI/Prefab/Window/NoviceGuide/NoviceGuide_Drag", "Guide_Arrow_drag");        
         _data.ProgressValue++;
         Singleton<WindowManager>.Instance.CreateWindow<GuideArrowTalkUILogic>("Data/GUI/Prefab/Window/NoviceGuide/NoviceGuide_ArrawTalk", "Guide_Arrow_Talk");        
+        Singleton<WindowManager>.Instance.CreateWindow<GuideArrowUpUILogic>(WindowPath.GUIDE_ARROW_UP, WindowDef.Guide_Arrow_up);
+        Singleton<WindowManager>.Instance.CreateWindow<GuideArrowDownUILogic>(WindowPath.GUIDE_ARROW_DOWN, WindowDef.Guide_Arrow_down);
+        Singleton<WindowManager>.Instance.CreateWindow<GuideArrowLeftUILogic>(WindowPath.GUIDE_ARROW_LEFT, WindowDef.Guide_Arrow_left);
+        Singleton<WindowManager>.Instance.CreateWindow<GuideArrowRightUILogic>(WindowPath.GUIDE_ARROW_RIGHT, WindowDef.Guide_Arrow_right);
         _data.ProgressValue++;       
 
        
