@@ -137,6 +137,9 @@ public class LoadManager : Singleton<LoadManager>
         //战斗结算
         Singleton<WindowManager>.Instance.CreateWindow<BattleSettlementUILogic>("Data/GUI/Prefab/Window/Game/BattleSettlement", "BattleSettlement");        
         _data.ProgressValue++;
+        //测试场景
+        Singleton<WindowManager>.Instance.CreateWindow<BattleTestUILogic>(WindowPath.BATTLETEST, WindowDef.BattleTest);
+        Singleton<WindowManager>.Instance.CreateWindow<RagdollShowSceneUILogic>(WindowPath.RAGDOLLSHOWSCENE, WindowDef.RagdollShowScene);
 
         //任务完成相关
         Singleton<WindowManager>.Instance.CreateWindow<QuestCompletedUILogic>("Data/GUI/Prefab/Window/ToolTip/QuestCompletedToolTipBox", "QuestCompletedToolTipBox");
