@@ -804,7 +804,7 @@ public class BattleSettlementUIControl : UIControl
             uiControl.exp.value = i % 1;
             exp = Math.Round(i / 1, 2);
 
-            if (i != 0 && Math.Round(i / 1, 2) == 0)
+            if (lv < info.lastLv + (int)i)
             {
                 lv++;
             }
