@@ -108,9 +108,27 @@ public static class Host
     static GameObject Find(string path, TextWriter output)
     {
         GameObject go = GameObject.Find(path);
+        // the shown object among siblings of the same name (as the screen lists it)
+        GameObject root = go == null ? GameObject.Find(path.Split('/')[0]) : null;
+        if (root != null)
+            go = Shown(root.transform, path.Split('/'), 1);
         if (go == null)
             output.WriteLine("not found: " + path);
         return go;
+    }
+
+    static GameObject Shown(Transform node, string[] names, int index)
+    {
+        if (index == names.Length)
+            return node.gameObject;
+        for (int i = 0; i < node.childCount; i++)
+        {
+            Transform child = node.GetChild(i);
+            GameObject go = child.name == names[index] && child.gameObject.activeSelf ? Shown(child, names, index + 1) : null;
+            if (go != null)
+                return go;
+        }
+        return null;
     }
 
     // Each open window under UIRoot with its labels, sprites, inputs, toggles and buttons.

@@ -29,7 +29,7 @@ public partial class Server
     void PickTargets(Role role)
     {
         role.Targets.Clear();
-        foreach (var other in AllRoles().Where(r => r != role).OrderBy(r => Rand.Next()).Take(2))
+        foreach (var other in AllRoles().Where(r => r != role && !role.BeatBack.Any(b => b.cid == r.Cid)).OrderBy(r => Rand.Next()).Take(2))
             role.Targets.Add(new core.arenaTarget.data { cid = other.Cid });
         role.Targets.Add(new core.arenaTarget.data { cid = -1 });
     }
@@ -63,10 +63,27 @@ public partial class Server
         s.Send(20, 2, new s2c.p1402_arenaRankInfo.data { integral = role.Integral });
     }
 
+    // the reward states: achiveTimes is the claims left today, leftTime the seconds until the next
+    static void SendRankReward(Session s)
+    {
+        var role = s.Role;
+        s.Send(20, 33, new s2c.p1421_arenaReward_Rank.data { integral = role.Integral, achiveTimes = role.RankRewardDue > Now() ? 0 : 1, leftTime = (int)Math.Max(0, role.RankRewardDue - Now()) });
+    }
+
+    void SendSortReward(Session s)
+    {
+        var role = s.Role;
+        s.Send(20, 34, new s2c.p1422_arenaReward_Integral.data { sort = Sort(role), achiveTimes = role.SortRewardDue > Now() ? 0 : 1, leftTime = (int)Math.Max(0, role.SortRewardDue - Now()) });
+    }
+
     void RegisterArena()
     {
         OnGame(20, 1, (s, body) =>
-            s.Send(20, 2, new s2c.p1402_arenaRankInfo.data { integral = s.Role.Integral, freeRefreshTimes = s.Role.Targets.Count == 0 ? 1 : 0 }));
+        {
+            s.Send(20, 2, new s2c.p1402_arenaRankInfo.data { integral = s.Role.Integral, freeRefreshTimes = s.Role.Targets.Count == 0 ? 1 : 0 });
+            SendRankReward(s);
+            SendSortReward(s);
+        });
         OnGame(20, 3, (s, body) =>
         {
             if (s.Role.Targets.Count == 0) PickTargets(s.Role);
@@ -137,7 +154,7 @@ public partial class Server
                 foreach (int id in rank.Ids("RewardID")) GiveReward(s, id);
             }
             else Deal(s, 20, 35, false);
-            s.Send(20, 33, new s2c.p1421_arenaReward_Rank.data { integral = role.Integral, achiveTimes = role.RankRewardDue > Now() ? 1 : 0, leftTime = (int)Math.Max(0, role.RankRewardDue - Now()) });
+            SendRankReward(s);
         });
         OnGame(20, 36, (s, body) =>
         {
@@ -153,7 +170,7 @@ public partial class Server
                 SendMoney(s);
             }
             else Deal(s, 20, 36, false);
-            s.Send(20, 34, new s2c.p1422_arenaReward_Integral.data { sort = sort, achiveTimes = role.SortRewardDue > Now() ? 1 : 0, leftTime = (int)Math.Max(0, role.SortRewardDue - Now()) });
+            SendSortReward(s);
         });
     }
 }
