@@ -1790,7 +1790,7 @@ public class BattleFormalReport : Singleton<BattleFormalReport> {
         if (effectModelID == 0)
             return;
 
-        item_effect_model effectModel = Singleton<ConfigManager>.Instance.GetEffectModel(effectModelID);
+        item_effect_model effectModel = TableManager.GetEffectModel(effectModelID);
         if (effectModel == null)
             return;
 
@@ -1800,11 +1800,10 @@ public class BattleFormalReport : Singleton<BattleFormalReport> {
     public void PreLoadSkillModels()
     {
         item_skill_model skillModel = null;
-        ConfigManager cfgManager = Singleton<ConfigManager>.Instance;
 
         foreach (var id in preLoadSkillModelIDSet)
         {
-            skillModel = cfgManager.GetSkillModel(id);
+            skillModel = TableManager.GetSkillModel(id);
             if (skillModel == null)
             {
                 Debug.LogError(string.Format("Skill Model Item {0} Does not Exists !", id));
