@@ -21,9 +21,8 @@ public static class Host
         camera.AddComponent<AndroidPluginProxy>();
         for (int i = 0; i < 5; i++)
             camera.AddComponent<AudioSource>();
-        new GameObject("ChatWindow").transform.parent = uiRoot.transform;
         new GameObject("DragManager").transform.parent = uiRoot.transform;
-        new GameObject("Game");
+        new GameObject("Game").AddComponent<WebProxy>();
 
         GameObject sceneRoot = new GameObject("SceneRoot");
         sceneRoot.AddComponent<DebugConsole>();
@@ -121,7 +120,7 @@ public static class Host
         for (int i = 0; i < root.childCount; i++)
         {
             Transform window = root.GetChild(i);
-            if (!window.gameObject.activeSelf || window.name == "Camera")
+            if (!window.gameObject.activeSelf || !Singleton<WindowManager>.Instance.IsActiveWindow(window.name))
                 continue;
             output.WriteLine("[" + window.name + "]");
             Widgets(window, "UIRoot/" + window.name, output);

@@ -127,6 +127,10 @@ public class LoadManager : Singleton<LoadManager>
         Singleton<WindowManager>.Instance.CreateWindow<GuideArrowDragUILogic>("Data/GUI/Prefab/Window/NoviceGuide/NoviceGuide_Drag", "Guide_Arrow_drag");        
         _data.ProgressValue++;
         Singleton<WindowManager>.Instance.CreateWindow<GuideArrowTalkUILogic>("Data/GUI/Prefab/Window/NoviceGuide/NoviceGuide_ArrawTalk", "Guide_Arrow_Talk");        
+        Singleton<WindowManager>.Instance.CreateWindow<GuideArrowUpUILogic>(WindowPath.GUIDE_ARROW_UP, WindowDef.Guide_Arrow_up);
+        Singleton<WindowManager>.Instance.CreateWindow<GuideArrowDownUILogic>(WindowPath.GUIDE_ARROW_DOWN, WindowDef.Guide_Arrow_down);
+        Singleton<WindowManager>.Instance.CreateWindow<GuideArrowLeftUILogic>(WindowPath.GUIDE_ARROW_LEFT, WindowDef.Guide_Arrow_left);
+        Singleton<WindowManager>.Instance.CreateWindow<GuideArrowRightUILogic>(WindowPath.GUIDE_ARROW_RIGHT, WindowDef.Guide_Arrow_right);
         _data.ProgressValue++;       
 
        
@@ -137,6 +141,9 @@ public class LoadManager : Singleton<LoadManager>
         //战斗结算
         Singleton<WindowManager>.Instance.CreateWindow<BattleSettlementUILogic>("Data/GUI/Prefab/Window/Game/BattleSettlement", "BattleSettlement");        
         _data.ProgressValue++;
+        //测试场景
+        Singleton<WindowManager>.Instance.CreateWindow<BattleTestUILogic>(WindowPath.BATTLETEST, WindowDef.BattleTest);
+        Singleton<WindowManager>.Instance.CreateWindow<RagdollShowSceneUILogic>(WindowPath.RAGDOLLSHOWSCENE, WindowDef.RagdollShowScene);
 
         //任务完成相关
         Singleton<WindowManager>.Instance.CreateWindow<QuestCompletedUILogic>("Data/GUI/Prefab/Window/ToolTip/QuestCompletedToolTipBox", "QuestCompletedToolTipBox");
