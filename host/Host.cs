@@ -41,12 +41,28 @@ public static class Host
         string[] words = line.Trim().Split(new[] { ' ' }, 3, StringSplitOptions.RemoveEmptyEntries);
         if (words.Length == 0)
             return true;
+        if (words.Length > 1 && words[1].StartsWith("\""))
+        {
+            // a path with spaces is written in quotes
+            string rest = line.Trim().Substring(words[0].Length).Trim();
+            int end = rest.IndexOf('"', 1);
+            words = new[] { words[0], rest.Substring(1, end - 1), rest.Substring(end + 1).Trim() };
+        }
         switch (words[0])
         {
             case "click":
                 GameObject target = Find(words[1], output);
                 if (target == null)
                     break;
+                if (Widget<exSprite>(target) != null)
+                {
+                    // a sprite of the 2D scene: a touch whose ray hits it, seen for one frame
+                    Physics.touched = target.GetComponent<Collider>();
+                    Input.AddTouch(new Touch { phase = TouchPhase.Began });
+                    Frame();
+                    Physics.touched = null;
+                    break;
+                }
                 UIImageButton button = Widget<UIImageButton>(target);
                 if (button != null && !button.isEnabled)
                 {
@@ -144,6 +160,8 @@ public static class Host
         if (sprite != null && !string.IsNullOrEmpty(sprite.spriteName)) output.WriteLine(path + " sprite: " + sprite.spriteName);
         UIInput input = Widget<UIInput>(go);
         if (input != null) output.WriteLine(path + " input: " + input.value);
+        UITextList list = Widget<UITextList>(go);
+        if (list != null) foreach (string text in list.lines) output.WriteLine(path + " line: " + text);
         UIToggle toggle = Widget<UIToggle>(go);
         if (toggle != null) output.WriteLine(path + " toggle: " + toggle.value);
         UIImageButton button = Widget<UIImageButton>(go);

@@ -61,6 +61,7 @@ public class ChatWindowUILogic : UILogic
         UIEventListener.Get(isShowSystemMessage.gameObject).onClick = OnShowSystemMessage;
 
         chatWindowInput = mInput.GetComponent<ChatWindowInput>();
+        chatWindowInput.uiInput = mInput;
 
         chatWindow.SetActive(false);
 

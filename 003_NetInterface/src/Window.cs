@@ -149,6 +149,10 @@ public class Window
         if (uiGameObject.activeSelf != Ative)
         {
             CommonUtility.SetActive(uiGameObject, Ative);
+            if (ActiveEvent != null)
+            {
+                ActiveEvent(this);
+            }
         }
     }
 

@@ -149,10 +149,14 @@ namespace UnityEngine
 
     public sealed class Physics
     {
+        // the collider under the host's touch, if any
+        public static Collider touched;
+
         public static bool Raycast(Ray ray, out RaycastHit hitInfo)
         {
             hitInfo = new RaycastHit();
-            return false;
+            hitInfo.collider = touched;
+            return touched != null;
         }
     }
 

@@ -267,7 +267,8 @@ public class UISpriteAnimation : MonoBehaviour
 public class UITextList : MonoBehaviour
 {
     public float scrollValue;
-    private readonly List<string> lines = new List<string>();
+    // the lines as added; the host prints them
+    public readonly List<string> lines = new List<string>();
 
     public void Add(string text)
     {
