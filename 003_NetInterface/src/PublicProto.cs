@@ -3,6 +3,5 @@ namespace ArpgGame.NetWork
     public enum PublicProto
     {
         PT_Tech = 17,
-        PT_BaseInf = 17,
     }
 }

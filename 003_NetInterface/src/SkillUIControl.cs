@@ -54,7 +54,7 @@ public class SkillWinodwUIControl : UIControl
 
 		skill_Tree = TableManager.GetSkillTreeDict ();
 
-		for (int i = 1; i < skill_Tree.Count; i++) {
+		for (int i = 1; i <= skill_Tree.Count; i++) {
 
 			UILabel _skillUnLockLvLabel = _win.GetComponent<UILabel> ("Window/UiGrid_UnLockLv/" + i);
 

@@ -26,7 +26,7 @@ public class TrainingUILogic : TrainingUIWindow
                                         OnReceiveTrainRefresh);
         NetworkProtocol.RegisterHandler((byte) ArpgGame.NetWork.PublicProto.PT_Tech, (byte) PtTech.PT_techadddata,
                                         OnReceiveTrainAdd);
-        NetworkProtocol.RegisterHandler((byte) ArpgGame.NetWork.PublicProto.PT_BaseInf, (byte) PtBaseInf.pt_deltech,
+        NetworkProtocol.RegisterHandler((byte) ArpgGame.NetWork.PublicProto.PT_Tech, (byte) PtTech.PT_techdeldata,
                                         OnReceiveTrainDel);
 
         OnRequestTrainInfo();

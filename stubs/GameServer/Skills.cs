@@ -11,7 +11,7 @@ public partial class Role
     public readonly Dictionary<int, int> Skills = new Dictionary<int, int>();
     // bar positions 1..3: a skill type, 0 empty, -1 locked
     public readonly int[] Bar = { 0, -1, -1 };
-    // key typeID*100: { lv, finish time of the running upgrade or 0 }
+    // key typeID: { lv, finish time of the running upgrade or 0 }
     public readonly SortedDictionary<int, long[]> Tech = new SortedDictionary<int, long[]>();
 
     public List<int> SkillIds()
@@ -29,7 +29,7 @@ public partial class Server
         role.Skills[Role.Talent] = 1;
         role.Skills[12000] = 1;
         role.Bar[0] = 12000;
-        foreach (int type in Rows("technology").Select(r => r.I("TypeID")).Distinct()) role.Tech[type * 100] = new long[2];
+        foreach (int type in Rows("technology").Select(r => r.I("TypeID")).Distinct()) role.Tech[type] = new long[2];
     }
 
     static void SendBar(Session s)

@@ -1,7 +1,0 @@
-namespace ArpgGame.NetWork
-{
-    public enum PtBaseInf
-    {
-        pt_deltech = 7,
-    }
-}
