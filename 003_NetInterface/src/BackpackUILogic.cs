@@ -133,7 +133,7 @@ public class BackpackUILogic : BackpackUIWindow
     public static void OnReceiveEqueipList(NetworkPacket _packet)
     {
         p0404_equipItemList.data packetData = _packet.GetPacketData <p0404_equipItemList.data>();
-        if (packetData.equipItemIDList.Count > 0)
+        if (packetData.equipItemIDList != null)
         {
             EquipmentData equipmentData = GameData.globalData.playerData.equipmentData;
             InventoryData inventoryData = GameData.globalData.playerData.inventoryData;
