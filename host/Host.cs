@@ -41,12 +41,28 @@ public static class Host
         string[] words = line.Trim().Split(new[] { ' ' }, 3, StringSplitOptions.RemoveEmptyEntries);
         if (words.Length == 0)
             return true;
+        if (words.Length > 1 && words[1].StartsWith("\""))
+        {
+            // a path with spaces is written in quotes
+            string rest = line.Trim().Substring(words[0].Length).Trim();
+            int end = rest.IndexOf('"', 1);
+            words = new[] { words[0], rest.Substring(1, end - 1), rest.Substring(end + 1).Trim() };
+        }
         switch (words[0])
         {
             case "click":
                 GameObject target = Find(words[1], output);
                 if (target == null)
                     break;
+                if (Widget<exSprite>(target) != null)
+                {
+                    // a sprite of the 2D scene: a touch whose ray hits it, seen for one frame
+                    Physics.touched = target.GetComponent<Collider>();
+                    Input.AddTouch(new Touch { phase = TouchPhase.Began });
+                    Frame();
+                    Physics.touched = null;
+                    break;
+                }
                 UIImageButton button = Widget<UIImageButton>(target);
                 if (button != null && !button.isEnabled)
                 {
@@ -108,9 +124,27 @@ public static class Host
     static GameObject Find(string path, TextWriter output)
     {
         GameObject go = GameObject.Find(path);
+        // the shown object among siblings of the same name (as the screen lists it)
+        GameObject root = go == null ? GameObject.Find(path.Split('/')[0]) : null;
+        if (root != null)
+            go = Shown(root.transform, path.Split('/'), 1);
         if (go == null)
             output.WriteLine("not found: " + path);
         return go;
+    }
+
+    static GameObject Shown(Transform node, string[] names, int index)
+    {
+        if (index == names.Length)
+            return node.gameObject;
+        for (int i = 0; i < node.childCount; i++)
+        {
+            Transform child = node.GetChild(i);
+            GameObject go = child.name == names[index] && child.gameObject.activeSelf ? Shown(child, names, index + 1) : null;
+            if (go != null)
+                return go;
+        }
+        return null;
     }
 
     // Each open window under UIRoot with its labels, sprites, inputs, toggles and buttons.
@@ -144,6 +178,8 @@ public static class Host
         if (sprite != null && !string.IsNullOrEmpty(sprite.spriteName)) output.WriteLine(path + " sprite: " + sprite.spriteName);
         UIInput input = Widget<UIInput>(go);
         if (input != null) output.WriteLine(path + " input: " + input.value);
+        UITextList list = Widget<UITextList>(go);
+        if (list != null) foreach (string text in list.lines) output.WriteLine(path + " line: " + text);
         UIToggle toggle = Widget<UIToggle>(go);
         if (toggle != null) output.WriteLine(path + " toggle: " + toggle.value);
         UIImageButton button = Widget<UIImageButton>(go);
