@@ -31,6 +31,9 @@ public class BackpackTests
 
     const string OpenBackpack = "click UIRoot/MainGame_MainFunction/MainFunction/5_Toggle_Backpack";
 
+    // the dumps of the screen commands, from the main function bar on (prompt boxes come before it, in the dump before)
+    static string[] Screens(string output) { return output.Split("[MainGame_MainFunction]"); }
+
     static Role RoleOf(Play play) { return play.Server.AccountOf(Guest).Roles.Single(); }
 
     static core.itemInfo.data Item(Role role, int typeID) { return role.Items.FirstOrDefault(x => x.typeID == typeID); }
@@ -60,7 +63,7 @@ public class BackpackTests
         {
             string screen = play.Run(NewRole(OpenBackpack, "wait 30", "drag " + Bag + "12/Icon " + Slot + "1/EquipMent_Icon", "wait 20", "screen",
                 "drag " + Slot + "1/EquipMent_Icon " + Bag + "15/Icon", "wait 20", "screen"));
-            string[] screens = screen.Split("[MainGame_MainFunction]");
+            string[] screens = Screens(screen);
             Assert.Contains(Slot + "1/EquipMent_Icon sprite: Item_20001", screens[1]);
             Assert.Contains(Bag + "12/Icon sprite: Item_30001", screens[1]);
             Assert.Contains("Strong/Value label: 17", screens[1]);
@@ -92,7 +95,7 @@ public class BackpackTests
         {
             string screen = play.Run(NewRole(OpenBackpack, "wait 30", "click " + Bag + "14/Icon", "wait 10", "click " + ItemTip + "SellButton", "wait 10", "screen",
                 "click UIRoot/SecondaryConfirmationBox/Window/Determine", "wait 20", "screen"));
-            string[] screens = screen.Split("[MainGame_MainFunction]");
+            string[] screens = Screens(screen);
             Assert.Contains("确定出售该物品吗?", screens[1]);
             Assert.DoesNotContain("Item_40001", screens[2].Split("[ItemToolTipBox]")[0]);
             Assert.Null(Item(RoleOf(play), 40001));
@@ -107,7 +110,7 @@ public class BackpackTests
         {
             string screen = play.Run(NewRole(OpenBackpack, "wait 30", "click " + Bag + "14/Icon", "wait 10", "screen",
                 "click " + ItemTip + "UseButton", "wait 20", "screen"));
-            string[] screens = screen.Split("[MainGame_MainFunction]");
+            string[] screens = Screens(screen);
             Assert.Contains(ItemTip + "UseButton/Label label: 使用", screens[1]);
             Assert.Contains("UISlider_Food/UILabel_Vale label: 150/200", screens[2]);
             Assert.Contains(Bag + "14/Num label: 2", screens[2]);
@@ -139,7 +142,7 @@ public class BackpackTests
             Item(role, 30001).count = 5;
             string screen = play.Run(Again(OpenBackpack, "wait 30", "click " + Bag + "13/Icon", "wait 10", "screen",
                 "click " + ItemTip + "UseButton", "wait 20", "screen"));
-            string[] screens = screen.Split("[MainGame_MainFunction]");
+            string[] screens = Screens(screen);
             Assert.Contains(ItemTip + "UseButton/Label label: 合并", screens[1]);
             Assert.DoesNotContain("Item_30001", screens[2]);
             Assert.Equal(2, role.Items.Count(x => x.typeID == 20001));
@@ -181,7 +184,7 @@ public class BackpackTests
             role.Equipped.Add(Item(role, 20001).sid);
             string screen = play.Run(Again(OpenBackpack, "wait 30", "click " + Slot + "1/EquipMent_Icon", "wait 10", "screen",
                 "click UIRoot/EquipmentToolTipBox/Window/UseButton", "wait 20", "screen"));
-            string[] screens = screen.Split("[MainGame_MainFunction]");
+            string[] screens = Screens(screen);
             Assert.Contains("UIRoot/EquipmentToolTipBox/Window/Name label: 铁剑", screens[1]);
             Assert.Contains("UIRoot/EquipmentToolTipBox/Window/UseButton/Label label: 卸下", screens[1]);
             Assert.Contains(Slot + "1/EquipMent_Icon sprite: NONE", screens[2]);
@@ -201,7 +204,7 @@ public class BackpackTests
             string screen = play.Run(Again("click UIRoot/MainGame_MainFunction/MainFunction/2_Toggle_Alchemy", "wait 30",
                 "click " + Alchemy + "BuyAgentia/UIGrid/gem1", "click " + Alchemy + "Debugging", "wait 20", "screen",
                 "click " + Alchemy + "Drink", "wait 20", "screen"));
-            string[] screens = screen.Split("[MainGame_MainFunction]");
+            string[] screens = Screens(screen);
             Assert.Contains(Alchemy + "Debugging/Label label: 继续混合", screens[1]);
             Assert.Contains(Alchemy + "Drink button: enabled", screens[1]);
             Assert.Equal(new[] { 10000, 95 }, new[] { role.Gold, role.Gem });
