@@ -12,15 +12,6 @@ public class BackpackTests
     const string ItemTip = "UIRoot/ItemToolTipBox/Window/";
     const string Alchemy = "UIRoot/Alchemy/Window/";
 
-    // a guest creates a role and reaches the main scene; then the commands
-    static string[] NewRole(params string[] then)
-    {
-        var commands = new List<string> { "wait 60", "click UIRoot/Login_Start/Start", "wait 90",
-            "type UIRoot/Login_SelectPlayer/Window/Name Hero", "click UIRoot/Login_SelectPlayer/Window/Create", "wait 200" };
-        commands.AddRange(then);
-        return commands.ToArray();
-    }
-
     // the guest's role logs straight in; then the commands
     static string[] Again(params string[] then)
     {
@@ -43,7 +34,7 @@ public class BackpackTests
     {
         using (var play = new Play())
         {
-            play.Run(NewRole());
+            play.Run(Play.NewRole());
             Role role = RoleOf(play);
             role.Equipped.Add(Item(role, 20001).sid);
             string screen = play.Run(Again(OpenBackpack, "wait 30", "screen"));
@@ -61,7 +52,7 @@ public class BackpackTests
     {
         using (var play = new Play())
         {
-            string screen = play.Run(NewRole(OpenBackpack, "wait 30", "drag " + Bag + "12/Icon " + Slot + "1/EquipMent_Icon", "wait 20", "screen",
+            string screen = play.Run(Play.NewRole(OpenBackpack, "wait 30", "drag " + Bag + "12/Icon " + Slot + "1/EquipMent_Icon", "wait 20", "screen",
                 "drag " + Slot + "1/EquipMent_Icon " + Bag + "15/Icon", "wait 20", "screen"));
             string[] screens = Screens(screen);
             Assert.Contains(Slot + "1/EquipMent_Icon sprite: Item_20001", screens[1]);
@@ -79,7 +70,7 @@ public class BackpackTests
     {
         using (var play = new Play())
         {
-            play.Run(NewRole());
+            play.Run(Play.NewRole());
             RoleOf(play).Items.Add(new core.itemInfo.data { sid = 9, typeID = 20003, count = 1 });
             string screen = play.Run(Again(OpenBackpack, "wait 30", "drag " + Bag + "15/Icon " + Slot + "4/EquipMent_Icon", "wait 5", "screen"));
             Assert.Contains("等级不足,无法装备", screen);
@@ -93,7 +84,7 @@ public class BackpackTests
     {
         using (var play = new Play())
         {
-            string screen = play.Run(NewRole(OpenBackpack, "wait 30", "click " + Bag + "14/Icon", "wait 10", "click " + ItemTip + "SellButton", "wait 10", "screen",
+            string screen = play.Run(Play.NewRole(OpenBackpack, "wait 30", "click " + Bag + "14/Icon", "wait 10", "click " + ItemTip + "SellButton", "wait 10", "screen",
                 "click UIRoot/SecondaryConfirmationBox/Window/Determine", "wait 20", "screen"));
             string[] screens = Screens(screen);
             Assert.Contains("确定出售该物品吗?", screens[1]);
@@ -108,7 +99,7 @@ public class BackpackTests
     {
         using (var play = new Play())
         {
-            string screen = play.Run(NewRole(OpenBackpack, "wait 30", "click " + Bag + "14/Icon", "wait 10", "screen",
+            string screen = play.Run(Play.NewRole(OpenBackpack, "wait 30", "click " + Bag + "14/Icon", "wait 10", "screen",
                 "click " + ItemTip + "UseButton", "wait 20", "screen"));
             string[] screens = Screens(screen);
             Assert.Contains(ItemTip + "UseButton/Label label: 使用", screens[1]);
@@ -123,7 +114,7 @@ public class BackpackTests
     {
         using (var play = new Play())
         {
-            play.Run(NewRole());
+            play.Run(Play.NewRole());
             RoleOf(play).PowerPoint = 200;
             string screen = play.Run(Again(OpenBackpack, "wait 30", "click " + Bag + "14/Icon", "wait 10", "click " + ItemTip + "UseButton", "wait 10", "screen"));
             Assert.Contains("体力已满", screen);
@@ -136,7 +127,7 @@ public class BackpackTests
     {
         using (var play = new Play())
         {
-            play.Run(NewRole());
+            play.Run(Play.NewRole());
             Role role = RoleOf(play);
             role.MainId = 1001;
             Item(role, 30001).count = 5;
@@ -155,7 +146,7 @@ public class BackpackTests
     {
         using (var play = new Play())
         {
-            string screen = play.Run(NewRole(OpenBackpack, "wait 30", "click " + Bag + "13/Icon", "wait 10", "click " + ItemTip + "UseButton", "wait 10", "screen"));
+            string screen = play.Run(Play.NewRole(OpenBackpack, "wait 30", "click " + Bag + "13/Icon", "wait 10", "click " + ItemTip + "UseButton", "wait 10", "screen"));
             Assert.Contains("通关", screen);
             Role role = RoleOf(play);
             role.MainId = 1001;
@@ -179,7 +170,7 @@ public class BackpackTests
     {
         using (var play = new Play())
         {
-            play.Run(NewRole());
+            play.Run(Play.NewRole());
             Role role = RoleOf(play);
             role.Equipped.Add(Item(role, 20001).sid);
             string screen = play.Run(Again(OpenBackpack, "wait 30", "click " + Slot + "1/EquipMent_Icon", "wait 10", "screen",
@@ -198,7 +189,7 @@ public class BackpackTests
     {
         using (var play = new Play())
         {
-            play.Run(NewRole());
+            play.Run(Play.NewRole());
             Role role = RoleOf(play);
             role.MainId = 1002;
             string screen = play.Run(Again("click UIRoot/MainGame_MainFunction/MainFunction/2_Toggle_Alchemy", "wait 30",

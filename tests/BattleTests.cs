@@ -12,14 +12,6 @@ public class BattleTests
     const string FB = "UIRoot/FBEntrance/Window/";
     const string Settlement = "UIRoot/BattleSettlement/";
 
-    // log in as the guest, create the role "Hero", reach the main scene, then the commands
-    static string[] Enter(params string[] then)
-    {
-        return new[] { "wait 60", "click UIRoot/Login_Start/Start", "wait 90",
-            "type UIRoot/Login_SelectPlayer/Window/Name Hero", "click UIRoot/Login_SelectPlayer/Window/Create", "wait 200" }
-            .Concat(then).ToArray();
-    }
-
     // the country map's first city (青石镇), its first dungeon, Fight
     static readonly string[] Fight = { "click UIRoot/Camera/Scene/Country_01(Clone)/CityFlag(Clone)", "wait 30",
         "click " + FB + "UIGrid_ToBattle/0", "click " + FB + "Fight" };
@@ -42,7 +34,7 @@ public class BattleTests
     {
         using (var play = new Play())
         {
-            string screen = play.Run(Enter(Fight[0], Fight[1], "screen"));
+            string screen = play.Run(Play.NewRole(Fight[0], Fight[1], "screen"));
             Assert.Contains("[FBEntrance]", screen);
             Assert.Contains(FB + "UILabel_LevelName label: 青石镇", screen);
             Assert.Contains(FB + "UIGrid_ToBattle/0 button: enabled", screen);
@@ -61,7 +53,7 @@ public class BattleTests
     {
         using (var play = new Play())
         {
-            play.Run(Enter());
+            play.Run(Play.NewRole());
             Hero(play).PowerPoint = 4;
             string screen = play.Run(new[] { "wait 60", "click UIRoot/Login_Start/Start", "wait 200" }.Concat(Fight).Concat(new[] { "wait 10", "screen" }).ToArray());
             Assert.Contains("体力不足", screen);
@@ -75,7 +67,7 @@ public class BattleTests
     {
         using (var play = new Play())
         {
-            play.Run(Enter());
+            play.Run(Play.NewRole());
             // one more exp point short of the soldiers' next level: the settlement's exp animation raises it
             foreach (var soldier in Hero(play).Soldiers)
                 soldier.exp = 60;
@@ -108,7 +100,7 @@ public class BattleTests
     {
         using (var play = new Play())
         {
-            play.Run(Enter());
+            play.Run(Play.NewRole());
             string screen = play.Run(new[] { "wait 60", "click UIRoot/Login_Start/Start", "wait 200" }.Concat(Fight)
                 .Concat(new[] { "wait 230", "click " + Settlement + "UIButton_RewardDouble", "wait 10", "screen",
                     "click " + Settlement + "UIButton_Replay", "wait 30", "screen", "wait 200", "screen" }).ToArray());

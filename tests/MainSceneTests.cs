@@ -10,14 +10,6 @@ public class MainSceneTests
     const string ChatInput = "\"UIRoot/ChatWindow/Window/Chat Window/Chat Input\"";
     const string Menu = "UIRoot/MainGame_MainFunction/";
 
-    // log in as the guest, create the role "Hero", reach the main scene, then the commands
-    static string[] Enter(params string[] then)
-    {
-        return new[] { "wait 60", "click UIRoot/Login_Start/Start", "wait 90",
-            "type UIRoot/Login_SelectPlayer/Window/Name Hero", "click UIRoot/Login_SelectPlayer/Window/Create", "wait 200" }
-            .Concat(then).ToArray();
-    }
-
     // opens the chat window and sends each line
     static string[] Say(params string[] lines)
     {
@@ -36,7 +28,7 @@ public class MainSceneTests
     {
         using (var play = new Play())
         {
-            string screen = play.Run(Enter("screen"));
+            string screen = play.Run(Play.NewRole("screen"));
             foreach (string window in new[] { "PlayerInfo", "MainGame_MainFunction", "MainGame_SubFunction", "ChatWindow" })
                 Assert.Contains("[" + window + "]", screen);
             Assert.Contains("UIRoot/PlayerInfo/Window/UILabel_HeroName label: Hero", screen);
@@ -57,7 +49,7 @@ public class MainSceneTests
         using (var play = new Play())
         {
             // a locked function's button is hidden until its dungeon is passed
-            string output = play.Run(Enter(new[] { "click " + Menu + buttons[0] }.Concat(Say("@科技"))
+            string output = play.Run(Play.NewRole(new[] { "click " + Menu + buttons[0] }.Concat(Say("@科技"))
                 .Concat(buttons.SelectMany(b => new[] { "click " + Menu + b, "wait 5", "screen", "click " + Menu + b, "wait 5", "screen" })).ToArray()));
             Assert.StartsWith("not found: " + Menu + buttons[0], output);
             string[] screens = output.Split("[MainGame_MainFunction]").Skip(1).ToArray();
@@ -75,7 +67,7 @@ public class MainSceneTests
     {
         using (var play = new Play())
         {
-            string screen = play.Run(Enter("click UIRoot/PlayerInfo/Window/UISprite_Gem/UIButton_AddGem", "wait 5", "screen",
+            string screen = play.Run(Play.NewRole("click UIRoot/PlayerInfo/Window/UISprite_Gem/UIButton_AddGem", "wait 5", "screen",
                 "click UIRoot/SecondaryConfirmationBox/Window/Determine", "wait 30", "screen"));
             string[] parts = screen.Split("[SecondaryConfirmationBox]");
             Assert.Contains("UIRoot/SecondaryConfirmationBox/Window/ContentBj/Content label: Add Gem", parts[1]);
@@ -89,7 +81,7 @@ public class MainSceneTests
     {
         using (var play = new Play())
         {
-            string screen = play.Run(Enter(Say("hello there", "").Concat(new[] { "screen" }).Concat(Say(new string('x', 141)))
+            string screen = play.Run(Play.NewRole(Say("hello there", "").Concat(new[] { "screen" }).Concat(Say(new string('x', 141)))
                 .Concat(new[] { "screen" }).Concat(Say("@开", "@player gold 5", "@科技")).Concat(new[] { "screen" }).ToArray()));
             string[] screens = screen.Split("[MainGame_MainFunction]");
             Assert.Contains("UIRoot/SystemPromptBox/Content label: 发言内容不能为空", screens[0]);
@@ -113,7 +105,7 @@ public class MainSceneTests
     {
         using (var play = new Play())
         {
-            string screen = play.Run(Enter("screen", "click UIRoot/Camera/Scene/Country_01(Clone)/CityFlag(Clone)", "wait 10", "screen"));
+            string screen = play.Run(Play.NewRole("screen", "click UIRoot/Camera/Scene/Country_01(Clone)/CityFlag(Clone)", "wait 10", "screen"));
             string[] parts = screen.Split("[MainGame_MainFunction]");
             Assert.DoesNotContain("[FBEntrance]", parts[1]);
             Assert.Contains("[FBEntrance]", parts[2]);
@@ -125,7 +117,7 @@ public class MainSceneTests
     {
         using (var play = new Play())
         {
-            string screen = play.Run(Enter(Say("@player exp 300").Concat(new[] { "screen",
+            string screen = play.Run(Play.NewRole(Say("@player exp 300").Concat(new[] { "screen",
                 "click UIRoot/LevelUpToolTipBox/Window/UIImageButton_Confirm", "wait 10", "screen" }).ToArray()));
             string[] parts = screen.Split("[MainGame_MainFunction]");
             Assert.Contains("UIRoot/LevelUpToolTipBox/Window/Level label: Lv.2", parts[1]);

@@ -1,6 +1,7 @@
 using System;
 using System.Diagnostics;
 using System.IO;
+using System.Linq;
 using System.Net;
 using System.Net.Sockets;
 using System.Threading;
@@ -36,6 +37,14 @@ public sealed class Play : IDisposable
         Directory = System.IO.Directory.CreateTempSubdirectory("play").FullName;
         Prefs("CenterServerIp", "127.0.0.2");
         Prefs("CenterServerPort", port.ToString());
+    }
+
+    // the commands that log the guest in, create the role "Hero" and reach the main scene, then the others
+    public static string[] NewRole(params string[] then)
+    {
+        return new[] { "wait 60", "click UIRoot/Login_Start/Start", "wait 90",
+            "type UIRoot/Login_SelectPlayer/Window/Name Hero", "click UIRoot/Login_SelectPlayer/Window/Create", "wait 200" }
+            .Concat(then).ToArray();
     }
 
     public void Prefs(string key, string value)

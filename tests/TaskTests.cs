@@ -9,13 +9,6 @@ public class TaskTests
     const string Item = "UIRoot/TaskNew/VScrollView_DailyList/Quest_Task/SubPanel/Table/Quest_new(Clone)/";
     const string Refresh = "UIRoot/TaskNew/VScrollView_DailyList/UIButton_Refresh";
 
-    // a new role in the main scene, then the commands
-    static string[] NewRole(params string[] commands)
-    {
-        return new[] { "wait 60", "click UIRoot/Login_Start/Start", "wait 90", "type " + SelectPlayer + "Name Hero",
-            "click " + SelectPlayer + "Create", "wait 200" }.Concat(commands).ToArray();
-    }
-
     // the role with the task menu unlocked and the guide done, its task window open, then the commands
     static string[] TaskWindow(params string[] commands)
     {
@@ -25,7 +18,7 @@ public class TaskTests
 
     static Role Role(Play play)
     {
-        play.Run(NewRole());
+        play.Run(Play.NewRole());
         Role role = play.Server.AccountOf("1429087291").Roles.Single();
         role.Lv = 10;
         role.AssistData[1] = "-1";
@@ -128,7 +121,7 @@ public class TaskTests
     {
         using (var play = new Play())
         {
-            string screen = play.Run(NewRole("screen", "click UIRoot/GuideTalk/NextStep", "wait 20", "screen",
+            string screen = play.Run(Play.NewRole("screen", "click UIRoot/GuideTalk/NextStep", "wait 20", "screen",
                 "click UIRoot/GuideTalk/NextStep", "wait 20", "screen"));
             string[] screens = screen.Split("[MainGame_MainFunction]");
             Assert.Contains("GuideTalk/GuideNpc/ChatBubble/Label label: 欢迎来到东境,将军!", screens[1]);
@@ -149,7 +142,7 @@ public class TaskTests
     {
         using (var play = new Play())
         {
-            string screen = play.Run(NewRole("click UIRoot/GuideTalk/Skip", "wait 10", "screen",
+            string screen = play.Run(Play.NewRole("click UIRoot/GuideTalk/Skip", "wait 10", "screen",
                 "click UIRoot/SecondaryConfirmationBox/Window/Determine", "wait 30", "screen"));
             string[] screens = screen.Split("[MainGame_MainFunction]");
             Assert.Contains("确定跳过新手引导吗?", screens[0]);
