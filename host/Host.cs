@@ -99,6 +99,13 @@ public static class Host
                 else if (type == null)
                     output.WriteLine("no class " + words[2]);
                 break;
+            case "send":
+                // the web page's call into the player: a method of a named object, with one string
+                GameObject receiver = Find(words[1], output);
+                string[] call = words[2].Split(new[] { ' ' }, 2);
+                if (receiver != null)
+                    receiver.SendMessage(call[0], call.Length > 1 ? call[1] : "");
+                break;
             case "screen":
                 Screen(output);
                 break;

@@ -59,3 +59,29 @@ public class RemainingTests
         }
     }
 }
+
+// The web page's start message, handed to the player's "Game" object as the host does.
+[Collection("Engine")]
+public class WebStartTests
+{
+    [Fact]
+    public void StartMessageGivesTheWebUserAndServer()
+    {
+        UnityEngine.GameObject game = UnityEngine.GameObject.Find("Game") ?? new UnityEngine.GameObject("Game");
+        if (game.GetComponent<WebProxy>() == null)
+            game.AddComponent<WebProxy>();
+        game.SendMessage("StartMyGame", "127.0.0.2:8600#web1&secret#3#cdn");
+        Assert.True(WebPlugin.IsValid());
+        Assert.Equal("web1", WebPlugin.GetUserName());
+        Assert.Equal("secret", WebPlugin.GetPassword());
+        Assert.Equal("127.0.0.2", WebPlugin.GetServer());
+        Assert.Equal(8600, WebPlugin.GetServerPort());
+        Assert.Equal("3", WebPlugin.GetServerId());
+
+        // without a port the center server's; an empty message leaves it invalid
+        game.SendMessage("StartMyGame", "127.0.0.2#web2");
+        Assert.Equal(LoginDef.CenterServerPort, WebPlugin.GetServerPort());
+        game.SendMessage("StartMyGame", "");
+        Assert.False(WebPlugin.IsValid());
+    }
+}

@@ -124,11 +124,16 @@ public class SoldierTests
         {
             var role = MakeRole(play);
             role.Soldier(1).lv = 15;
+            string[] promote = { "click " + Slot + "1/Icon", "wait 5", "click " + Soldier + "Details_Window/UIImageButton_Promotion", "wait 5",
+                "click " + Soldier + "Promotion_Window/UIImageButton_Promotion" };
+            // locked until the role passes the function's dungeon: the system message names its city
+            string screen = play.Run(Open(play, promote.Concat(new[] { "wait 5", "screen" }).ToArray()));
+            Assert.Contains("通关青石镇后开放", screen);
+            Assert.DoesNotContain("3_9 ", play.Log);
+
             role.MainId = 1001;
-            string screen = play.Run(Open(play, "click " + Slot + "1/Icon", "wait 5",
-                "click " + Soldier + "Details_Window/UIImageButton_Promotion", "wait 5",
-                "click " + Soldier + "Promotion_Window/UIImageButton_Promotion", "wait 70", "screen",
-                "click " + Standby + "步兵/FlagState", "wait 5", "click " + Soldier + "SpeedUp_Window/UIImageButton_SpeedUp", "wait 10", "screen"));
+            screen = play.Run(Open(play, promote.Concat(new[] { "wait 70", "screen",
+                "click " + Standby + "步兵/FlagState", "wait 5", "click " + Soldier + "SpeedUp_Window/UIImageButton_SpeedUp", "wait 10", "screen" }).ToArray()));
             Assert.Contains("3_9 {sid=1, nextID=10004}", play.Log);
             Assert.Matches(new Regex(Regex.Escape(Standby) + "步兵/FlagState/TimeRemaining label: 5\\dS"), screen);
             Assert.Contains("进阶完成", screen);
@@ -187,6 +192,27 @@ public class SoldierTests
             Assert.Contains(Soldier + "Details_Window/SoldierInfo2/UIScrollView/Attack/Value label: 26", screen);
             Assert.Contains(Soldier + "Details_Window/UIImageButton_Promotion/UnlockTip label: Lv15 Unlock", screen);
             Assert.Contains(Soldier + "Details_Window/UIImageButton_Promotion button: disabled", screen);
+        }
+    }
+    [Fact]
+    public void AWinThatRecruitsShowsTheNewSoldiersBox()
+    {
+        using (var play = new Play())
+        {
+            Role role = MakeRole(play);
+            role.MainId = 1001;
+            role.Quests.Clear();
+            role.DoneQuests.Add(1);
+            role.Soldiers.RemoveAll(x => x.initID == 10003);
+            // the city's second dungeon recruits soldier 10003; back on the map its box opens on the same prefab
+            string screen = play.Run("wait 60", "click UIRoot/Login_Start/Start", "wait 200",
+                "click UIRoot/Camera/Scene/Country_01(Clone)/CityFlag(Clone)", "wait 30", "click UIRoot/FBEntrance/Window/UIGrid_ToBattle/1",
+                "click UIRoot/FBEntrance/Window/Fight", "wait 260", "click UIRoot/BattleSettlement/UIButton_OK", "wait 60", "screen",
+                "click UIRoot/AddNewSoldier/UIImageButton_Confirm", "wait 5", "screen");
+            string[] screens = screen.Split(new[] { "[MainGame_MainFunction]" }, System.StringSplitOptions.None);
+            Assert.Contains("UIRoot/AddNewSoldier/SoldierName/Label label: 骑兵", screens[1]);
+            Assert.Contains("UIRoot/AddNewSoldier/UIGrid/Attack/Value label: 31", screens[1]);
+            Assert.DoesNotContain("[AddNewSoldier]", screens[2]);
         }
     }
 }
