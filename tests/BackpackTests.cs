@@ -1,4 +1,3 @@
-using System.Collections.Generic;
 using System.Linq;
 using Xunit;
 
@@ -11,14 +10,6 @@ public class BackpackTests
     const string Slot = "UIRoot/Backpack/EquipmentBox/UIGrid/";
     const string ItemTip = "UIRoot/ItemToolTipBox/Window/";
     const string Alchemy = "UIRoot/Alchemy/Window/";
-
-    // the guest's role logs straight in; then the commands
-    static string[] Again(params string[] then)
-    {
-        var commands = new List<string> { "wait 60", "click UIRoot/Login_Start/Start", "wait 200" };
-        commands.AddRange(then);
-        return commands.ToArray();
-    }
 
     const string OpenBackpack = "click UIRoot/MainGame_MainFunction/MainFunction/5_Toggle_Backpack";
 
@@ -37,7 +28,7 @@ public class BackpackTests
             play.Run(Play.NewRole());
             Role role = RoleOf(play);
             role.Equipped.Add(Item(role, 20001).sid);
-            string screen = play.Run(Again(OpenBackpack, "wait 30", "screen"));
+            string screen = play.Run(Play.Enter(OpenBackpack, "wait 30", "screen"));
             Assert.Contains(Slot + "1/EquipMent_Icon sprite: Item_20001", screen);
             Assert.Contains(Bag + "12/Icon sprite: Item_30001", screen);
             Assert.Contains(Bag + "12/Num label: 2", screen);
@@ -72,7 +63,7 @@ public class BackpackTests
         {
             play.Run(Play.NewRole());
             RoleOf(play).Items.Add(new core.itemInfo.data { sid = 9, typeID = 20003, count = 1 });
-            string screen = play.Run(Again(OpenBackpack, "wait 30", "drag " + Bag + "15/Icon " + Slot + "4/EquipMent_Icon", "wait 5", "screen"));
+            string screen = play.Run(Play.Enter(OpenBackpack, "wait 30", "drag " + Bag + "15/Icon " + Slot + "4/EquipMent_Icon", "wait 5", "screen"));
             Assert.Contains("等级不足,无法装备", screen);
             Assert.Contains(Slot + "4/EquipMent_Icon sprite: NONE", screen);
             Assert.Empty(RoleOf(play).Equipped);
@@ -116,7 +107,7 @@ public class BackpackTests
         {
             play.Run(Play.NewRole());
             RoleOf(play).PowerPoint = 200;
-            string screen = play.Run(Again(OpenBackpack, "wait 30", "click " + Bag + "14/Icon", "wait 10", "click " + ItemTip + "UseButton", "wait 10", "screen"));
+            string screen = play.Run(Play.Enter(OpenBackpack, "wait 30", "click " + Bag + "14/Icon", "wait 10", "click " + ItemTip + "UseButton", "wait 10", "screen"));
             Assert.Contains("体力已满", screen);
             Assert.Equal(3, Item(RoleOf(play), 40001).count);
         }
@@ -131,7 +122,7 @@ public class BackpackTests
             Role role = RoleOf(play);
             role.MainId = 1001;
             Item(role, 30001).count = 5;
-            string screen = play.Run(Again(OpenBackpack, "wait 30", "click " + Bag + "13/Icon", "wait 10", "screen",
+            string screen = play.Run(Play.Enter(OpenBackpack, "wait 30", "click " + Bag + "13/Icon", "wait 10", "screen",
                 "click " + ItemTip + "UseButton", "wait 20", "screen"));
             string[] screens = Screens(screen);
             Assert.Contains(ItemTip + "UseButton/Label label: 合并", screens[1]);
@@ -154,7 +145,7 @@ public class BackpackTests
             role.Gem = 0;
             role.Items.Add(new core.itemInfo.data { sid = 8, typeID = 30002, count = 5 });
             role.Items.Add(new core.itemInfo.data { sid = 9, typeID = 30003, count = 5 });
-            screen = play.Run(Again(OpenBackpack, "wait 30",
+            screen = play.Run(Play.Enter(OpenBackpack, "wait 30",
                 "click " + Bag + "13/Icon", "wait 10", "click " + ItemTip + "UseButton", "wait 10", "screen",
                 "click " + Bag + "15/Icon", "wait 10", "click " + ItemTip + "UseButton", "wait 10", "screen",
                 "click " + Bag + "16/Icon", "wait 10", "click " + ItemTip + "UseButton", "wait 10", "screen"));
@@ -173,7 +164,7 @@ public class BackpackTests
             play.Run(Play.NewRole());
             Role role = RoleOf(play);
             role.Equipped.Add(Item(role, 20001).sid);
-            string screen = play.Run(Again(OpenBackpack, "wait 30", "click " + Slot + "1/EquipMent_Icon", "wait 10", "screen",
+            string screen = play.Run(Play.Enter(OpenBackpack, "wait 30", "click " + Slot + "1/EquipMent_Icon", "wait 10", "screen",
                 "click UIRoot/EquipmentToolTipBox/Window/UseButton", "wait 20", "screen"));
             string[] screens = Screens(screen);
             Assert.Contains("UIRoot/EquipmentToolTipBox/Window/Name label: 铁剑", screens[1]);
@@ -192,7 +183,7 @@ public class BackpackTests
             play.Run(Play.NewRole());
             Role role = RoleOf(play);
             role.MainId = 1002;
-            string screen = play.Run(Again("click UIRoot/MainGame_MainFunction/MainFunction/2_Toggle_Alchemy", "wait 30",
+            string screen = play.Run(Play.Enter("click UIRoot/MainGame_MainFunction/MainFunction/2_Toggle_Alchemy", "wait 30",
                 "click " + Alchemy + "BuyAgentia/UIGrid/gem1", "click " + Alchemy + "Debugging", "wait 20", "screen",
                 "click " + Alchemy + "Drink", "wait 20", "screen"));
             string[] screens = Screens(screen);

@@ -43,7 +43,7 @@ public class BattleTests
             Assert.DoesNotContain("/Score/UISprite_Icon", screen);
 
             Hero(play).Grades[1001] = 22;
-            screen = play.Run("wait 60", "click UIRoot/Login_Start/Start", "wait 200", Fight[0], Fight[1], "screen");
+            screen = play.Run(Play.Enter(Fight[0], Fight[1], "screen"));
             Assert.Contains(FB + "UIGrid_ToBattle/0/Score/UISprite_Icon sprite: Judge_S", screen);
         }
     }
@@ -55,7 +55,7 @@ public class BattleTests
         {
             play.Run(Play.NewRole());
             Hero(play).PowerPoint = 4;
-            string screen = play.Run(new[] { "wait 60", "click UIRoot/Login_Start/Start", "wait 200" }.Concat(Fight).Concat(new[] { "wait 10", "screen" }).ToArray());
+            string screen = play.Run(Play.Enter(Fight.Concat(new[] { "wait 10", "screen" }).ToArray()));
             Assert.Contains("体力不足", screen);
             Assert.DoesNotContain("[Battle]", screen);
             Assert.DoesNotContain("C->S: 2_1 ", play.Log);
@@ -71,8 +71,8 @@ public class BattleTests
             // one more exp point short of the soldiers' next level: the settlement's exp animation raises it
             foreach (var soldier in Hero(play).Soldiers)
                 soldier.exp = 60;
-            string screen = play.Run(new[] { "wait 60", "click UIRoot/Login_Start/Start", "wait 200" }.Concat(Fight)
-                .Concat(new[] { "wait 30", "screen", "wait 200", "screen", "click " + Settlement + "UIButton_OK", "wait 60", "screen" }).ToArray());
+            string screen = play.Run(Play.Enter(Fight
+                .Concat(new[] { "wait 30", "screen", "wait 200", "screen", "click " + Settlement + "UIButton_OK", "wait 60", "screen" }).ToArray()));
             string[] screens = screen.Split(new[] { "[MainGame_MainFunction]" }, System.StringSplitOptions.None);
 
             // a second after Fight the battle is playing, with the skill bar drawn once
@@ -101,9 +101,9 @@ public class BattleTests
         using (var play = new Play())
         {
             play.Run(Play.NewRole());
-            string screen = play.Run(new[] { "wait 60", "click UIRoot/Login_Start/Start", "wait 200" }.Concat(Fight)
+            string screen = play.Run(Play.Enter(Fight
                 .Concat(new[] { "wait 230", "click " + Settlement + "UIButton_RewardDouble", "wait 10", "screen",
-                    "click " + Settlement + "UIButton_Replay", "wait 30", "screen", "wait 200", "screen" }).ToArray());
+                    "click " + Settlement + "UIButton_Replay", "wait 30", "screen", "wait 200", "screen" }).ToArray()));
             string[] screens = screen.Split(new[] { "[BattleSettlement]" }, System.StringSplitOptions.None);
 
             // the double reward is paid in gems, given by the server and shown doubled; the next costs more

@@ -47,6 +47,12 @@ public sealed class Play : IDisposable
             .Concat(then).ToArray();
     }
 
+    // the commands that log the guest straight into its role, then the others
+    public static string[] Enter(params string[] then)
+    {
+        return new[] { "wait 60", "click UIRoot/Login_Start/Start", "wait 200" }.Concat(then).ToArray();
+    }
+
     public void Prefs(string key, string value)
     {
         File.AppendAllText(Path.Combine(Directory, "PlayerPrefs.txt"), key + "\t" + value + "\n");

@@ -14,9 +14,8 @@ public class SoldierTests
     static string[] Open(Play play, params string[] commands)
     {
         string[] start = play.Server.AccountOf("1429087291").Roles.Any()
-            ? new[] { "wait 60", "click UIRoot/Login_Start/Start", "wait 200" }
-            : new[] { "wait 60", "click UIRoot/Login_Start/Start", "wait 90", "type UIRoot/Login_SelectPlayer/Window/Name Hero",
-                "click UIRoot/Login_SelectPlayer/Window/Create", "wait 200" };
+            ? Play.Enter()
+            : Play.NewRole();
         return start.Concat(new[] { "click UIRoot/MainGame_MainFunction/MainFunction/4_Toggle_Soldier", "wait 30" }).Concat(commands).ToArray();
     }
 
@@ -194,6 +193,7 @@ public class SoldierTests
             Assert.Contains(Soldier + "Details_Window/UIImageButton_Promotion button: disabled", screen);
         }
     }
+
     [Fact]
     public void AWinThatRecruitsShowsTheNewSoldiersBox()
     {
@@ -205,10 +205,10 @@ public class SoldierTests
             role.DoneQuests.Add(1);
             role.Soldiers.RemoveAll(x => x.initID == 10003);
             // the city's second dungeon recruits soldier 10003; back on the map its box opens on the same prefab
-            string screen = play.Run("wait 60", "click UIRoot/Login_Start/Start", "wait 200",
+            string screen = play.Run(Play.Enter(
                 "click UIRoot/Camera/Scene/Country_01(Clone)/CityFlag(Clone)", "wait 30", "click UIRoot/FBEntrance/Window/UIGrid_ToBattle/1",
                 "click UIRoot/FBEntrance/Window/Fight", "wait 260", "click UIRoot/BattleSettlement/UIButton_OK", "wait 60", "screen",
-                "click UIRoot/AddNewSoldier/UIImageButton_Confirm", "wait 5", "screen");
+                "click UIRoot/AddNewSoldier/UIImageButton_Confirm", "wait 5", "screen"));
             string[] screens = screen.Split(new[] { "[MainGame_MainFunction]" }, System.StringSplitOptions.None);
             Assert.Contains("UIRoot/AddNewSoldier/SoldierName/Label label: 骑兵", screens[1]);
             Assert.Contains("UIRoot/AddNewSoldier/UIGrid/Attack/Value label: 31", screens[1]);

@@ -31,7 +31,7 @@ public class StartTests
             Assert.Equal("Hero", play.Server.AccountOf("1429087291").Roles.Single().Name);
 
             // a second start logs the same account straight into its role
-            screen = play.Run("wait 60", "click UIRoot/Login_Start/Start", "wait 200", "screen");
+            screen = play.Run(Play.Enter("screen"));
             Assert.Contains("UILabel_HeroName label: Hero", screen);
         }
     }

@@ -12,8 +12,7 @@ public class TaskTests
     // the role with the task menu unlocked and the guide done, its task window open, then the commands
     static string[] TaskWindow(params string[] commands)
     {
-        return new[] { "wait 60", "click UIRoot/Login_Start/Start", "wait 200",
-            "click UIRoot/MainGame_MainFunction/OtherFunction/1_Toggle_Task", "wait 30" }.Concat(commands).ToArray();
+        return Play.Enter(new[] { "click UIRoot/MainGame_MainFunction/OtherFunction/1_Toggle_Task", "wait 30" }.Concat(commands).ToArray());
     }
 
     static Role Role(Play play)
@@ -131,7 +130,7 @@ public class TaskTests
             Role role = play.Server.AccountOf("1429087291").Roles.Single();
             Assert.Equal("1:1_", role.AssistData[1]);
 
-            screen = play.Run("wait 60", "click UIRoot/Login_Start/Start", "wait 200", "screen");
+            screen = play.Run(Play.Enter("screen"));
             Assert.Contains("[MainGame_MainFunction]", screen);
             Assert.DoesNotContain("[GuideTalk]", screen);
         }
