@@ -1,5 +1,3 @@
-
-
 public class ProtocolBuf
 {
     public ProtocolBuf()
