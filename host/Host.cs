@@ -10,6 +10,8 @@ public static class Host
     public static void Start(string resourcesRoot)
     {
         Resources.Root = resourcesRoot;
+        // the art's draggable icons carry EventNotify, which turns NGUI's presses and drops into drags
+        GameObject.PrefabHolds[typeof(DragControl)] = typeof(EventNotify);
 
         GameObject uiRoot = new GameObject("UIRoot");
         GameObject camera = new GameObject("Camera");

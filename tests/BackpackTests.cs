@@ -90,7 +90,9 @@ public class BackpackTests
     {
         using (var play = new Play())
         {
-            string screen = play.Run(Play.NewRole(OpenBackpack, "wait 30", "click " + Bag + "14/Icon", "wait 10", "screen",
+            // with the guide skipped, the click that opens the tooltip no longer closes it again
+            string screen = play.Run(Play.NewRole("click UIRoot/GuideTalk/Skip", "wait 10", "click UIRoot/SecondaryConfirmationBox/Window/Determine", "wait 30",
+                OpenBackpack, "wait 30", "click " + Bag + "14/Icon", "wait 10", "screen",
                 "click " + ItemTip + "UseButton", "wait 20", "screen"));
             string[] screens = Screens(screen);
             Assert.Contains(ItemTip + "UseButton/Label label: 使用", screens[1]);

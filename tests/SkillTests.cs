@@ -105,7 +105,6 @@ public class SkillTests
             Role role = MakeRole(play);
             role.Skills[13000] = 1;
             string screen = Open(play, "1_Toggle_Ability",
-                "attach " + Skill + "Skill_Tree/UIGrid/2/Icon EventNotify", "attach " + Skill + "SkillBar/UIGrid/1/Icon EventNotify",
                 "drag " + Skill + "Skill_Tree/UIGrid/2/Icon " + Skill + "SkillBar/UIGrid/1/Icon", "wait 20", "screen",
                 "drag " + Skill + "SkillBar/UIGrid/1/Icon UIRoot", "wait 20", "screen");
             int off = screen.LastIndexOf("[Skill]");

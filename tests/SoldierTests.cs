@@ -72,12 +72,6 @@ public class SoldierTests
         }
     }
 
-    // the art's draggable icons carry EventNotify, which turns NGUI's presses and drops into drags
-    static string[] Draggable(params string[] paths)
-    {
-        return paths.Select(path => "attach " + path + " EventNotify").ToArray();
-    }
-
     [Fact]
     public void DragPutsInSwapsAndTakesOutOfBattleSlots()
     {
@@ -85,10 +79,10 @@ public class SoldierTests
         {
             var role = MakeRole(play);
             role.Soldier(3).isActive = 1;
-            string screen = play.Run(Open(play, Draggable(Standby + "骑兵/Icon", Slot + "1/Icon", Slot + "3/Icon").Concat(new[] {
+            string screen = play.Run(Open(play,
                 "drag " + Standby + "骑兵/Icon " + Slot + "3/Icon", "wait 10",
                 "drag " + Slot + "1/Icon " + Slot + "3/Icon", "wait 10",
-                "drag " + Slot + "3/Icon UIRoot", "wait 10", "screen" }).ToArray()));
+                "drag " + Slot + "3/Icon UIRoot", "wait 10", "screen"));
             Assert.Contains("3_7 {sid=3, pos=3}", play.Log);
             Assert.Contains("3_7 {sid=1, pos=3}", play.Log);
             Assert.Contains("3_7 {sid=1, pos=0}", play.Log);
@@ -108,8 +102,8 @@ public class SoldierTests
             role.Soldier(3).isActive = 1;
             role.Soldier(3).pos = 3;
             role.Soldiers.Add(new core.soldierInfo.data { sid = 4, initID = 10004, curID = 10004, lv = 1, isActive = 1 });
-            string screen = play.Run(Open(play, Draggable(Standby + "重步兵/Icon", Slot + "4/Icon").Concat(new[] {
-                "drag " + Standby + "重步兵/Icon " + Slot + "4/Icon", "wait 5", "screen" }).ToArray()));
+            string screen = play.Run(Open(play,
+                "drag " + Standby + "重步兵/Icon " + Slot + "4/Icon", "wait 5", "screen"));
             Assert.Contains("带领人数不足", screen);
             Assert.DoesNotContain("3_7 ", play.Log);
             Assert.Equal(0, role.Soldier(4).pos);

@@ -138,6 +138,9 @@ namespace UnityEngine
 
     public sealed class GameObject : Object
     {
+        // set by the host: a placeholder that hands out a component of the key type holds the value's too, as its prefab would
+        public static readonly Dictionary<Type, Type> PrefabHolds = new Dictionary<Type, Type>();
+
         internal readonly List<Component> components = new List<Component>();
         internal bool blank;
         internal bool asset;
@@ -254,6 +257,14 @@ namespace UnityEngine
             }
             if (blank && typeof(Component).IsAssignableFrom(type) && !type.IsAbstract && !type.ContainsGenericParameters)
             {
+                Type held;
+                if (PrefabHolds.TryGetValue(type, out held) && !components.Exists(x => !x.destroyed && held.IsInstanceOfType(x)))
+                {
+                    // the prefab's own component stands ahead of those the code adds
+                    Component first = AddComponent(held);
+                    components.Remove(first);
+                    components.Insert(1, first);
+                }
                 Component c = AddComponent(type);
                 c.OnMadeBlank();
                 return c;
