@@ -132,8 +132,8 @@ public static class Host
 
     static GameObject Find(string path, TextWriter output)
     {
-        GameObject go = GameObject.Find(path);
-        // the shown object among siblings of the same name (as the screen lists it)
+        GameObject go = path.Contains("#") ? null : GameObject.Find(path);
+        // the shown object among siblings of the same name (as the screen lists it); NAME#N is the N-th of them
         GameObject root = go == null ? GameObject.Find(path.Split('/')[0]) : null;
         if (root != null)
             go = Shown(root.transform, path.Split('/'), 1);
@@ -146,11 +146,15 @@ public static class Host
     {
         if (index == names.Length)
             return node.gameObject;
+        string[] name = names[index].Split('#');
+        int nth = name.Length > 1 ? int.Parse(name[1]) : 0;
         for (int i = 0; i < node.childCount; i++)
         {
             Transform child = node.GetChild(i);
-            GameObject go = child.name == names[index] && child.gameObject.activeSelf ? Shown(child, names, index + 1) : null;
-            if (go != null)
+            if (child.name != name[0] || !child.gameObject.activeSelf || --nth > 0)
+                continue;
+            GameObject go = Shown(child, names, index + 1);
+            if (go != null || nth == 0)
                 return go;
         }
         return null;
@@ -196,8 +200,14 @@ public static class Host
         for (int i = 0; i < node.childCount; i++)
         {
             Transform child = node.GetChild(i);
-            if (child.gameObject.activeSelf)
-                Widgets(child, path + "/" + child.name, output);
+            if (!child.gameObject.activeSelf)
+                continue;
+            // the second and later of same-named shown siblings with their #N
+            int nth = 1;
+            for (int j = 0; j < i; j++)
+                if (node.GetChild(j).name == child.name && node.GetChild(j).gameObject.activeSelf)
+                    nth++;
+            Widgets(child, path + "/" + child.name + (nth > 1 ? "#" + nth : ""), output);
         }
     }
 }

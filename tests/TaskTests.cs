@@ -91,9 +91,16 @@ public class TaskTests
         using (var play = new Play())
         {
             Role role = Role(play);
-            Quest(role, 101, 0);
-            string screen = play.Run(TaskWindow("click " + Item + "FightButton", "wait 60", "screen"));
-            Assert.Contains("C->S: 2_1 {fbID=1001}", play.Log);
+            // past the first dungeon, the main quest leads on to the second, where the fragments drop
+            role.MainId = 1001;
+            role.Quests.Single(q => q.questID == 1).questID = 2;
+            string second = Item.Replace("(Clone)/", "(Clone)#2/");
+            string screen = play.Run(TaskWindow("click " + second + "AcceptButton", "wait 5",
+                "click UIRoot/SecondaryConfirmationBox/Window/Determine", "wait 30", "screen", "click " + Item + "FightButton", "wait 60", "screen"));
+            Assert.Contains("C->S: 7_3 {id=102}", play.Log);
+            Assert.Contains(Item + "Label - Title label: 收集碎片(uid=", screen);
+            Assert.Contains(second + "Label - Title label: 剿灭步兵(questID=101)", screen);
+            Assert.Contains("C->S: 2_1 {fbID=1002}", play.Log);
             Assert.Contains("[Battle]", screen);
         }
     }
