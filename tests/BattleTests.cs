@@ -103,19 +103,23 @@ public class BattleTests
             play.Run(Play.NewRole());
             string screen = play.Run(Play.Enter(Fight
                 .Concat(new[] { "wait 230", "click " + Settlement + "UIButton_RewardDouble", "wait 10", "screen",
+                    "click " + Settlement + "UIButton_RewardDouble", "wait 10", "screen",
                     "click " + Settlement + "UIButton_Replay", "wait 30", "screen", "wait 200", "screen" }).ToArray()));
             string[] screens = screen.Split(new[] { "[BattleSettlement]" }, System.StringSplitOptions.None);
 
-            // the double reward is paid in gems, given by the server and shown doubled; the next costs more
+            // the double reward is paid in gems, given by the server and shown twice over per double (the grade's
+            // 10% bonus included); the next costs more; the role gets what the settlement shows
             Assert.Contains(Settlement + "Reward/0/UILabel_Value label: 1.1K", screens[1]);
             Assert.Contains(Settlement + "UIButton_RewardDouble/UILabel_GemValue/UILabel_Value label: 50", screens[1]);
-            Assert.Equal(80, Hero(play).Gem);
-            Assert.Equal(11050, Hero(play).Gold);
+            Assert.Contains(Settlement + "Reward/0/UILabel_Value label: 2.2K", screens[2]);
+            Assert.Contains(Settlement + "Reward/1/UILabel_Value label: 440", screens[2]);
+            Assert.Equal(30, Hero(play).Gem);
+            Assert.Equal(10000 + 2200, Hero(play).Gold);
 
             // Replay closes the settlement, plays the battle again, then shows it without the double reward
-            Assert.Equal(3, screens.Length);
-            Assert.Contains(Settlement + "UIButton_OK button: enabled", screens[2]);
-            Assert.DoesNotContain("UIButton_RewardDouble", screens[2]);
+            Assert.Equal(4, screens.Length);
+            Assert.Contains(Settlement + "UIButton_OK button: enabled", screens[3]);
+            Assert.DoesNotContain("UIButton_RewardDouble", screens[3]);
         }
     }
 }

@@ -162,15 +162,26 @@ public class SoldierTests
         {
             var role = MakeRole(play);
             role.Soldier(1).curID = 10004;
-            role.Gem = 1000;
-            string screen = play.Run(Open(play, "click " + Slot + "1/Icon", "wait 5",
+            string[] change = { "click " + Slot + "1/Icon", "wait 5",
                 "click " + Soldier + "Details_Window/UIImageButton_Change", "wait 5",
                 "click " + Soldier + "Change_Window/UIImageButton_Change", "wait 5",
-                "click UIRoot/SecondaryConfirmationBox/Window/Determine", "wait 10", "screen"));
+                "click UIRoot/SecondaryConfirmationBox/Window/Determine", "wait 10", "screen" };
+            // a second-class job costs 2 * 200 gems: with 99 the change is refused; food's + below 200 says so
+            role.Gem = 99;
+            string screen = play.Run(Open(play, change.Concat(new[] { "click UIRoot/PlayerInfo/Window/UISlider_Food/UIButton_AddFood", "wait 5", "screen" }).ToArray()));
+            Assert.Contains("钻石不足", screen);
+            Assert.DoesNotContain("转职成功", screen);
+            Assert.Contains("UIRoot/SystemPromptBox/Content label: 体力未满", screen);
+            Assert.Equal(10004, role.Soldier(1).curID);
+            Assert.Equal(99, role.Gem);
+
+            role.Gem = 1000;
+            screen = play.Run(Open(play, change));
             Assert.Contains("转职成功", screen);
             Assert.DoesNotContain(Soldier + "Change_Window", screen);
             Assert.Contains(Slot + "1/Icon sprite: soldier_icon_05", screen);
             Assert.Equal(10005, role.Soldier(1).curID);
+            Assert.Equal(600, role.Gem);
         }
     }
 

@@ -8,7 +8,7 @@ using fr = core.fightReport;
 
 public partial class Role
 {
-    public int MainId, ParagonId, LastFight, DoubleTimes;
+    public int MainId, ParagonId, LastFight, DoubleTimes, LastJudge;
     public readonly Dictionary<int, int> Grades = new Dictionary<int, int>();
     public readonly List<int> LastRewards = new List<int>();
 }
@@ -198,6 +198,7 @@ public partial class Server
             if (report.result.resultType != 0) return;
 
             var judge = Judge(report);
+            role.LastJudge = judge;
             foreach (int id in role.LastRewards) GiveReward(s, id, judge);
             int score = report.dungeonInduge.dieCount + report.dungeonInduge.soldierCount + report.dungeonInduge.heroCount + report.dungeonInduge.skillCount;
             int best;
@@ -215,7 +216,10 @@ public partial class Server
             var role = s.Role;
             if (role.LastFight == 0 || role.LastRewards.Count == 0 || role.DoubleTimes >= cost.Length || !Pay(s, 0, cost[role.DoubleTimes])) { Deal(s, 2, 51, false); return; }
             role.DoubleTimes++;
-            foreach (int id in role.LastRewards) GiveReward(s, id);
+            // the settlement shows the reward, bonus included, twice over per double bought: pay what that adds
+            int times = 2 * role.DoubleTimes - Math.Max(1, 2 * role.DoubleTimes - 2);
+            for (int i = 0; i < times; i++)
+                foreach (int id in role.LastRewards) GiveReward(s, id, role.LastJudge);
             s.Send(2, 52, new s2c.p0234_buyRewardTimes.data { times = role.DoubleTimes });
         });
     }

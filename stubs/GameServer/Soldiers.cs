@@ -140,7 +140,8 @@ public partial class Server
             var ask = Decode<c2s.p0311_soldierChgJob.data>(body);
             var soldier = s.Role.Soldier(ask.sid);
             Row from = soldier != null ? Row("soldier", "Id", soldier.curID) : null, to = Row("soldier", "Id", ask.newID);
-            if (from == null || to == null || from.I("Type") != to.I("Type") || from.I("Soldier_Level") != to.I("Soldier_Level")) { Deal(s, 3, 17, false); return; }
+            if (from == null || to == null || from.I("Type") != to.I("Type") || from.I("Soldier_Level") != to.I("Soldier_Level")
+                || !Pay(s, 0, from.I("Soldier_Level") * 200)) { Deal(s, 3, 17, false); return; }
             soldier.curID = ask.newID;
             s.Send(3, 3, new s2c.p0303_soldier.data { soldier = Fresh(s.Role, soldier) });
         });
