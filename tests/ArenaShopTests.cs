@@ -169,7 +169,7 @@ public class ArenaShopTests
                 "click " + Shop + "Tab_Goods/UIGrid/ShopItem(Clone)/Front/BuyUseGem", "wait 5", "click " + Confirm, "wait 20");
             Assert.Contains(Shop + "Tab_Currency/UIGrid/ShopItem(Clone)/Front/Name label: 铁剑", screen);
             Assert.Contains("你确定购买物品: 铁剑", screen);
-            Assert.Contains(Shop + "Tab_Goods/UIGrid/ShopItem(Clone)/Front/Name label: 一袋钻石", screen);
+            Assert.Contains(Shop + "Tab_Goods/UIGrid/ShopItem(Clone)#2/Front/Name label: 一袋钻石", screen);
             Assert.Equal(9000, hero.Gold);
             Assert.Equal(80, hero.Gem);
             Assert.Equal(2, hero.ItemCount(20001));
