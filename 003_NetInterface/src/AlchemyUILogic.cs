@@ -360,19 +360,19 @@ public class AlchemyUILogic : UILogic
         if (curReagent == REAGENT_ID[0])
         {
             int goldRefresh = curheroInfoData.Lv * curheroInfoData.Lv * 5 + 500;
-            DataUtil.IsEnoughGold( goldRefresh );
+            if (!DataUtil.IsEnoughGold( goldRefresh )) return;
         }
         else if (curReagent == REAGENT_ID[1])
         {
-            DataUtil.IsEnoughGem( REAGENT_VALUE_10002 );
+            if (!DataUtil.IsEnoughGem( REAGENT_VALUE_10002 )) return;
         }
         else if (curReagent == REAGENT_ID[2])
         {
-            DataUtil.IsEnoughGem( REAGENT_VALUE_10003 );
+            if (!DataUtil.IsEnoughGem( REAGENT_VALUE_10003 )) return;
         }
         else if (curReagent == REAGENT_ID[3])
         {
-            DataUtil.IsEnoughGem( REAGENT_VALUE_10004 );
+            if (!DataUtil.IsEnoughGem( REAGENT_VALUE_10004 )) return;
         }
         NetInterface.client2game.p0903_refreshAlchemy.Request(curReagent);
     }
@@ -399,17 +399,17 @@ public class AlchemyUILogic : UILogic
         heroStamina = curHeroInfo.Stamina + GameData.globalData.playerData.equipmentData.equipMentAddTotal_Stamina;
         heroStrong = curHeroInfo.Strong + GameData.globalData.playerData.equipmentData.equipMentAddTotal_Strong;
 
-        curStr = packetData.str + packetData.strFix;
-        curAgi = packetData.agi + packetData.agiFix;
-        curSta = packetData.sta + packetData.staFix;
-        curInte = packetData.inte + packetData.inteFix;
+        curStr = packetData.str;
+        curAgi = packetData.agi;
+        curSta = packetData.sta;
+        curInte = packetData.inte;
 
         string addValueSymbol = "+";
         string templeString = string.Empty;
         int maxValue = curHeroInfo.Lv*4;
 
         
-        strong_Max.gameObject.SetActive(packetData.strFix >= maxValue);
+        strong_Max.gameObject.SetActive(packetData.str >= maxValue);
         strong.text = heroStrong + addValueSymbol + packetData.str;
         if (packetData.str >= maxValue)
         {
@@ -437,7 +437,7 @@ public class AlchemyUILogic : UILogic
         else if (packetData.agiFix >= 0)
             templeString = UP_TEXTCOLOR + "+";
         
-        agility_Max.gameObject.SetActive(packetData.agiFix >= maxValue);
+        agility_Max.gameObject.SetActive(packetData.agi >= maxValue);
         addAgility_Max.gameObject.SetActive(packetData.agiFix >= maxValue);
         addAgility.text = templeString + packetData.agiFix;
         //===================================================================================================
@@ -453,7 +453,7 @@ public class AlchemyUILogic : UILogic
         else if (packetData.staFix >= 0)
             templeString = UP_TEXTCOLOR + "+";
 
-        stamina_Max.gameObject.SetActive(packetData.staFix >= maxValue);
+        stamina_Max.gameObject.SetActive(packetData.sta >= maxValue);
         addStamina_Max.gameObject.SetActive(packetData.staFix >= maxValue);
         addStamina.text = templeString + packetData.staFix;
 
@@ -470,7 +470,7 @@ public class AlchemyUILogic : UILogic
         else if (packetData.inteFix >= 0)
             templeString = UP_TEXTCOLOR + "+";
 
-        intelligence_Max.gameObject.SetActive(packetData.inteFix >= maxValue);
+        intelligence_Max.gameObject.SetActive(packetData.inte >= maxValue);
         addIntelligence_Max.gameObject.SetActive(packetData.inteFix >= maxValue);
         addIntelligence.text = templeString + packetData.inteFix;
 
