@@ -24,6 +24,7 @@ public class Backpack_Equipment_Slot_UIControl : UIControl {
         ResetUIControl();
         icon.gameObject.SetActive(true);
         quality.gameObject.SetActive(true);
+        effect.gameObject.SetActive(true);
         icon.spriteName = info.iconNmae;
         effect.spriteName = info.effectIconName;
         quality.spriteName = info.qualityIconName;
