@@ -292,6 +292,7 @@ public class BattleFormal : Singleton<BattleFormal>
     {
         DestroyAttSoliders();
         DestroyDefSoliders();
+        _soliderModelDict.Clear();
     }
 
     /// <summary>
