@@ -423,6 +423,7 @@ public class BattleFormalReport : Singleton<BattleFormalReport> {
                     {
                         ScreenLog.LogMessage(string.Format("Solider Data Or Solider Info is Null"));
                     }
+                    ragdoll = GetSolider(solider.gpos);
                     if (IsAttackSolider(data_solider.gpos))
                     {
                         data_solider.originPos = new Vector3(BattleUtility.GetX_960x640_to_1280x800(solider.posX), scenePos.left_y + UnityEngine.Random.Range(-randomRange, randomRange), GetSolider(solider.gpos).Position.z);
@@ -1436,11 +1437,12 @@ public class BattleFormalReport : Singleton<BattleFormalReport> {
                 if (atkHeroAttackInfos.ContainsKey(flip.curTime))
                 {
                     Debug.LogError("Duplicate Atk Hero Attack Info");
-                    continue;
                 }
-
-                atkHeroAttackInfos[flip.curTime] = flip.atkHeroInfo;
-                atkHeroCount++;
+                else
+                {
+                    atkHeroAttackInfos[flip.curTime] = flip.atkHeroInfo;
+                    atkHeroCount++;
+                }
             }
 
             if (flip.defHeroInfo != null)
@@ -2540,7 +2542,7 @@ public class BattleFormalReport : Singleton<BattleFormalReport> {
 
 
         //Start Attack Phase => No Target
-        if (skillModel.attack_phase != 0)
+        if (skillModel != null && skillModel.attack_phase != 0)
         {
             BattleLog.Log(string.Format("Time {0}: {1} Attack Effect Phase", attackTimeSpan.startTime, ragdollName));
             BattleCommandUtil.RagdollEffectNoTarget(startTime, attacker, skillModel.attack_phase);
@@ -2619,7 +2621,7 @@ public class BattleFormalReport : Singleton<BattleFormalReport> {
         }
 
         //Start Fly Phase => Apply to Multiple Target
-        if (skillModel.fly_phase != 0)
+        if (skillModel != null && skillModel.fly_phase != 0)
         {
             if (attackTimeSpan.isMultitarget)
             {
@@ -2649,12 +2651,12 @@ public class BattleFormalReport : Singleton<BattleFormalReport> {
         //Start Hit Effect Phase => Apply to Multiple but must exclude the normal same phase with normal physical attack
         //偶尔可能多打一效果；
         //skill_hit动画播放改为在projectile上添加动画事件，此处不播放且不配置
-        if (skillModel.hit_phase != 0 && isHero)
+        if (skillModel != null && skillModel.hit_phase != 0 && isHero)
         {
             BattleCommandUtil.RagdollEffect(hitTime, attacker, skillModel.hit_phase, GetSoliderRagdolls(attackTimeSpan.targets));
         }
 
-        if (skillModel.dmg_phase != 0)
+        if (skillModel != null && skillModel.dmg_phase != 0)
         {
             for (int indexVictim = 0; indexVictim < attackTimeSpan.targets.Count; indexVictim++)
             {
