@@ -86,8 +86,15 @@ public class BattleSettlementUILogic : UILogic
     {
         HeroInfo heroInfo = GameData.globalData.playerData.heroInfoData.CurHeroInfo;
 
-        DataUtil.IsEnoughGem(doubleRewardCostGem[doubleRewardCount], 0);
-        InRequestDoubleReward();
+        if (doubleRewardCount >= doubleRewardCostGem.Length)
+        {
+            return;
+        }
+
+        if (DataUtil.IsEnoughGem(doubleRewardCostGem[doubleRewardCount], 0))
+        {
+            InRequestDoubleReward();
+        }
     }
 
     private void OnReplayClick(GameObject _obj)
