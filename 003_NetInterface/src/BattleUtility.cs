@@ -539,6 +539,7 @@ public class BattleUtility  {
         Vector2 pos_2d = Vector2.zero;
         Character chState = null;
         Vector3 pos = Vector3.zero;
+        int found = 0;
         foreach (TargetData target in targets)
         {
             chState = Singleton<BattleFormal>.Instance.GetSolider(target.gpos);
@@ -549,8 +550,11 @@ public class BattleUtility  {
             pos = chState.Position;
             pos_2d.x += pos.x;
             pos_2d.y += pos.y;
+            found++;
         }
-        return pos_2d / targets.Count;
+        if (found == 0)
+            return Vector2.zero;
+        return pos_2d / found;
     }
 
     public static float CalcHeroFlyEffectDistance(bool isAttacker,
