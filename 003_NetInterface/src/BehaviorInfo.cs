@@ -88,6 +88,8 @@ public class BehaviorInfo
 		action.anim_loop 		= anim_loop;
 		action.skill_id 		= skill_id;
 		action.cast_time 		= cast_time;
+		action.attack_time 		= attack_time;
+		action.hit_time 		= hit_time;
 		action.isStun = isStun;
 		return action;
 	}
