@@ -12,6 +12,8 @@ public class Character
 	private int 			_id 			= 0;
 	private int				_radius			= 0;
 	private int				_height			= 0;
+	private int				_baseRadius		= 0;
+	private int				_baseHeight		= 0;
 	private int				_depth			= 0;
 	private float			_scale			= 1f;
 	
@@ -25,8 +27,8 @@ public class Character
 		set
 		{
 			_scale = value;
-			_radius = (int)System.Math.Round(_radius * _scale);
-			_height = (int)System.Math.Round(_height * _scale);
+			_radius = (int)System.Math.Round(_baseRadius * _scale);
+			_height = (int)System.Math.Round(_baseHeight * _scale);
 			if(_role != null)
 				_role.Scale = _scale;
 			if(_pet != null)
@@ -134,6 +136,7 @@ public class Character
 		case 6:
 			break;
 		case 7:
+			if(Pet == null) break;
 			Pet.Load(item.Texture_name);
 			Pet.PlayAnim("Standby_01", true);
 			break;
@@ -242,8 +245,8 @@ public class Character
 			
 			EquipHero(heroModelCfg.left_weapon_id, heroModelCfg.right_weapon_id, heroModelCfg.pet_prefable);
 
-			_radius = heroModelCfg.hero_radius;
-			_height = heroModelCfg.hero_height;			
+			_radius = _baseRadius = heroModelCfg.hero_radius;
+			_height = _baseHeight = heroModelCfg.hero_height;			
 			break;
 		case CharacterType.SOLIDER:               
 			item_soldier_model soldierCfg = TableManager.GetSoldierModelConfig(id);
@@ -269,8 +272,8 @@ public class Character
 			
 			EquipSolider(soldierCfg.left_weapon, soldierCfg.right_weapon);
 			
-			_radius = soldierCfg.solider_radius;
-			_height = soldierCfg.solider_height;
+			_radius = _baseRadius = soldierCfg.solider_radius;
+			_height = _baseHeight = soldierCfg.solider_height;
 			break;
 		default:
 			return false;
