@@ -40,6 +40,10 @@ public class CharacterManager : Singleton<CharacterManager>
 	//销毁所有的角色
 	public void DestroyAllCharacters()
 	{
+		foreach (Character existing in _characterSet)
+		{
+			existing.Unload();
+		}
 		_characterSet.Clear();
 	}
 	
