@@ -359,7 +359,7 @@ public class ChatWindowUILogic : UILogic
         _talkInfo.content = string.Format("[{0}] {1}: {2}", _talkInfo.channelType.ToString(), _talkInfo.name, _talkInfo.shorContent);
 
         talkInfoList.Add(_talkInfo);
-        systemMessageCid = _talkInfo.cid;
+        systemMessageCid = _talkInfo.cid + 1;
 
         if (isShowSysMessage)
         {
