@@ -52,7 +52,7 @@ public class ClientRecvThread : BaseThread
         writer.Write(userBytes);
         writer.Write(EndianUtility.GetBigEndian((ushort)pswBytes.Length));
         writer.Write(pswBytes);
-        return stream.GetBuffer();
+        return stream.ToArray();
     }
 
     public override void run()
@@ -117,7 +117,7 @@ public class ClientRecvThread : BaseThread
             }
             catch (Exception e)
             {
-                CommLog.error(string.Format("ClientRecvThread run read err", e.Message), getID());
+                CommLog.error(string.Format("ClientRecvThread run read err {0}", e.Message), getID());
                 exit();
                 client._disconnect(false);
                 break;
