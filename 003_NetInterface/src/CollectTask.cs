@@ -55,7 +55,7 @@ public class CollectTask : Task
 
     public override bool IsArchiveCondition()
     {
-        if (MaxValue != 0 && CurrValue == MaxValue)
+        if (MaxValue != 0 && CurrValue >= MaxValue)
         {
             return true;
         }
