@@ -71,12 +71,22 @@ public class CommonDataProtocol : Singleton<CommonDataProtocol>
 		NetworkProtocol.UnregisterHandler(1, 55, OnGetPlayerBaseInfo_Material);		
 		NetworkProtocol.UnregisterHandler(1, 56, OnReceivePlayerSkillPoint);
 		
+		NetworkProtocol.UnregisterHandler(2, 50, OnReceiveFBProgress);
 		NetworkProtocol.UnregisterHandler(2, 17, OnReceiveBattleReport);
 		
 		NetworkProtocol.UnregisterHandler(7, 2, OnProcess_AllQuest);
 		NetworkProtocol.UnregisterHandler(7, 5, OnProcess_QuestAdd);
 		NetworkProtocol.UnregisterHandler(7, 6, OnProcess_QuestDel);
 		NetworkProtocol.UnregisterHandler(7, 7, OnProcess_QuestDone);
+		NetworkProtocol.UnregisterHandler(7, 8, OnProcess_QuestRefresh);
+		NetworkProtocol.UnregisterHandler(1, 2, OnProcess_ServerList);
+		NetworkProtocol.UnregisterHandler(16, 2, OnProcess_ShopInfo);
+		NetworkProtocol.UnregisterHandler(16, 18, OnProcess_PayLoad);
+		NetworkProtocol.UnregisterHandler(16, 20, OnProcess_ConsumPayload);
+		NetworkProtocol.UnregisterHandler(21, 3, OnProcess_NotifyAssistClientData);
+		NetworkProtocol.UnregisterHandler(1, 0, OnDealResult);
+		NetworkProtocol.UnregisterHandler(1, 33, OnReceiveMessageText_int);
+		NetworkProtocol.UnregisterHandler(1, 34, OnReceiveMessageText_string);
 		NetworkProtocol.UnregisterHandler(7, 18, OnProcess_DayAcceptQuest);		
 				
 	}
@@ -253,7 +263,9 @@ public class CommonDataProtocol : Singleton<CommonDataProtocol>
 		if (heroConfig == null) {			
 			Debug.LogError(string.Format("没有 这个{0}等级的英雄表数据...", heroData.CurHeroInfo.Lv));
 		}
-		heroData.CurHeroInfo.CurMaxLeaderShip = heroConfig.SoldierNumber;
+		if (heroConfig != null) {
+			heroData.CurHeroInfo.CurMaxLeaderShip = heroConfig.SoldierNumber;
+		}
 		item_hero heroNextConfig = TableManager.GetHeroDicConfig(heroData.CurHeroInfo.Lv + 1);
 		if (heroNextConfig != null) {
 			heroData.CurHeroInfo.maxExp = heroNextConfig.HeroExp;
@@ -496,6 +508,7 @@ public class CommonDataProtocol : Singleton<CommonDataProtocol>
 		           if (itemItem == null)
 		           {
 		               Debug.LogError(" Item_Item id: " + rewardConfig.ItemID + " Table is null ");
+		               continue;
 		           }
 					
 					RewardItemInfo info = new RewardItemInfo();
@@ -535,11 +548,12 @@ public class CommonDataProtocol : Singleton<CommonDataProtocol>
 	           if (itemItem == null)
 	           {
 	               Debug.LogError(" Item_Item id: " + itemID + " Table is null ");
+	               continue;
 	           }
 				
 				RewardItemInfo info = new RewardItemInfo();
 				info.id = itemID;
-				info.Icon = itemItem.Name;
+				info.Icon = itemItem.Icon;
 				info.quality = UIUtil.GetQualityIconName( (ItemQuality)itemItem.Quality);
 				info.Num = num;
 				
@@ -577,6 +591,10 @@ public class CommonDataProtocol : Singleton<CommonDataProtocol>
 		foreach (core.questInfo.data d in data.questInfo)
 		{
 			item_quest quest = TableManager.GetTask(d.questID);
+			if (quest == null)
+			{
+				continue;
+			}
 			QuestType type = (QuestType)Convert.ToInt32(Enum.Parse(typeof(QuestType), quest.QuestType));
 			Task task = null;
 			switch (type)
@@ -972,7 +990,7 @@ public class CommonDataProtocol : Singleton<CommonDataProtocol>
 			info = pair.Value;
 			serverIdCompare = info.id;
 			
-			if(serverId == -1)
+			if(serverId == -1 && info.state > -1)
 			{
 				serverId = serverIdCompare;
 			}
