@@ -242,6 +242,10 @@ public class ConfigManager : Singleton<ConfigManager>
                     break;
             }
         }
+        else
+        {
+            return true;
+        }
         return false;
     }
 
@@ -1398,7 +1402,7 @@ public class ConfigManager : Singleton<ConfigManager>
     public string GetWantedCrime()
     {
         
-        return wantedCrimeDict[Random.Range(min, max)].Crime;
+        return wantedCrimeDict[Random.Range(min, max + 1)].Crime;
     }
     #endregion
     #region 任务表
@@ -1937,7 +1941,7 @@ public class ConfigManager : Singleton<ConfigManager>
         foreach (item_keyword item in table.items)
         {
             _keyWordDict[item.Name] = item;
-            keyWord = keyWord + "(" + item.Value + ")|";
+            keyWord = keyWord + "(" + Regex.Escape(item.Value) + ")|";
         }
         keyWord = keyWord + ")";
     }
