@@ -3,7 +3,7 @@ public class ConstProperty
     //Player
     public const int MinNameLength = 2;
     public const int MaxNameLength = 32;
-    public const string InvalidRegex = "[~`!@#$%\\^&\\*()-+_=<>?\\\\\\.:'\"{}\\[\\]]";
+    public const string InvalidRegex = "[~`!@#$%\\^&\\*()\\-+_=<>?\\\\\\.:'\"{}\\[\\]]";
 
     public const int Hero_Max_Level = 50;
     public const int Soldier_Max_Level = 60;
