@@ -24,6 +24,12 @@ public class DebugEx : MonoBehaviour
     {
         //清空信息
         deBugLogList.Clear();
+        Application.logMessageReceived += LogCallbackEx;
+    }
+
+    public void OnDestroy()
+    {
+        Application.logMessageReceived -= LogCallbackEx;
     }
 
 

@@ -44,23 +44,28 @@ namespace UnityEngine
     {
         Error = 0,
         Warning = 2,
-        Log = 3
+        Log = 3,
+        Exception = 4
     }
+
+    public delegate void LogCallback(string condition, string stackTrace, LogType type);
 
     public sealed class Debug
     {
-        public static void Log(object message) { Write("Log", message); }
-        public static void LogWarning(object message) { Write("Warning", message); }
-        public static void LogError(object message) { Write("Error", message); }
-        internal static void LogException(Exception exception) { Write("Exception", exception); }
+        public static void Log(object message) { Write(LogType.Log, message); }
+        public static void LogWarning(object message) { Write(LogType.Warning, message); }
+        public static void LogError(object message) { Write(LogType.Error, message); }
+        public static void LogException(Exception exception) { Write(LogType.Exception, exception); }
 
         public static void ClearDeveloperConsole()
         {
         }
 
-        private static void Write(string kind, object message)
+        private static void Write(LogType type, object message)
         {
-            Console.Error.WriteLine(kind + ": " + (message == null ? "Null" : message.ToString()));
+            string text = message == null ? "Null" : message.ToString();
+            Console.Error.WriteLine(type + ": " + text);
+            Application.OnLog(text, type);
         }
     }
 
@@ -83,6 +88,17 @@ namespace UnityEngine
     public sealed class Application
     {
         internal static bool quitting;
+
+        public static event LogCallback logMessageReceived;
+
+        internal static void OnLog(string condition, LogType type)
+        {
+            LogCallback callback = logMessageReceived;
+            if (callback != null)
+            {
+                callback(condition, Environment.StackTrace, type);
+            }
+        }
 
         public static RuntimePlatform platform
         {
