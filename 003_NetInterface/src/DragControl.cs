@@ -130,6 +130,11 @@ public class DragControl : MonoBehaviour
 	public void OnDragDrop(DragControl src, DragControl dst)
 	{
 		DestroyShadowImmediate();
+
+		if (DragDropEvent != null)
+		{
+			DragDropEvent(src, dst);
+		}
 	}
 	
 	public void OnCancelDrag()
@@ -144,8 +149,8 @@ public class DragControl : MonoBehaviour
 				// otherwise OnFinished destroys it when the 0.1 s tween ends.
 				if (shadow.transform.position != transform.position)
 				{
-					tw.from = shadow.transform.position;
-					tw.to = transform.position;
+					tw.from = shadow.transform.localPosition;
+					tw.to = shadow.transform.parent.InverseTransformPoint(transform.position);
 					
 					EventDelegate.Add(tw.onFinished, OnFinished);
 					
