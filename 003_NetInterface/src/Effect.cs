@@ -28,6 +28,12 @@ public class Effect : SceneObject
 	private EffectEmit _emit = new EffectEmit();
 
 	/// <summary>
+	/// 未加偏移的发射位置
+	/// </summary>
+	private Vector3 _rawStartPos = Vector3.zero;
+	private Vector3 _rawEndPos = Vector3.zero;
+
+	/// <summary>
 	/// 是否已经销毁
 	/// </summary>
 	private bool _isDestroyed = false;
@@ -127,6 +133,8 @@ public class Effect : SceneObject
 			{
 				return;
 			}
+			_rawStartPos = emit.StartPos;
+			_rawEndPos = emit.EndPos;
 			switch(emit.OrbitType)
 			{
 			case OrbitType.Line:
@@ -480,7 +488,9 @@ public class Effect : SceneObject
 				int id = _config.id;
 				this.Unload();
 				this.Load(id);
-				this.Play(_emit);
+				_emit.StartPos = _rawStartPos;
+				_emit.EndPos = _rawEndPos;
+				this.Play(_emit, true);
 				_time = 0;
 			}
 			else
