@@ -74,7 +74,7 @@ public class EndianUtility
     public static float GetBigEndian(float value)
     {
         if (BitConverter.IsLittleEndian)
-            return swapByteOrder((Int32)value);
+            return BitConverter.ToSingle(BitConverter.GetBytes(swapByteOrder(BitConverter.ToInt32(BitConverter.GetBytes(value), 0))), 0);
         else
             return value;
     }
@@ -141,7 +141,7 @@ public class EndianUtility
         if (BitConverter.IsLittleEndian)
             return value;
         else
-            return swapByteOrder((Int32)value);
+            return BitConverter.ToSingle(BitConverter.GetBytes(swapByteOrder(BitConverter.ToInt32(BitConverter.GetBytes(value), 0))), 0);
     }
 
     /// <summary>
