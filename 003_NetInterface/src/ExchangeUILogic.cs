@@ -75,7 +75,7 @@ public class ExchangeUILogic : UILogic
 
     protected void HeroInfoRefresh(GameData _data)
     {
-        DialyDataRefresh(_data);
+        DialyDataRefresh(GameData.globalData.dailyRefreshData);
     }
 
     protected void DialyDataRefresh(GameData _data)
