@@ -101,17 +101,17 @@ public class FBEntranceUtility
                     return null;
                 }
 
-                soliderStrong = _ItemSolider.Attack + _ItemSolider.Add_Attack_F / 10000 * (_ItemSolider.InitLv - 1 + _Item_Npc_Hero.Strong / 5);
-                soliderStamina = _ItemSolider.Defence + _ItemSolider.Add_Defence_F / 10000 * (_ItemSolider.InitLv - 1 + _Item_Npc_Hero.Agilty / 5);
-                soliderHp = _ItemSolider.HP + _ItemSolider.Add_HP_F / 10000 * (_ItemSolider.InitLv - 1 + _Item_Npc_Hero.Stamina / 5);
+                soliderStrong = _ItemSolider.Attack + _ItemSolider.Add_Attack_F * (_ItemSolider.InitLv - 1 + _Item_Npc_Hero.Strong / 5) / 10000;
+                soliderStamina = _ItemSolider.Defence + _ItemSolider.Add_Defence_F * (_ItemSolider.InitLv - 1 + _Item_Npc_Hero.Agilty / 5) / 10000;
+                soliderHp = _ItemSolider.HP + _ItemSolider.Add_HP_F * (_ItemSolider.InitLv - 1 + _Item_Npc_Hero.Stamina / 5) / 10000;
 
 
             }
             else
             {
-                soliderStrong = _ItemSolider.Attack + _ItemSolider.Add_Attack_F / 10000 * (_ItemSolider.InitLv - 1);
-                soliderStamina = _ItemSolider.Defence + _ItemSolider.Add_Defence_F / 10000 * (_ItemSolider.InitLv - 1);
-                soliderHp = _ItemSolider.HP + _ItemSolider.Add_HP_F / 10000 * (_ItemSolider.InitLv - 1);
+                soliderStrong = _ItemSolider.Attack + _ItemSolider.Add_Attack_F * (_ItemSolider.InitLv - 1) / 10000;
+                soliderStamina = _ItemSolider.Defence + _ItemSolider.Add_Defence_F * (_ItemSolider.InitLv - 1) / 10000;
+                soliderHp = _ItemSolider.HP + _ItemSolider.Add_HP_F * (_ItemSolider.InitLv - 1) / 10000;
             }
 
             statsStrongValueLabel.text = soliderStrong.ToString();
@@ -151,7 +151,7 @@ public class FBEntranceUtility
             // 特殊能力3
             if (_ItemSolider.specialIcon_3 != "0")
             {
-                _abilitiesItemGO = ResourcesEx.CreatePrefabToUIGrid(2, _AbilitiesItemPath, abilitiesUIGrid);
+                _abilitiesItemGO = ResourcesEx.CreatePrefabToUIGrid(3, _AbilitiesItemPath, abilitiesUIGrid);
                 _abilitiesBtn = _abilitiesItemGO.GetComponent<UISprite>();
 
                 _abilitiesBtn.spriteName = _ItemSolider.specialIcon_3;
