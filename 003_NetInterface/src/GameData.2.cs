@@ -121,7 +121,7 @@ public class HeroInfo
         {
             if (value != lv)
             {
-                isLevelUp = Lv > LastLv;
+                isLevelUp = value > lv;
                 LastLv = lv;
                 lv = value;
                 item_hero baseData = TableManager.GetHeroDicConfig(Lv);
