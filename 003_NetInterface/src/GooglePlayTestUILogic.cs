@@ -20,16 +20,18 @@ public class GooglePlayTestUILogic : UILogic
     private void LoadUserList()
     {
         string usernameList = AndroidPlugin.plugin.getUserList();
+        users.Clear();
         if (usernameList == null)
         {
+            DeterminUserName();
             return;
         }
         if (usernameList == string.Empty)
         {
+            DeterminUserName();
             return;
         }
         string[] userNames = usernameList.Split(";".ToCharArray());
-        users.Clear();
         foreach (var temp in userNames)
         {
             if (temp.Trim() == string.Empty)
