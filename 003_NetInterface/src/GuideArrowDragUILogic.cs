@@ -5,6 +5,8 @@ public class GuideArrowDragUILogic : UILogic
 {
 	static protected GameObject parent;
 	static protected TweenTransform arrowDrag ;
+	static protected Transform dragFromAnchor;
+	static protected Transform dragToAnchor;
 	static protected 	UILabel tipText;
 	static protected	UIPlaySound partialMask;
 	
@@ -20,6 +22,8 @@ public class GuideArrowDragUILogic : UILogic
 		base.OnInitEvent(_win);
 		parent = _win.GetGameObject("Arrow");
 		arrowDrag = 		_win.GetComponent<TweenTransform>("Arrow/Drag");
+		dragFromAnchor = arrowDrag.from;
+		dragToAnchor = arrowDrag.to;
 	
 		tipText =_win.GetComponent<UILabel>("Arrow/Tip");
 		partialMask = _win.GetComponent<UIPlaySound>("Arrow/PartialMask");
@@ -61,7 +65,7 @@ public class GuideArrowDragUILogic : UILogic
 	public static void SetArrowPos()
 	{
 		guide = GuideFormManager.curGuide;
-		if (guide == null && guide.arrowFormType == ArrowFormType.ArrowDrag)
+		if (guide == null || guide.arrowFormType != ArrowFormType.ArrowDrag)
 			return;
 	
 		offPos = new Vector2(guide.offsetPosX, guide.offsetPosY);
@@ -107,6 +111,7 @@ public class GuideArrowDragUILogic : UILogic
 						}
 					}
 				}
+				arrowDrag.from = dragFromAnchor;
 				arrowDrag.from.position =new Vector3(pos.x + offPos.x, pos.y + offPos.y, 0.0f);
 			}
 			else
@@ -161,7 +166,8 @@ public class GuideArrowDragUILogic : UILogic
 					}
 				}
 				}
-				arrowDrag.to.position =pos;
+				arrowDrag.to = dragToAnchor;
+				arrowDrag.to.position =new Vector3(pos.x + offPos.x, pos.y + offPos.y, 0.0f);
 			}
 			else
 			{
