@@ -13,6 +13,8 @@ public class GuideArrowTalkUILogic : UILogic
 
 	protected static TweenTransform arrowDrag;
 	protected static TweenPosition arrowPoint;
+	protected static Transform dragFromAnchor;
+	protected static Transform dragToAnchor;
 
 	protected static UILabel tipText;
 
@@ -33,6 +35,8 @@ public class GuideArrowTalkUILogic : UILogic
 
 		parent = _win.GetGameObject( "Arrow" );
 		arrowDrag = _win.GetComponent<TweenTransform>( "Arrow/Drag" );
+		dragFromAnchor = arrowDrag.from;
+		dragToAnchor = arrowDrag.to;
 		arrowPoint = _win.GetComponent<TweenPosition>( "Arrow/Point" );
 		tipText = _win.GetComponent<UILabel>( "Arrow/Tip" );
 
@@ -193,6 +197,7 @@ public class GuideArrowTalkUILogic : UILogic
 						}
 					}
 
+					arrowDrag.from = dragFromAnchor;
 					arrowDrag.from.position = new Vector3( pos.x + offPos.x, pos.y + offPos.y, 0 );
 				}
 				else
@@ -246,7 +251,8 @@ public class GuideArrowTalkUILogic : UILogic
 						}
 					}
 
-					arrowDrag.to.position = pos;
+					arrowDrag.to = dragToAnchor;
+					arrowDrag.to.position = new Vector3( pos.x + offPos.x, pos.y + offPos.y, 0 );
 				}
 				else
 				{
