@@ -76,6 +76,7 @@ public class GuideArrowUILogic : UILogic
 		}
 
 		offPos = new Vector2( guide.offsetPosX, guide.offsetPosY );
+		pos = Vector3.zero;
 
 		if ( guide.TargetControl != string.Empty )
 		{
