@@ -63,6 +63,7 @@ public class GuideArrowUpUILogic : UILogic
 		guide = GuideFormManager.curGuide;
 
 		offPos = new Vector2( guide.offsetPosX, guide.offsetPosY );
+		pos = Vector3.zero;
 
 		if ( guide.TargetControl != string.Empty )
 		{
