@@ -280,7 +280,7 @@ public class GuideJudgmentManager
 			bool _isShowForm = false;
 			foreach (Task _value in _taskList.Values)
 			{
-				_isShowForm = _value.TaskID == 1;
+				_isShowForm |= _value.TaskID == 1;
 			}
 
 			if (_isShowForm)
@@ -348,7 +348,7 @@ public class GuideJudgmentManager
 		bool _isShowForm = false;
 		foreach (Task _task in _taskList.Values)
 		{
-			_isShowForm = _task.TaskID == 1 && _task.IsArchiveCondition();
+			_isShowForm |= _task.TaskID == 1 && _task.IsArchiveCondition();
 		}
 		if (_isShowForm)
 		{
@@ -415,7 +415,7 @@ public class GuideJudgmentManager
 			{
 				return;
 			}
-			if (Singleton<WindowManager>.Instance.GetWindow("FBEntrance").Ative)
+			if (Singleton<WindowManager>.Instance.GetWindow("FBEntrance") != null && Singleton<WindowManager>.Instance.GetWindow("FBEntrance").Ative)
 			{
 				GuideManager.OpenGuide(49);
 			}
@@ -435,7 +435,10 @@ public class GuideJudgmentManager
 			{
 				foreach (RewardItemInfo _reward in GameData.globalData.rewardData.totalItemList)
 				{
-					return _reward.id == _curGuide.trigerValue;
+					if (_reward.id == _curGuide.trigerValue)
+					{
+						return true;
+					}
 				}
 			}
 		}
