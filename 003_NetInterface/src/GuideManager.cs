@@ -258,7 +258,7 @@ public class GuideManager
 		}
 		else
 		{
-			if (SceneManager.Instance.CurrentScene.Type == SceneType.MainScene)
+			if (SceneManager.Instance != null && SceneManager.Instance.CurrentScene.Type == SceneType.MainScene)
 			{
 				GuideJudgmentManager.OpenFirstGuide();
 				GuideJudgmentManager.OpenAcceptTaskGuide();
@@ -287,11 +287,15 @@ public class GuideManager
 			return;
 		}
 
+		int _curID = curGuideID;
 		foreach (int guideid in _guideIDs)
 		{
 			Guide _guide = GetGuide(guideid);
 			GuideFormManager.CloseForm(_guide.id);
-			onGuideClose(_guide.id);
+			if (guideid == _curID)
+			{
+				onGuideClose(_guide.id);
+			}
 		}
 	}
 
@@ -431,7 +435,7 @@ public class GuideManager
 			{
 				if (_info.guideTye != GuideTye.Finish)
 				{
-					if (_guide.endID != 0 && curGuideID > curGuide.endID)
+					if (_guide.endID != 0 && curGuideID > _guide.endID)
 					{
 						_info.guideTye = GuideTye.Finish;
 					}
