@@ -452,9 +452,9 @@ public class SoliderData
                 continue;
             }
         }
-        foreach(MoveTimeSpan timeSpan in tempMoveList)
+        for (int i = 1; i < tempMoveList.Count; i++)
         {
-            moveInfos.Remove(timeSpan.startTime);
+            moveInfos.Remove(tempMoveList[i].startTime);
         }
 
         tempAttackList.Clear();
