@@ -99,7 +99,7 @@ public class InputManager : Singleton<InputManager>
             roleList.Add("Data/Character/6Character GoblinKing/Goblinking Prefab");
             roleList.Add("Data/Character/7Character GoblinBow/GoblinBow Prefab");
             roleList.Add("Data/Character/8GoblinBoss Character/GoblinBoss Prefab");
-            RagdollManager.Instance.CreateRagdoll(roleList[UnityEngine.Random.Range(0, 7)]);
+            RagdollManager.Instance.CreateRagdoll(roleList[UnityEngine.Random.Range(0, roleList.Count)]);
         }
 
         if (Input.GetKeyDown(KeyCode.P))
