@@ -145,7 +145,7 @@ public class MainGameUILogic_SubFunction : UILogic
         this.gifts.transform.FindChild("Task").gameObject.SetActive(_time<=0);
         
         bool _isAch = GameData.globalData.windowData.loginRewardData.CurLoginRewardInfo.IsAchieved;
-        this.gifts.gameObject.SetActive(!_isAch);
+        this.gifts.gameObject.SetActive(TableManager.IsDungeonEventOpen(FuncCondition_Dungeon.Gift) && !(GameData.globalData.windowData.loginRewardData.CurLoginRewardInfo.level == 6 && _isAch));
     }
 
 
