@@ -146,6 +146,7 @@ public class MainScene : Scene
 			}
 			topIndex -= 1;
 			visibleCount += 1;
+			fillCount -= 1;
 		}
 		stopFillAdv += fillCount;
 		for(int i=0 ; i<stopFillAdv ; ++i)
@@ -526,7 +527,7 @@ public class MainScene : Scene
 				_maxCallTimes = _wpCount;
 				if(_maxCallTimes > 0)
 				{
-					Singleton<ScheduleTimeManager>.Instance.AddScheduleTime(0, 3.0f, _wpCount, OnScheduleTimeCompleteEvent);
+					scheduleId = Singleton<ScheduleTimeManager>.Instance.AddScheduleTime(0, 3.0f, _wpCount, OnScheduleTimeCompleteEvent);
 				}
 				gameData.NeedPlayAnimation = false;	
 			}
