@@ -56,7 +56,7 @@ public class MessageUtility
             case MessageTextShowType.UIText:
                 return messageText;
             case MessageTextShowType.ChatWindow:
-                messageText = string.Format("[FF6100][{0}] : {2} [-]",
+                messageText = string.Format("[FF6100][{1}] : {2} [-]",
                         ChannelType.System,
                         TableManager.GetSystemMsgContent(5000),
                         messageText);
