@@ -42,6 +42,8 @@ public class MonsterAnimController : MonoBehaviour {
 		float distance = Vector3.Distance (_source, _destination);
 		if (distance < 0.01)
 		{
+			this.transform.localPosition = _destination;
+			StopMove();
 			return;
 		}
 		
