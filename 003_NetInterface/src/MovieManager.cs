@@ -115,7 +115,15 @@ public class MovieManager : Singleton<MovieManager>
             return false;
         }
         GameObject sceneRoot = GameObject.Find("SceneRoot");
-        objInstance.transform.parent = sceneRoot.transform;
+        if (sceneRoot != null)
+        {
+            objInstance.transform.parent = sceneRoot.transform;
+        }
+        MovieBehavior behavior = objInstance.GetComponent<MovieBehavior>();
+        if (behavior != null)
+        {
+            behavior.EndEvent = d;
+        }
         movieList.Add(objInstance);
         
         return true;
