@@ -314,7 +314,7 @@ public class OrbitControll : MonoBehaviour
 				return;
 			}
 
-			this.transform.localPosition = _orbit.Interpolate(_time / _timeElapsed);
+			this.transform.localPosition = _orbit.Interpolate(Mathf.Clamp01(_time / _timeElapsed));
 
 			if(_time >= _timeElapsed)
 			{
