@@ -737,7 +737,10 @@ public class PvpUIWindow : UILogic
 
     protected void OnRefreshFightTargetClick(GameObject _obj)
     {
-        DataUtil.IsEnoughGem(totalRefreshGemValue, 0);
+        if (!DataUtil.IsEnoughGem(totalRefreshGemValue, 0))
+        {
+            return;
+        }
         Singleton<TipBoxManager>.Instance.ShowConfirmationBox("System Message", "你确定刷新这个列表吗？", OnBuyRefreshList);
     }
 
@@ -775,6 +778,10 @@ public class PvpUIWindow : UILogic
     protected void OnGetMoreRivalInfoClick(GameObject _obj)
     {
         pvpTragetUIControl.parent.SetActive(true);
+        if (fightTargetIndex >= targetList.Count)
+        {
+            fightTargetIndex = 0;
+        }
         SetSelectFightTargetButtonState();
         pvpTragetUIControl.RefreshPvpTragetUIControl(targetList[fightTargetIndex]);
     }
