@@ -128,7 +128,9 @@ public class PlatformLoginUILogic : UILogic
 
         // 保存设置
         loginData.centerServerIP = serverIpInput.value;
-        loginData.centerServerPort = int.Parse(serverPortInput.value);
+        int port;
+        if (int.TryParse(serverPortInput.value, out port))
+            loginData.centerServerPort = port;
         loginData.platformType = LoginDef.MivitoLoginType;
         loginData.platformUserName = string.Empty;
         loginData.userName = userNameInput.value;
