@@ -41,17 +41,23 @@ public class PluginMessage
         {
             _tempList.Add(callback);
         }
-        ParameterSet paramSet = PluginParamUtil.DollarToParamSet(paramValues);
-
-        foreach (PluginInterface.PluginCallback callbackFunc in _tempList)
+        try
         {
-            if (callbackFunc == null)
-            {
-                continue;
-            }
+            ParameterSet paramSet = PluginParamUtil.DollarToParamSet(paramValues);
 
-            callbackFunc(paramSet);
+            foreach (PluginInterface.PluginCallback callbackFunc in _tempList)
+            {
+                if (callbackFunc == null)
+                {
+                    continue;
+                }
+
+                callbackFunc(paramSet);
+            }
         }
-        _tempList.Clear();
+        finally
+        {
+            _tempList.Clear();
+        }
     }
 }
