@@ -22,6 +22,7 @@ public class Ragdoll : SceneObject
         }
         set
         {
+            _moveSpeed = value;
             if (_gameObject == null)
             {
                 return;
@@ -537,9 +538,10 @@ public class Ragdoll : SceneObject
                     }
                     return _effectMgr.PlayEffect(effectId, effectEmit, elapsedTime);
                 case EffectType.MISSILE :
-                    if (targets.Count == 0)
+                    if (targets == null || targets.Count == 0)
                     {
                         Debug.LogError("Error Missile Effect");
+                        return null;
                     }
                     effectEmit.StartPos = Position;
                     effectEmit.EndPos = CalculateEffectHitPosition(targets);
