@@ -285,7 +285,7 @@ public class RagdollAnimController : MonoBehaviour
 
     public void DetermineDirection(Vector3 source, Vector3 dest)
     {
-        bool isRight = false;
+        bool isRight = _isForwardRight;
         if (source.x < dest.x)
         {
             isRight = true;
@@ -504,7 +504,7 @@ public class RagdollAnimController : MonoBehaviour
         Vector2 orientation = Vector2.zero;
         orientation.x = dest.x - source.x;
         orientation.y = dest.y - source.y;
-        float t = (float) _time / (float) _timeElapsed;
+        float t = _timeElapsed > 0 ? (float) _time / (float) _timeElapsed : 1f;
         if (t < 0f)
         {
             t = 0f;
@@ -554,7 +554,7 @@ public class RagdollAnimController : MonoBehaviour
             _time = _timeElapsed;
         }
 
-        float t = (float) _time / (float) _timeElapsed;
+        float t = _timeElapsed > 0 ? (float) _time / (float) _timeElapsed : 1f;
         if (t < 0f)
         {
             t = 0f;
