@@ -34,7 +34,9 @@ public class RagdollEffectManager
 
 	public Effect PlayEffect(int effectId, EffectEmit emit, bool loop)
 	{
-		return EffectManager.Instance.PlayEffect (effectId, emit, loop);
+		Effect effect = EffectManager.Instance.PlayEffect (effectId, emit, loop);
+		_effectList.Add (effect);
+		return effect;
 	}
 
 	public Effect PlayEffect(int effectId, EffectEmit emit, int elapsedTime)
