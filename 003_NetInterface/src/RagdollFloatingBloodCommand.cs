@@ -80,7 +80,7 @@ public class RagdollFloatingBloodCommand : RagdollBattleCommand
 
             ////设置掉血漂浮数字位置
             Vector3 getfloatdir = Vector3.zero;
-            Vector3 getfloatstar = Vector3.zero;
+            Vector3 getfloatstar = startPos;
             Vector3 getfloatend = Vector3.zero;
 
 			Singleton<FloatingBloodManager>.Instance.AddFloatingText( text, Type,
