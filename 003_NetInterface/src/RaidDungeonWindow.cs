@@ -92,6 +92,8 @@ public class RaidDungeonsWindow : UIControl
     #region 构造函数
     public RaidDungeonsWindow(Window _win)
     {
+        raidDungeonRewardList.Clear();
+        raidDungeonButtonList.Clear();
         windowTweenScale = _win.GetComponent<TweenScale>("Window");
         //关闭按键
         closeWindow = _win.GetComponent<UIImageButton>("Window/UIImageButton_Close");
@@ -258,6 +260,8 @@ public class RaidDungeonsWindow : UIControl
                 Task temp_taskInfo = Singleton<TaskManager>.Instance.GetMainTaskByDungeonID(fbid);
                 currentButton.task_Shrink.gameObject.SetActive(temp_taskInfo != null);
             }
+            else
+                currentButton.task_Shrink.gameObject.SetActive(false);
             currentButton.isUnlock = isUnlocked;
             currentButton.isComplete = MainSceneUtility.IsFinishedMainThreadFB(fbid);
             currentButton.button.isEnabled = isUnlocked;
