@@ -250,7 +250,7 @@ public class SelectPlayerUILgic : UILogic
 
     private void OnCreateHero(GameObject _obj)
     {
-        bool isExistSpecialChar = Regex.IsMatch(heroName.value, @"[~`!@#$%\^&\*()-+_=<>?\\\.:'""{}\[\]]");
+        bool isExistSpecialChar = Regex.IsMatch(heroName.value, @"[~`!@#$%\^&\*()\-+_=<>?\\\.:'""{}\[\]]");
         bool isContainsKeyword = TableManager.IsContainKeyWord(heroName.value);
         if (isExistSpecialChar || isContainsKeyword)
         {
@@ -326,6 +326,7 @@ public class SelectPlayerUILgic : UILogic
             if (heroInfoData == null)
             {
                 heroInfoData = new HeroInfoData();
+                GameData.globalData.playerData.heroInfoData = heroInfoData;
             }
 
             for (int j = 0, index = data.roleList.Count; j < index; j++)
