@@ -83,7 +83,6 @@ public class ServerBattleReport
                     if (dictSoliderDieTimes.ContainsKey(kv2.Value.gpos))
                     {
                         Debug.LogError(string.Format("Solider {0} Already Die", kv2.Value.gpos));
-                        continue;
                     }
                     else
                     {
