@@ -95,7 +95,7 @@ public class SkillUILogic : SkillUIWindow
             skillinfo.lv = packetData.skillList[i].lv;
             playerSkillDataInfo.active_SkillDict[skillinfo.typeID] = skillinfo;
         }
-        if (playerSkillDataInfo.talentSkill == null)
+        if (playerSkillDataInfo.talentSkill == null && playerSkillDataInfo.active_SkillDict.ContainsKey(11000))
         {
             playerSkillDataInfo.talentSkill = new SkillInfo();
             playerSkillDataInfo.talentSkill = playerSkillDataInfo.active_SkillDict[11000];
@@ -128,6 +128,8 @@ public class SkillUILogic : SkillUIWindow
 
         SkillInfo _skillinfo = new SkillInfo();
         _skillinfo.typeID = packetData.skillInfo.typeID;
+        if (playerSkillDataInfo.active_SkillDict.ContainsKey(_skillinfo.typeID))
+            _skillinfo.lv = playerSkillDataInfo.active_SkillDict[_skillinfo.typeID].lv;
         if (_skillinfo.lv < packetData.skillInfo.lv)
         {
             if (playerSkillDataInfo.talentSkill != null && playerSkillDataInfo.talentSkill.typeID == _skillinfo.typeID)
