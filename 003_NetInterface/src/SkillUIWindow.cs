@@ -210,7 +210,10 @@ public class SkillUIWindow : UILogic
         if (_isOK)
         {
             UserInfo skillInfo = skillInfoUIControl.upgrade.gameObject.GetComponent<UserInfo>();
-            DataUtil.IsEnoughGold(skillInfo.costGoldValue, 0);
+            if (!DataUtil.IsEnoughGold(skillInfo.costGoldValue, 0))
+            {
+                return;
+            }
             if (heroInfoData.CurHeroInfo.skillPoint < skillInfo.costSkillPosValue)
             {
                 MessageUtility.ModifyMessage(306, null);
