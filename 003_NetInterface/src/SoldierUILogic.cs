@@ -201,6 +201,7 @@ public class SoldierUILogic : SoldierUIWindow
     public void OnReceiveAllSoldier(NetworkPacket packet)
     {
         p0302_soldiers.data packetData = packet.GetPacketData<client2game.s2c.p0302_soldiers.data>();
+        GameData.globalData.playerData.soliderGameData.isHaveRecruitSoldier = false;
         for (int i = 0; i < packetData.soldiers.Count; ++i)
         {
             SoldierInfo _info = null;
@@ -222,7 +223,7 @@ public class SoldierUILogic : SoldierUIWindow
             _info.leftSec = packetData.soldiers[i].leftSec;
             _info.updateID = packetData.soldiers[i].nextID;
             _info.isActive = packetData.soldiers[i].isActive == 1 ? true : false;
-            GameData.globalData.playerData.soliderGameData.isHaveRecruitSoldier = packetData.soldiers[i].isActive == 0 ? true : false;
+            if (packetData.soldiers[i].isActive == 0) GameData.globalData.playerData.soliderGameData.isHaveRecruitSoldier = true;
             _info.pos = packetData.soldiers[i].pos;
             mySoliderGameData.soldierDict[_info.sid] = _info;
         }
