@@ -398,7 +398,17 @@ public class SoldierUIWindow : UILogic
 
         if (GameData.globalData.playerData.soliderGameData.soldierDict[sid].leftSec > 0)
         {
-            Singleton<ScheduleTimeManager>.Instance.RemoveScheduleTime(timerID);
+            List<int> oldTimers = new List<int>();
+            foreach (KeyValuePair<int, int> kv in timerAndSoldierUIDict)
+            {
+                if (kv.Value == sid)
+                    oldTimers.Add(kv.Key);
+            }
+            foreach (int oldTimer in oldTimers)
+            {
+                Singleton<ScheduleTimeManager>.Instance.RemoveScheduleTime(oldTimer);
+                timerAndSoldierUIDict.Remove(oldTimer);
+            }
             timerID = Singleton<ScheduleTimeManager>.Instance.AddScheduleTime(1, GameData.globalData.playerData.soliderGameData.soldierDict[sid].leftSec, new ScheduleTimeManager.ScheduleDelegate(CareerChangeCountdown));
             timerAndSoldierUIDict[timerID] = sid;
         }
