@@ -166,7 +166,7 @@ public class SoldierTests
                 "click " + Soldier + "Details_Window/UIImageButton_Change", "wait 5",
                 "click " + Soldier + "Change_Window/UIImageButton_Change", "wait 5",
                 "click UIRoot/SecondaryConfirmationBox/Window/Determine", "wait 10", "screen" };
-            // a second-class job costs 2 * 200 gems: with 99 the change is refused; food's + below 200 says so
+            // a second-class job costs 2 * 200 gems: with 99 the change is refused unsent; food's + below 200 says so
             role.Gem = 99;
             string screen = play.Run(Open(play, change.Concat(new[] { "click UIRoot/PlayerInfo/Window/UISlider_Food/UIButton_AddFood", "wait 5", "screen" }).ToArray()));
             Assert.Contains("钻石不足", screen);
@@ -174,6 +174,7 @@ public class SoldierTests
             Assert.Contains("UIRoot/SystemPromptBox/Content label: 体力未满", screen);
             Assert.Equal(10004, role.Soldier(1).curID);
             Assert.Equal(99, role.Gem);
+            Assert.DoesNotContain("C->S: 3_11 ", play.Log);
 
             role.Gem = 1000;
             screen = play.Run(Open(play, change));

@@ -181,8 +181,7 @@ public class SoldiersUtility
 
     public static bool IsCanRecruit(SoldierInfo info)
     {
-        DataUtil.IsEnoughGold(info.recruitingGold);
-        return true;
+        return DataUtil.IsEnoughGold(info.recruitingGold);
     }
 
     public static bool IsCanSpeedUp(SoldierInfo info)
@@ -192,8 +191,7 @@ public class SoldiersUtility
         {
             gem = 1;
         }
-        DataUtil.IsEnoughGem(gem);
-        return true;
+        return DataUtil.IsEnoughGem(gem);
     }
 
     public static bool IsCanCareerChange(SoldierInfo info)
@@ -203,8 +201,7 @@ public class SoldiersUtility
             MessageUtility.ModifyMessage(211, null);
             return false;
         }
-        DataUtil.IsEnoughGold(info.careersChangeGold);
-        return true;
+        return DataUtil.IsEnoughGold(info.careersChangeGold);
     }
 
     public static bool IsCanChange(SoldierInfo info)
@@ -214,8 +211,7 @@ public class SoldiersUtility
             MessageUtility.ModifyMessage(211, null);
             return false;
         }
-        DataUtil.IsEnoughGem(info.curClassID * 200);
-        return true;
+        return DataUtil.IsEnoughGem(info.curClassID * 200);
     }
 
     public static bool IsMeetCareerChange(SoldierInfo info)
