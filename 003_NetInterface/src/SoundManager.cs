@@ -84,6 +84,7 @@ public class SoundManager : Singleton< SoundManager > {
 		if (audioBgm != null) {
 			audioBgm.volume = 0.0f;
 		}
+		StopMusic();
 	}
 
 	public bool IsMusicMute {
@@ -119,7 +120,9 @@ public class SoundManager : Singleton< SoundManager > {
 		}
 
 		if (!audioMain.mute && audioMain.clip != clip) {
-			audioOther.clip = audioMain.clip;
+			AudioSource previous = audioMain;
+			audioMain = audioOther;
+			audioOther = previous;
 			audioOther.loop = true;
 			audioMain.clip = clip;
 			audioMain.loop = true;
