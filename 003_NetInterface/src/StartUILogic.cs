@@ -340,6 +340,7 @@ public class StartUILogic : UILogic
 			if (heroInfoData == null)
 			{
 				heroInfoData = new HeroInfoData();
+				GameData.globalData.playerData.heroInfoData = heroInfoData;
 			}
 			for (int i = 0, count = roleList.roleList.Count; i < count; ++i)
 			{
