@@ -186,7 +186,7 @@ public class StateMachine
 
 	public bool Start(string startState)
 	{
-		if(ExistsStartState(startState)) {
+		if(!ExistsStartState(startState)) {
 			return false;
 		}
 
