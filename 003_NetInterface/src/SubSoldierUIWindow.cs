@@ -174,6 +174,9 @@ public class SubSoldierUIWindow
 
     public void RefreshSubSoldier_Details_UIWindowControl()
     {
+        curSoldierInfo.train_addAttack = 0;
+        curSoldierInfo.train_addDefence = 0;
+        curSoldierInfo.train_addHp = 0;
         foreach (var item in GameData.globalData.windowData.trainData.trainDict.Values)
         {
             for (int i = 0; i < item.effectSoldierTypes.Length; i++)
