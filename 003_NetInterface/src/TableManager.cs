@@ -854,6 +854,8 @@ public class TableManager {
                     case DungeonType.Treasure:
                     break;
             }
+        } else {
+            return true;
         }
 
         return false;
@@ -1587,7 +1589,7 @@ public class TableManager {
     }
 
     public static string GetWantedCrime() {
-        return wantedCrimeDict[UnityEngine.Random.Range(min, max)].Crime;
+        return wantedCrimeDict[UnityEngine.Random.Range(min, max + 1)].Crime;
     }
 
     public static void LoadTaskTable() {
