@@ -24,6 +24,11 @@ public class TableUtil
         List<Dictionary<string, string>> tableList = new List<Dictionary<string, string>>();
 
         TextAsset file = Resources.Load(path) as TextAsset;
+        if (file == null)
+        {
+            Debug.LogError(string.Format("ParseTable file not found, path:{0}", path));
+            return tableList;
+        }
         int lineCnt = 0;
         string line = null;
         string[] field = null;
@@ -139,7 +144,7 @@ public class TableUtil
         else if (_type == typeof(float))
         {
             if (_value == "0" || _value == string.Empty || _value == string.Empty) return 0.0f;
-            return float.Parse(_value);
+            return float.Parse(_value, System.Globalization.CultureInfo.InvariantCulture);
         }
         else if (_type == typeof(int))
         {
