@@ -546,6 +546,10 @@ public class TaskManager : Singleton<TaskManager>
         }
 
         TaskSet taskSet = GetTaskSet((QuestType)Enum.Parse(typeof(QuestType), item.QuestType));
+        if (taskSet == null)
+        {
+            return null;
+        }
         return taskSet.GetTask(uid);
     }
 
