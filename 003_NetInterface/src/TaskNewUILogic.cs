@@ -149,10 +149,7 @@ public class TaskNewUILogic : UILogic {
             return 1;
         }
 
-        if (taskOne.Config.QuestID <= taskTwo.Config.QuestID)
-            return -1;
-        
-        return 1;
+        return taskOne.Config.QuestID.CompareTo(taskTwo.Config.QuestID);
     }
         
         
