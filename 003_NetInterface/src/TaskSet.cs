@@ -57,6 +57,10 @@ public class TaskSet
 
     public void DestroyAllTasks()
     {
+        foreach (Task task in _tasks.Values)
+        {
+            task.Uninitialise();
+        }
         _tasks.Clear();
     }
 
