@@ -182,7 +182,7 @@ public class TaskUIFactory
         foreach( string rewardString in rewardIDArray )
         {
             rewardString.Trim();
-            if (rewardString == string.Empty)
+            if (rewardString.Trim() == string.Empty)
             {
                 continue;
             }
@@ -208,7 +208,7 @@ public class TaskUIFactory
         int commonRewardCount = Math.Min(rewardIDList.Count, rewardItemGameObjectList.Count);
         int targetRewardListIndex = 0;
 
-        int objListIndexForShifting = rewardItemGameObjectList.Count - rewardIDList.Count;
+        int objListIndexForShifting = Math.Max(0, rewardItemGameObjectList.Count - rewardIDList.Count);
         while (objListIndexForShifting <  rewardItemGameObjectList.Count)
         {
             rewardItemGameObject = rewardItemGameObjectList[objListIndexForShifting];
@@ -295,7 +295,7 @@ public class TaskUIFactory
         foreach( string rewardString in rewardIDArray )
         {
             rewardString.Trim();
-            if (rewardString == string.Empty)
+            if (rewardString.Trim() == string.Empty)
             {
                 continue;
             }
@@ -321,7 +321,7 @@ public class TaskUIFactory
         int commonRewardCount = Math.Min(rewardIDList.Count, rewardItemGameObjectList.Count);
         int targetRewardListIndex = 0;
 
-        int objListIndexForShifting = rewardItemGameObjectList.Count - rewardIDList.Count;
+        int objListIndexForShifting = Math.Max(0, rewardItemGameObjectList.Count - rewardIDList.Count);
         while (objListIndexForShifting <  rewardItemGameObjectList.Count)
         {
             rewardItemGameObject = rewardItemGameObjectList[objListIndexForShifting];
@@ -452,7 +452,7 @@ public class TaskUIFactory
         foreach( string rewardString in rewardIDArray )
         {
             rewardString.Trim();
-            if (rewardString == string.Empty)
+            if (rewardString.Trim() == string.Empty)
             {
                 continue;
             }
@@ -477,7 +477,7 @@ public class TaskUIFactory
         int commonRewardCount = Math.Min(rewardIDList.Count, rewardItemGameObjectList.Count);
         int targetRewardListIndex = 0;
 
-        int objListIndexForShifting = rewardItemGameObjectList.Count - rewardIDList.Count;
+        int objListIndexForShifting = Math.Max(0, rewardItemGameObjectList.Count - rewardIDList.Count);
         while (objListIndexForShifting <  rewardItemGameObjectList.Count)
         {
             rewardItemGameObject = rewardItemGameObjectList[objListIndexForShifting];
@@ -544,7 +544,7 @@ public class TaskUIFactory
         foreach( string rewardString in rewardIDArray )
         {
             rewardString.Trim();
-            if (rewardString == string.Empty)
+            if (rewardString.Trim() == string.Empty)
             {
                 continue;
             }
@@ -569,7 +569,7 @@ public class TaskUIFactory
         int commonRewardCount = Math.Min(rewardIDList.Count, rewardItemObjList.Count);
         int targetRewardListIndex = 0;
 
-        int objListIndexForShifting = rewardItemObjList.Count - rewardIDList.Count;
+        int objListIndexForShifting = Math.Max(0, rewardItemObjList.Count - rewardIDList.Count);
         while (objListIndexForShifting <  rewardItemObjList.Count)
         {
             rewardItemObj = rewardItemObjList[objListIndexForShifting];
