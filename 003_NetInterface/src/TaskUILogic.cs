@@ -180,7 +180,7 @@ public class TaskUILogic : UILogic
 	/// <param name="_win">_win.</param>
     public override void OnFiniEvent(Window _win)
     {
-		
+		GameData.globalData.dailyRefreshData.RemoveDelegate(OnDailyValueRefresh);
     }
 
 	/// <summary>
@@ -975,6 +975,13 @@ public class TaskUILogic : UILogic
 			notifyTaskData.completedTasks.Enqueue(uid);
 			Singleton<WindowManager>.Instance.OpenWindow("QuestCompletedToolTipBox");
 		}
+		else if(task != null)
+		{
+			Singleton<TipBoxManager>.Instance.ShowConfirmationBox( 
+				"Complete Task", 
+				string.Format("Task UID {0}", uid),
+				OnConfirmCompleteTask);
+		}
 	}
 	
 	/// <summary>
@@ -1085,7 +1092,9 @@ public class TaskUILogic : UILogic
 		if(isOk)
 		{
 			DailyRefreshData dailyRefreshData = GameData.globalData.dailyRefreshData;
-			if (dailyRefreshData.dailyquest_accept_times < 5)
+			item_quest taskItem = TableManager.GetTask(_tempTaskID);
+			bool isDaily = taskItem != null && (QuestType)System.Enum.Parse(typeof(QuestType), taskItem.QuestType) == QuestType.Daily;
+			if (!isDaily || dailyRefreshData.dailyquest_accept_times < 5)
 			{
 				NetInterface.client2game.p0703_acceptQuest.Request(_tempTaskID);
 				PlayNewTaskAnimation();
