@@ -74,7 +74,7 @@ public class TrainingUILogic : TrainingUIWindow
     //打开倒计时
     public void OpenTheCountdown(Train train)
     {
-        if (!GameData.globalData.windowData.trainData.trainDict.ContainsKey(train.typeID)) return;
+        if (!GameData.globalData.windowData.trainData.trainDict.ContainsKey(train.typeID)) GameData.globalData.windowData.trainData.trainDict[train.typeID] = train;
         //先移除之前所有的定时器
         Singleton<ScheduleTimeManager>.Instance.RemoveScheduleTime(timerID);
         //在创建一个定时器
@@ -92,7 +92,8 @@ public class TrainingUILogic : TrainingUIWindow
         if (!timeCountdownDict.ContainsKey(id)) return;
         curTimeId = id;
         var trainId = timeCountdownDict[id];
-        var nowData = GameData.globalData.windowData.trainData.trainDict[trainId]; //获取当前的训练数据
+        Train nowData; //获取当前的训练数据
+        if (!GameData.globalData.windowData.trainData.trainDict.TryGetValue(trainId, out nowData)) return;
         int curTime = nowData.surplusTime--; //取当前的剩余升级时间，之后减1
         var isRefurbishInfo = false; //是否要刷新信息界面
         if (GameData.globalData.windowData.trainData.curTrain!=null)
