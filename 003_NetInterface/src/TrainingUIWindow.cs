@@ -191,11 +191,11 @@ public class TrainingUIWindow : UILogic
             }
             trainUIWindowControl.info.comment.text = train.comment;
 
+            currencyDict = TrainingUtility.CreateCurrency(train, currencyDict, trainUIWindowControl.info.currencyUIGrid);
             foreach (var control in currencyDict.Values)
             {
                 UIEventListener.Get(control.add.gameObject).onClick = OnBuyCurrencyClick;
             }
-            currencyDict = TrainingUtility.CreateCurrency(train, currencyDict, trainUIWindowControl.info.currencyUIGrid);
             trainUIWindowControl.info.currencyUIGrid.gameObject.SetActive(!train.isFulllevel);
             UserInfo user = null;
             trainUIWindowControl.info.speedUp.gameObject.SetActive(train.isUpdate && !(train.isFulllevel));
@@ -333,7 +333,8 @@ public class TrainingUIWindow : UILogic
                 Singleton<TipBoxManager>.Instance.ShowConfirmationBox("系统小提示", TableManager.GetSystemMsg(551).Sysmsg + "是否到商店购买材料?", gotoShop, string.Empty, TipAnimationType.NONE);
                 return;
             }
-            DataUtil.IsEnoughGold(trainData.curTrain.updateGold);
+            if (!DataUtil.IsEnoughGold(trainData.curTrain.updateGold))
+                return;
             TrainingUILogic.OnRquestStartUpdate(trainData.curTrain.typeID);
         }
     }
