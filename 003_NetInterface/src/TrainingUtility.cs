@@ -148,7 +148,7 @@ public class TrainingUtility
         else if (GameData.globalData.windowData.trainData.trainDict.ContainsKey(info.typeID))
         {
             item_technology item_PreTech = TableManager.GetTrainConfig(info.preTypeID);
-            if (item_PreTech != null && GameData.globalData.windowData.trainData.trainDict[item_PreTech.TypeID].lv >= (info.preTypeID % 100))
+            if (item_PreTech != null && GameData.globalData.windowData.trainData.trainDict.ContainsKey(item_PreTech.TypeID) && GameData.globalData.windowData.trainData.trainDict[item_PreTech.TypeID].lv >= (info.preTypeID % 100))
             {
                 isPreOrIsNull = true;
             }
