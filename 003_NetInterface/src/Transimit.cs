@@ -1,7 +1,7 @@
 using UnityEngine;
 using System.Collections.Generic;
 
-public class SMTransimit : MonoBehaviour
+public class SMTransimit
 {
 	public SMTransimit(string fromState, string e, string toState)
 	{
@@ -95,8 +95,10 @@ public class SMTransimitTable
 			_dictTransimitsFrom[fromState] = dict_state;
 		}
 		
-		return (SMTransimit)(dict_state[e] =
-			new SMTransimit(fromState, e, toState));
+		SMTransimit transimit = new SMTransimit(fromState, e, toState);
+		dict_state[e] = transimit;
+		AddTransimitTo(transimit);
+		return transimit;
 	}
 
 	public void DestroyTransimit(string fromState, string e, string toState)
@@ -192,12 +194,12 @@ public class SMTransimitTable
 			_dictTransimitsTo[transimit.ToState] = dict_state;
 		}
 
-		dict_state[transimit.Event] = transimit;
+		dict_state[ToKey(transimit)] = transimit;
 	}
 
 	private void RemoveTransimitTo(SMTransimit transimit)
 	{
-		string e = transimit.Event;
+		string e = ToKey(transimit);
 		string toState = transimit.ToState;
 
 		if(_dictTransimitsTo.ContainsKey(toState)) {
@@ -209,6 +211,11 @@ public class SMTransimitTable
 				_dictTransimitsTo.Remove(toState);
 			}
 		}
+	}
+
+	private static string ToKey(SMTransimit transimit)
+	{
+		return transimit.FromState.Length + ":" + transimit.FromState + transimit.Event;
 	}
 
 	private Dictionary
