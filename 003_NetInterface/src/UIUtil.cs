@@ -297,7 +297,7 @@ class UIUtil
         }
         else
         {
-            text = ((float)(value / 100000000.0f)).ToString();
+            text = ((float)(value / 1000000000.0f)).ToString();
             int j = text.IndexOf('.');
             if ((j >= 0) && (text.Length > j + 2))
             {
