@@ -6,6 +6,7 @@ public class UnityMainThread
 {
     public delegate void onEvent();
     private Queue<onEvent> events = new Queue<onEvent>();
+    private readonly object eventsLock = new object();
      
     public UnityMainThread()
     {
@@ -25,7 +26,7 @@ public class UnityMainThread
     public void Update()
     {
         Queue<onEvent> temp = new Queue<onEvent>();
-        lock (events)
+        lock (eventsLock)
         {
             temp = events;
             events = new Queue<onEvent>();
@@ -47,7 +48,7 @@ public class UnityMainThread
 
     public void addAsynEvent(onEvent func)
     {
-        lock (events)
+        lock (eventsLock)
         {
             events.Enqueue(func);
         }
