@@ -76,6 +76,7 @@ internal class Utility
         catch (System.IndexOutOfRangeException e)
         {
             Debug.Log(e.Message + "\n\nText Length : " + textLength + " \nIteration : " + i + "\n Offset : " + offset + "\n\n Data :\n" + data);
+            throw;
         }
         return result;
     }
