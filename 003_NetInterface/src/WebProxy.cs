@@ -66,7 +66,7 @@ public class WebProxy : MonoBehaviour {
             if (info.Length > 2)
             {
                 curServerId = info[2].Trim();
-                curResource = info[3].Trim();
+                curResource = info.Length > 3 ? info[3].Trim() : string.Empty;
             }
             
             info = curUserNameAndPassword.Split('&');
