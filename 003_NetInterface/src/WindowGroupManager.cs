@@ -74,6 +74,10 @@ public class WindowGroupManager : Singleton<WindowGroupManager>
         List<Window> wlist = _mutexWindowDict[window.GroupID];
         foreach (Window _w in wlist)
         {
+            if (_w == window)
+            {
+                continue;
+            }
             Singleton<WindowManager>.Instance.CloseWindow(_w.WindowName);
         }
     }
