@@ -20,6 +20,7 @@ public abstract class BaseClient
     private bool _isConnected = false;
 
     private TcpClient _socket = null;
+    private readonly object _socketLock = new object();
     private string ip;
     private int port;
     private int type;
@@ -69,7 +70,7 @@ public abstract class BaseClient
 
     public void setSoket(TcpClient _socket)
     {
-        lock (_socket)
+        lock (_socketLock)
         {
             this._socket = _socket;
         }
@@ -114,34 +115,37 @@ public abstract class BaseClient
 
     private void logout()
     {
-        if (_socket != null)
+        lock (_socketLock)
         {
-            try
+            if (_socket != null)
             {
-                _socket.Close();
-            }
-            catch (Exception e)
-            {
-                CommLog.error( string.Format("_socket.Close Error: {0}", e.ToString()) );
+                try
+                {
+                    _socket.Close();
+                }
+                catch (Exception e)
+                {
+                    CommLog.error( string.Format("_socket.Close Error: {0}", e.ToString()) );
+                }
+
+                if (_isConnected)
+                {
+                    _onLogout();
+                }
+                else if (_isConnecting)
+                {
+                    _onConnectFail();
+                }
+                else
+                {
+                    _onLoginFail();
+                }
+                _socket = null;
             }
 
-            if (_isConnected)
-            {
-                _onLogout();
-            }
-            else if (_isConnecting)
-            {
-                _onConnectFail();
-            }
-            else
-            {
-                _onLoginFail();
-            }
-            _socket = null;
+            _isConnecting = false;
+            _isConnected = false;
         }
-
-        _isConnecting = false;
-        _isConnected = false;
     }
 
     public void _onLoginSuc()
@@ -232,32 +236,36 @@ public abstract class BaseClient
         byte[] msg = null;
         byte[] tempBuffer = new byte[MAX_READ];
 
-        if (_socket == null)
+        lock (_socketLock)
         {
-            CommLog.debug("[Socket Send Error] Socket is Null !", threadID);
-            return;
-        }
-
-        lock (_socket)
-        {
-            if (_socket.GetStream() == null)
+            if (_socket == null)
             {
-                CommLog.debug("[Socket Send Error] Socket NetworkStream is Null !", threadID);
+                CommLog.debug("[Socket Send Error] Socket is Null !", threadID);
+                return;
             }
 
             if (!_socket.Connected)
             {
                 CommLog.debug("[Socket Send Error] Socket is Diconnected !", threadID);
+                return;
+            }
+
+            if (_socket.GetStream() == null)
+            {
+                CommLog.debug("[Socket Send Error] Socket NetworkStream is Null !", threadID);
+                return;
             }
 
             if (!_socket.GetStream().CanWrite)
             {
                 CommLog.debug("[Socket Send Error] Socket NetworkStream Can Not Write !", threadID);
+                return;
             }
 
             while (( msg = GetSendPacket() ) != null)
             {
 				if( !_socket.GetStream().CanWrite ){
+					addCache( msg );
 					continue;
 				}
 
