@@ -24,7 +24,10 @@ public class make_p0107_bindUser {
             
             // convert the memory stream to bytes array
             headPacket = stream.ToArray();
-        }catch(Exception ex) {}
+        }catch(Exception ex) {
+            Debug.LogException(ex);
+            throw;
+        }
         
         return headPacket;
     }
