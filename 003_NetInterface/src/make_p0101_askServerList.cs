@@ -22,7 +22,10 @@ public class make_p0101_askServerList {
             
             // convert the memory stream to bytes array
             headPacket = stream.ToArray();
-        }catch(Exception ex) {}
+        }catch(Exception ex) {
+            Debug.LogException(ex);
+            throw;
+        }
         
         return headPacket;
     }

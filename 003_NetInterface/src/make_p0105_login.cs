@@ -23,7 +23,10 @@ public class make_p0105_login {
             
             // convert the memory stream to bytes array
             headPacket = stream.ToArray();
-        }catch(Exception ex) {}
+        }catch(Exception ex) {
+            Debug.LogException(ex);
+            throw;
+        }
         
         return headPacket;
     }

@@ -22,7 +22,10 @@ public class make_pB109_askVersion {
             
             // convert the memory stream to bytes array
             headPacket = stream.ToArray();
-        }catch(Exception ex) {}
+        }catch(Exception ex) {
+            Debug.LogException(ex);
+            throw;
+        }
         
         return headPacket;
     }
