@@ -250,7 +250,7 @@ public class SelectPlayerUILgic : UILogic
 
     private void OnCreateHero(GameObject _obj)
     {
-        bool isExistSpecialChar = Regex.IsMatch(heroName.value, @"[~`!@#$%\^&\*()\-+_=<>?\\\.:'""{}\[\]]");
+        bool isExistSpecialChar = Regex.IsMatch(heroName.value, ConstProperty.InvalidRegex);
         bool isContainsKeyword = TableManager.IsContainKeyWord(heroName.value);
         if (isExistSpecialChar || isContainsKeyword)
         {
@@ -260,7 +260,7 @@ public class SelectPlayerUILgic : UILogic
 
         if (heroName.value.Trim() != string.Empty)
         {
-            if (heroName.value.Length < 2 || heroName.value.Length > Max_Name_Characters)
+            if (heroName.value.Length < ConstProperty.MinNameLength || heroName.value.Length > Max_Name_Characters)
             {
                 MessageUtility.ModifyMessage(100);
                 return;
