@@ -74,7 +74,7 @@ public class EndianUtility
     public static float GetBigEndian(float value)
     {
         if (BitConverter.IsLittleEndian)
-            return BitConverter.ToSingle(BitConverter.GetBytes(swapByteOrder(BitConverter.ToInt32(BitConverter.GetBytes(value), 0))), 0);
+            return swapByteOrder(value);
         else
             return value;
     }
@@ -141,7 +141,7 @@ public class EndianUtility
         if (BitConverter.IsLittleEndian)
             return value;
         else
-            return BitConverter.ToSingle(BitConverter.GetBytes(swapByteOrder(BitConverter.ToInt32(BitConverter.GetBytes(value), 0))), 0);
+            return swapByteOrder(value);
     }
 
     /// <summary>
@@ -225,6 +225,16 @@ public class EndianUtility
         Byte[] buffer = BitConverter.GetBytes(value);
         Array.Reverse(buffer, 0, buffer.Length);
         return BitConverter.ToUInt64(buffer, 0);
+    }
+
+    /// <summary>
+    /// byte swap.
+    /// </summary>
+    private static float swapByteOrder(float value)
+    {
+        Byte[] buffer = BitConverter.GetBytes(value);
+        Array.Reverse(buffer, 0, buffer.Length);
+        return BitConverter.ToSingle(buffer, 0);
     }
 
     /// <summary>
