@@ -331,10 +331,11 @@ public class SelectPlayerUILgic : UILogic
 
             for (int j = 0, index = data.roleList.Count; j < index; j++)
             {
-                heroInfoData.CurHeroInfo.cId = data.roleList[j].cid;
-                heroInfoData.CurHeroInfo.cName = data.roleList[j].cName;
-                heroInfoData.CurHeroInfo.classID = data.roleList[j].classID;
-                heroInfoData.RoleList.Add(heroInfoData.CurHeroInfo);
+                HeroInfo roleInfo = new HeroInfo();
+                roleInfo.cId = data.roleList[j].cid;
+                roleInfo.cName = data.roleList[j].cName;
+                roleInfo.classID = data.roleList[j].classID;
+                heroInfoData.RoleList.Add(roleInfo);
                 if (Application.platform == RuntimePlatform.Android)
                 {
                     Singleton<PluginInterface>.Instance.CallStatic("submitData", data.roleList[j].cid, data.roleList[j].cName, data.roleList[j].lv, data.roleList[j].raceID);

@@ -344,6 +344,7 @@ public class StartUILogic : UILogic
 			}
 			for (int i = 0, count = roleList.roleList.Count; i < count; ++i)
 			{
+				heroInfoData.CurHeroInfo = new HeroInfo();
 				heroInfoData.CurHeroInfo.cId = roleList.roleList[i].cid;
 				heroInfoData.CurHeroInfo.cName = roleList.roleList[i].cName;
 				heroInfoData.CurHeroInfo.classID = roleList.roleList[i].classID;
