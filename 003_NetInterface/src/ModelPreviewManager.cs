@@ -54,6 +54,7 @@ public class ModelPreviewManager : Singleton<ModelPreviewManager>
 
 		Singleton<CharacterManager>.Instance.DestroyCharacter(modelPreviweDict[tag].ModelCharacter);
 		GameObject.Destroy(modelPreviweDict[tag].GetCamera.gameObject);
+		GameObject.Destroy(modelPreviweDict[tag].GetRenderTexture);
 		modelPreviweDict.Remove(tag);
 	}
 
@@ -63,6 +64,7 @@ public class ModelPreviewManager : Singleton<ModelPreviewManager>
 		{
 			Singleton<CharacterManager>.Instance.DestroyCharacter(modelPreview.ModelCharacter);
 			GameObject.Destroy(modelPreview.GetCamera.gameObject);
+			GameObject.Destroy(modelPreview.GetRenderTexture);
 		}
 
 		modelPreviweDict.Clear();
