@@ -35,6 +35,7 @@ public class Ngui2DEffect {
 		{
 			if (spriteAnim.effect_name == effectName)
 			{
+				spriteAnim.Stop();
 				spriteAnim.DestroySelf();
 			}
 		}
