@@ -73,6 +73,7 @@ public class TableTests
         Assert.Equal("Data/Effect/Fly_Arrow_01", TableManager.GetEffectModel(30002).prefab);
         Assert.Equal("东境", TableManager.GetCountry(1).Name);
         Assert.Equal("127.0.0.2", TableManager.GetVersionInfo().CenterServerIP);
+        Assert.Equal("无敌的英雄", TableManager.GetDungeonjudgeTextItem(BallteScoreType.HeroInfo, 6));
     }
 
     [Fact]

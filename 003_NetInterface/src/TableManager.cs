@@ -1381,8 +1381,8 @@ public class TableManager {
             if (tbl.soldierCount != string.Empty) {
                 _strengthList.Add(tbl.soldierCount);
             }
-            if (tbl.dieCount != string.Empty) {
-                _infoList.Add(tbl.dieCount);
+            if (tbl.heroCount != string.Empty) {
+                _infoList.Add(tbl.heroCount);
             }
             if (tbl.skillCount != string.Empty) {
                 _skillList.Add(tbl.skillCount);
