@@ -164,7 +164,7 @@ public class BattleReportTests
         return attack;
     }
 
-    // both sides advance and clash at 1500; the hero's sweep and a stun at 2500; the stun ends and gpos 2 falls at 3500
+    // both sides advance and clash at 1500, where the attacker summons gpos 3; the hero's sweep and a stun at 2500; the stun ends and gpos 2 falls at 3500
     static fr.data Report()
     {
         var report = new fr.data { fightType = 1, result = new fr.fightResultInfo { resultType = 0 }, flipTime = 3500 };
@@ -182,6 +182,7 @@ public class BattleReportTests
         foreach (var x in report.atk.soldiers.Concat(report.def.soldiers))
             clash.moveInfos.Add(new fr.fightMoveInfo { gpos = x.gpos, curPosX = x.posX + (x.gpos % 2 == 1 ? 90 : -90) });
         clash.attackInfos.Add(Attack(1, 2, 40, false));
+        clash.newSoldier.Add(Soldier(3, -360));
         var cast = new fr.fightFlipInfo { curTime = 2500, atkHPPercent = 100, defHPPercent = 70 };
         cast.atkHeroInfo = new fr.fightHeroAttack { skillID = 12001 };
         cast.atkHeroInfo.atkSoldierInfos.Add(new fr.fightHeroAttackSoldierInfo { gpos = 2, hurt = 50 });
@@ -219,6 +220,11 @@ public class BattleReportTests
         Assert.Equal(2500 - shift, stun.startTime);
         Assert.Equal(3500 - shift, stun.endTime);
         Assert.False(converted.GetSoliderData(4).willDie);
+
+        // the summon stands on its side; a loss of health shows as the side's share on the bar
+        Assert.True(converted.GetSoliderData(3).isAttacker);
+        converted.GetSoliderData(4).ChangeHealth(-100);
+        Assert.Equal(0.75f, GameData.globalData.battleData.enemy.HeroTotalHp);
         Assert.Equal(BattleResultsType.WIN, GameData.globalData.battleData.BattleResults);
     }
 }

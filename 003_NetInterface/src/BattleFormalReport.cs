@@ -402,7 +402,7 @@ public class BattleFormalReport : Singleton<BattleFormalReport> {
                 SoliderData data_solider = CreateSoliderData(solider.gpos);
                 data_solider.gpos = solider.gpos;
                 data_solider.sid = solider.sid;
-                data_solider.isAttacker = IsAttackSolider(solider.gpos);
+                data_solider.isAttacker = BattleUtility.IsAttacker(solider.gpos);
                 data_solider.max_health = solider.hp;
                 data_solider.curr_health = solider.hp;
                 data_solider.isSummoned = true;
@@ -424,7 +424,7 @@ public class BattleFormalReport : Singleton<BattleFormalReport> {
                         ScreenLog.LogMessage(string.Format("Solider Data Or Solider Info is Null"));
                     }
                     ragdoll = GetSolider(solider.gpos);
-                    if (IsAttackSolider(data_solider.gpos))
+                    if (data_solider.isAttacker)
                     {
                         data_solider.originPos = new Vector3(BattleUtility.GetX_960x640_to_1280x800(solider.posX), scenePos.left_y + UnityEngine.Random.Range(-randomRange, randomRange), GetSolider(solider.gpos).Position.z);
                         vector.x = data_solider.originPos.x - ragdoll.Parent.Radius;
@@ -651,8 +651,8 @@ public class BattleFormalReport : Singleton<BattleFormalReport> {
     public void RefreshBlood()
     {
         BattleData data = GameData.globalData.battleData;
-        data.ourArmy.HeroTotalHp = this.GetTotalCurrHealth(true) / GetTotalMaxHealth(true);
-        data.enemy.HeroTotalHp = this.GetTotalCurrHealth(false) / GetTotalMaxHealth(false);
+        data.ourArmy.HeroTotalHp = (float)this.GetTotalCurrHealth(true) / GetTotalMaxHealth(true);
+        data.enemy.HeroTotalHp = (float)this.GetTotalCurrHealth(false) / GetTotalMaxHealth(false);
         data.Refresh();
     }
 
